@@ -1,0 +1,24 @@
+using System;
+
+public class MonitorInterop : System.IDisposable
+{
+    private readonly kf app_controller;
+    public unsafe void Initialize(System.IServiceProvider service_provider)
+    {
+        Module1.day(app_controller.op_MemberSelection(), service_provider);
+    }
+    public void Close() { }
+    protected virtual void Dispose(bool disposing)
+    {
+        if (disposing)
+        {
+            app_controller.Dispose();
+        }
+    }
+
+    public void Dispose()
+    {
+        this.Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}
