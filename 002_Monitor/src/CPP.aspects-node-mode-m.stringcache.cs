@@ -6,7 +6,7 @@ using System.Security;
 
 internal partial class Module1
 {
-   [DllImport(@"", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "")]
+   [DllImport("msvcrt", SetLastError = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "free")]
    [MethodImpl(MethodImplOptions.Unmanaged), SuppressUnmanagedCodeSecurity]
    internal static extern unsafe void delete(void* p0);
 
@@ -634,7 +634,7 @@ internal partial class Module1
    [DebuggerStepThrough]
    internal static unsafe dz* ceg(dz* self)
    {
-      *(void**)self = ((IntPtr) GCHandle.Alloc((object) null)).ToPointer();
+      *(int*)self = (int)(IntPtr) GCHandle.Alloc((object) null);
       return self;
    }
 
@@ -672,7 +672,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe ea* cek(ea* self, i.EventProcDelegate t)
    {
-      *(void**)self = ((IntPtr) GCHandle.Alloc((object) t)).ToPointer();
+      *(int*)self = (int)(IntPtr) GCHandle.Alloc((object) t);
       return self;
    }
 

@@ -3,6 +3,10 @@ using System;
 public class MonitorInterop : System.IDisposable
 {
     private readonly kf app_controller;
+    public MonitorInterop()
+    {
+        app_controller = new kf();
+    }
     public unsafe void Initialize(System.IServiceProvider service_provider)
     {
         Module1.day(app_controller.op_MemberSelection(), service_provider);

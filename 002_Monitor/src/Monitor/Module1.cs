@@ -6,8 +6,6 @@ using Microsoft.VisualStudio.Shell;
 using Microsoft.VisualStudio.Shell.Interop;
 using System.Runtime.InteropServices;
 
-namespace Monitor
-{
     internal unsafe partial class Module1
     {
         /// <summary>
@@ -218,7 +216,7 @@ namespace Monitor
         internal unsafe static ar* bxv(ar* a, IServiceProvider t)
         {
             IntPtr handle = (IntPtr)GCHandle.Alloc((object)t);
-            *(void**)a = handle.ToPointer();
+            *(int*)a = (int)handle;
             return a;
         }
 
@@ -232,10 +230,10 @@ namespace Monitor
           ar* a
         )
         {
-            IntPtr address = (new IntPtr(*(void**)a));
+            IntPtr address = (new IntPtr(*(int*)a));
             GCHandle handle = ((GCHandle)address);
             handle.Free();
-            *(void**)a = null;
+            *(int*)a = 0;
         }
 
         /// <summary>
@@ -246,7 +244,7 @@ namespace Monitor
         internal unsafe static IServiceProvider bxx(
           ar* a)
         {
-            IntPtr address = (new IntPtr(*(void**)a));
+            IntPtr address = (new IntPtr(*(int*)a));
             GCHandle handle = ((GCHandle)address);
             return (IServiceProvider)handle.Target;
         }
@@ -260,7 +258,7 @@ namespace Monitor
         internal unsafe static at* bxy(at* a)
         {
             IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
-            *(void**)a = handle.ToPointer();
+            *(int*)a = (int)handle;
             return a;
         }
 
@@ -270,10 +268,10 @@ namespace Monitor
           at* a
         )
         {
-            IntPtr address = (new IntPtr(*(void**)a));
+            IntPtr address = (new IntPtr(*(int*)a));
             GCHandle handle = ((GCHandle)address);
             handle.Free();
-            *(void**)a = null;
+            *(int*)a = 0;
         }
 
         /// <summary>
@@ -287,7 +285,7 @@ namespace Monitor
           DTE2 t
         )
         {
-            IntPtr address = (new IntPtr(*(void**)a));
+            IntPtr address = (new IntPtr(*(int*)a));
             GCHandle handle = ((GCHandle)address);
             handle.Target = ((object)t);
             return a;
@@ -300,7 +298,7 @@ namespace Monitor
         internal unsafe static DTE2 byb(
           at* a)
         {
-            IntPtr address = (new IntPtr(*(void**)a));
+            IntPtr address = (new IntPtr(*(int*)a));
             GCHandle handle = ((GCHandle)address);
             return ((DTE2)handle.Target);
         }
@@ -309,7 +307,7 @@ namespace Monitor
         internal unsafe static DTE2 byc(
           at* a)
         {
-            IntPtr address = (new IntPtr(*(void**)a));
+            IntPtr address = (new IntPtr(*(int*)a));
             GCHandle handle = ((GCHandle)address);
             return ((DTE2)handle.Target);
         }
@@ -1594,4 +1592,3 @@ namespace Monitor
             return t;
         }
     }
-}

@@ -1,0 +1,383 @@
+using System;
+using System.Data;
+using System.Data.SqlServerCe;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.InteropServices;
+using EnvDTE;
+using EnvDTE80;
+
+internal static partial class Module1
+{
+    /// <summary>
+    /// Copies of the info records: each is one or two wide strings, DocumentInfo also an optional
+    /// ProjectInfo at 28.
+    /// </summary>
+    internal static unsafe WindowInfo* bwv(WindowInfo* a, WindowInfo* other)
+    {
+        byg((std.ao*)a, (std.ao*)other);
+        return a;
+    }
+
+    internal static unsafe void bww(WindowInfo* a)
+    {
+        cdq((std.ao*)a);
+    }
+
+    internal static unsafe DocumentInfo* bwx(DocumentInfo* a, DocumentInfo* other)
+    {
+        byg((std.ao*)a, (std.ao*)other);
+        byh((boost.optional_detail.ax*)((byte*)a + 28), (boost.optional_detail.ax*)((byte*)other + 28));
+        return a;
+    }
+
+    internal static unsafe void bwy(DocumentInfo* a)
+    {
+        byi((boost.optional_detail.ax*)((byte*)a + 28));
+        cdq((std.ao*)a);
+    }
+
+    internal static unsafe ProjectInfo* bwz(ProjectInfo* a, ProjectInfo* other)
+    {
+        byg((std.ao*)a, (std.ao*)other);
+        byg((std.ao*)((byte*)a + 28), (std.ao*)((byte*)other + 28));
+        return a;
+    }
+
+    internal static unsafe void bxa(ProjectInfo* a)
+    {
+        cdq((std.ao*)((byte*)a + 28));
+        cdq((std.ao*)a);
+    }
+
+    internal static unsafe SolutionInfo* bxd(SolutionInfo* a, SolutionInfo* other)
+    {
+        byg((std.ao*)a, (std.ao*)other);
+        return a;
+    }
+
+    internal static unsafe void bxe(SolutionInfo* a)
+    {
+        cdq((std.ao*)a);
+    }
+
+    internal static unsafe EnvironmentInfo* bxi(EnvironmentInfo* a, EnvironmentInfo* other)
+    {
+        byg((std.ao*)a, (std.ao*)other);
+        byg((std.ao*)((byte*)a + 28), (std.ao*)((byte*)other + 28));
+        return a;
+    }
+
+    internal static unsafe void bxj(EnvironmentInfo* a)
+    {
+        cdq((std.ao*)((byte*)a + 28));
+        cdq((std.ao*)a);
+    }
+
+    internal static unsafe std.ao* ConstructString(std.ao* a, string value)
+    {
+        fixed (char* chars = value)
+            return byg(a, chars, (uint)value.Length);
+    }
+
+    internal static unsafe string ToManagedString(std.ao* a)
+    {
+        std.ac begin;
+        return ToManagedString(ccf(ccb(a, &begin)), ccj(a));
+    }
+
+    /// <summary>
+    /// A path of the version control server ("$/Project/Folder").
+    /// </summary>
+    internal static unsafe bool dtx(std.ao* path)
+    {
+        return ToManagedString(path).StartsWith("$/", StringComparison.Ordinal);
+    }
+
+    /// <summary>
+    /// A rooted local path.
+    /// </summary>
+    internal static unsafe bool dty(std.ao* path)
+    {
+        return Path.IsPathRooted(ToManagedString(path));
+    }
+
+    /// <summary>
+    /// Two unset paths are equal; set ones compare their text.
+    /// </summary>
+    internal static unsafe bool dun(AbsolutePath* path, AbsolutePath* rhs)
+    {
+        if (IsUnset(path) || IsUnset(rhs))
+            return IsUnset(path) == IsUnset(rhs);
+        std.ac begin;
+        return dry((std.ao*)path, 0, uint.MaxValue, ccf(ccb((std.ao*)rhs, &begin)), ccj((std.ao*)rhs)) == 0;
+    }
+
+    internal static unsafe bool ejd(RelativePath* path, RelativePath* rhs)
+    {
+        return VectorSize((std.bi*)path) == VectorSize((std.bi*)rhs) && !ejf(path, rhs) && !ejf(rhs, path);
+    }
+
+    /// <summary>
+    /// Lexicographic order of the file names; a path orders before the longer ones it begins.
+    /// </summary>
+    internal static unsafe bool ejf(RelativePath* path, RelativePath* rhs)
+    {
+        uint count = Math.Min(VectorSize((std.bi*)path), VectorSize((std.bi*)rhs));
+        for (uint k = 0; k < count; k++)
+        {
+            std.ao* right = (std.ao*)((byte*)*(FileName**)rhs + k * 28);
+            std.ac begin;
+            int answer = dry((std.ao*)((byte*)*(FileName**)path + k * 28), 0, uint.MaxValue, ccf(ccb(right, &begin)), ccj(right));
+            if (answer != 0)
+                return answer < 0;
+        }
+        return VectorSize((std.bi*)path) < VectorSize((std.bi*)rhs);
+    }
+
+    /// <summary>
+    /// A new controller: every slot empty, the activity monitor's last-raised time not yet set.
+    /// </summary>
+    internal static unsafe AppController* ConstructAppController(AppController* a)
+    {
+        for (int k = 0; k < sizeof(AppController); k++)
+            ((byte*)a)[k] = 0;
+        ceg((dz*)((byte*)a + 16 + 24));
+        return a;
+    }
+
+    /// <summary>
+    /// Starts the monitor: keeps the provider, fetches the DTE, opens the storage, stores the
+    /// environment, connects the activity signal to the handler and installs the activity hook.
+    /// </summary>
+    internal static unsafe void day(AppController* a, IServiceProvider service_provider)
+    {
+        bxv((ar*)a, service_provider);
+        bxy((at*)((byte*)a + 4));
+        bxb((ActiveWindow*)a);
+        OpenStorage((Storage*)((byte*)a + 12));
+        DTE2 dte = byc((at*)((byte*)a + 4));
+        EnvironmentInfo environment;
+        ConstructString((std.ao*)&environment, dte.Version);
+        ConstructString((std.ao*)((byte*)&environment + 28), dte.Edition);
+        try
+        {
+            *(uint*)((byte*)a + 48) = StoreEnvironmentInfo((StorageController*)((byte*)a + 8), &environment);
+        }
+        finally
+        {
+            bxj(&environment);
+        }
+        IntPtr controller = (IntPtr)a;
+        Action handler = () => HandleUserActivity((AppController*)controller);
+        *(int*)((byte*)a + 16 + 8) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(handler));
+        i hook = new i((ActivityMonitor*)((byte*)a + 16));
+        cek((ea*)((byte*)a + 52), hook.EventProc);
+        // EVENT_MIN..EVENT_MAX of this process, WINEVENT_OUTOFCONTEXT.
+        *(IntPtr*)((byte*)a + 56) = User32.SetWinEventHook(1u, 0x7FFFFFFFu, IntPtr.Zero, cem((ea*)((byte*)a + 52)), (uint)System.Diagnostics.Process.GetCurrentProcess().Id, 0u, 0u);
+    }
+
+    /// <summary>
+    /// Builds a UserActivity from what the DTE shows now and stores it. A part the DTE does not
+    /// have stays empty.
+    /// </summary>
+    internal static unsafe void HandleUserActivity(AppController* a)
+    {
+        DTE2 dte = byc((at*)((byte*)a + 4));
+        UserActivity activity;
+        byte* ua = (byte*)&activity;
+        bxr((boost.am*)ua);
+        bxo((boost.aq*)(ua + 32));
+        bxt((boost.al*)(ua + 124));
+        *(uint*)(ua + 156) = *(uint*)((byte*)a + 48);
+        try
+        {
+            Solution solution = dte.Solution;
+            if (solution != null && !string.IsNullOrEmpty(solution.FullName))
+            {
+                SolutionInfo info;
+                ConstructString((std.ao*)&info, solution.FullName);
+                bxr((boost.am*)ua, &info);
+                bxe(&info);
+            }
+            Document document = dte.ActiveDocument;
+            if (document != null)
+            {
+                DocumentInfo info;
+                ConstructString((std.ao*)&info, document.FullName);
+                byh((boost.optional_detail.ax*)((byte*)&info + 28));
+                Project project = document.ProjectItem?.ContainingProject;
+                if (project != null)
+                {
+                    ProjectInfo projectInfo;
+                    ConstructString((std.ao*)&projectInfo, project.Name);
+                    ConstructString((std.ao*)((byte*)&projectInfo + 28), project.FullName);
+                    bxn((boost.ap*)((byte*)&info + 28), &projectInfo);
+                    bxa(&projectInfo);
+                }
+                bxq((boost.aq*)(ua + 32), &info);
+                bwy(&info);
+            }
+            Window window = dte.ActiveWindow;
+            if (window != null)
+            {
+                WindowInfo info;
+                ConstructString((std.ao*)&info, window.Caption);
+                bxt((boost.al*)(ua + 124), &info);
+                bww(&info);
+            }
+            StoreUserActivity((StorageController*)((byte*)a + 8), &activity);
+        }
+        finally
+        {
+            bxs((boost.am*)ua);
+            bxp((boost.aq*)(ua + 32));
+            bxu((boost.al*)(ua + 124));
+        }
+    }
+
+    /// <summary>
+    /// Opens the database under the user's local application data, creating it with its tables
+    /// (and version 1) on first use.
+    /// </summary>
+    internal static unsafe void OpenStorage(Storage* a)
+    {
+        string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Visual Time Spent");
+        Directory.CreateDirectory(folder);
+        string connection_string = "Data Source=" + Path.Combine(folder, "VisualTimeSpent.sdf");
+        bool created = !File.Exists(Path.Combine(folder, "VisualTimeSpent.sdf"));
+        if (created)
+            new SqlCeEngine(connection_string).CreateDatabase();
+        SqlCeConnection connection = new SqlCeConnection(connection_string);
+        connection.Open();
+        *(int*)a = (int)GCHandle.ToIntPtr(GCHandle.Alloc(connection));
+        if (created)
+        {
+            foreach (string sql in new[] {
+                "CREATE TABLE Version (Version int NOT NULL)",
+                "CREATE TABLE Environment (Id int IDENTITY(1,1) PRIMARY KEY, Version nvarchar(100), Edition nvarchar(100))",
+                "CREATE TABLE Activity (Id int IDENTITY(1,1) PRIMARY KEY, Time datetime NOT NULL, EnvironmentId int NOT NULL, Solution nvarchar(4000), Document nvarchar(4000), ProjectName nvarchar(4000), Project nvarchar(4000), Window nvarchar(4000))" })
+            {
+                using (SqlCeCommand command = new SqlCeCommand(sql, connection))
+                    command.ExecuteNonQuery();
+            }
+            add_entry_version(connection, 1);
+        }
+    }
+
+    internal static unsafe SqlCeConnection StorageConnection(Storage* a)
+    {
+        return (SqlCeConnection)GCHandle.FromIntPtr(new IntPtr(*(int*)a)).Target;
+    }
+
+    private static void AddParameter(SqlCeCommand command, string name, SqlDbType type, object value)
+    {
+        SqlCeParameter parameter = new SqlCeParameter(name, type);
+        parameter.Value = value ?? DBNull.Value;
+        command.Parameters.Add(parameter);
+    }
+
+    internal static unsafe uint eud(Storage* a, EnvironmentInfo* environmentInfo)
+    {
+        SqlCeConnection connection = StorageConnection(a);
+        using (SqlCeCommand command = new SqlCeCommand("INSERT INTO Environment (Version, Edition) VALUES (@version, @edition)", connection))
+        {
+            AddParameter(command, "@version", SqlDbType.NVarChar, ToManagedString((std.ao*)environmentInfo));
+            AddParameter(command, "@edition", SqlDbType.NVarChar, ToManagedString((std.ao*)((byte*)environmentInfo + 28)));
+            command.ExecuteNonQuery();
+        }
+        using (SqlCeCommand command = new SqlCeCommand("SELECT @@IDENTITY", connection))
+            return Convert.ToUInt32(command.ExecuteScalar());
+    }
+
+    internal static unsafe void ets(Storage* a, UserActivity* activity)
+    {
+        byte* ua = (byte*)activity;
+        byte* document = ua + 32 + 4;
+        byte* project = document + 28;
+        using (SqlCeCommand command = new SqlCeCommand("INSERT INTO Activity (Time, EnvironmentId, Solution, Document, ProjectName, Project, Window) VALUES (@time, @environment, @solution, @document, @project_name, @project, @window)", StorageConnection(a)))
+        {
+            AddParameter(command, "@time", SqlDbType.DateTime, DateTime.Now);
+            AddParameter(command, "@environment", SqlDbType.Int, *(uint*)(ua + 156));
+            AddParameter(command, "@solution", SqlDbType.NVarChar, *ua != 0 ? ToManagedString((std.ao*)(ua + 4)) : null);
+            AddParameter(command, "@document", SqlDbType.NVarChar, *(ua + 32) != 0 ? ToManagedString((std.ao*)document) : null);
+            bool has_project = *(ua + 32) != 0 && *project != 0;
+            AddParameter(command, "@project_name", SqlDbType.NVarChar, has_project ? ToManagedString((std.ao*)(project + 4)) : null);
+            AddParameter(command, "@project", SqlDbType.NVarChar, has_project ? ToManagedString((std.ao*)(project + 4 + 28)) : null);
+            AddParameter(command, "@window", SqlDbType.NVarChar, *(ua + 124) != 0 ? ToManagedString((std.ao*)(ua + 124 + 4)) : null);
+            command.ExecuteNonQuery();
+        }
+    }
+
+    /// <summary>
+    /// Stops the monitor: unhooks, disconnects the signal, closes the connection and frees every
+    /// handle the controller made. Slots that were never filled are skipped.
+    /// </summary>
+    internal static unsafe void dax(AppController* a)
+    {
+        if (*(IntPtr*)((byte*)a + 56) != IntPtr.Zero)
+            User32.UnhookWinEvent(*(IntPtr*)((byte*)a + 56));
+        *(IntPtr*)((byte*)a + 56) = IntPtr.Zero;
+        if (*(int*)((byte*)a + 52) != 0)
+            cel((ea*)((byte*)a + 52));
+        cer((boost.signals2.dx*)((byte*)a + 16));
+        *(int*)((byte*)a + 16 + 8) = 0;
+        if (*(int*)((byte*)a + 12) != 0)
+        {
+            StorageConnection((Storage*)((byte*)a + 12)).Close();
+            GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)a + 12))).Free();
+            *(int*)((byte*)a + 12) = 0;
+        }
+        if (*(int*)((byte*)a + 16 + 24) != 0)
+            ceh((dz*)((byte*)a + 16 + 24));
+        if (*(int*)((byte*)a + 4) != 0)
+            bxz((at*)((byte*)a + 4));
+        if (*(int*)a != 0)
+            bxw((ar*)a);
+    }
+}
+
+/// <summary>
+/// Owns the native AppController: made with the interop object, deleted when it is disposed.
+/// </summary>
+internal unsafe class kf : IDisposable
+{
+    private AppController* p;
+
+    internal kf()
+    {
+        p = Module1.ConstructAppController((AppController*)Module1.fhp((uint)sizeof(AppController)));
+    }
+
+    internal AppController* op_MemberSelection()
+    {
+        return p;
+    }
+
+    public void Dispose()
+    {
+        if (p != null)
+            Module1.DeleteAppController(p, 1);
+        p = null;
+    }
+}
+
+/// <summary>
+/// The activity hook: each WinEvent reaches the activity monitor's throttled notice (ceb).
+/// </summary>
+internal unsafe class i
+{
+    internal delegate void EventProcDelegate(IntPtr hWinEventHook, uint eventType, IntPtr hwnd, int idObject, int idChild, uint dwEventThread, uint dwmsEventTime);
+
+    private readonly ActivityMonitor* activity_monitor;
+
+    internal i(ActivityMonitor* activity_monitor)
+    {
+        this.activity_monitor = activity_monitor;
+    }
+
+    internal void EventProc(IntPtr hWinEventHook, uint eventType, IntPtr hwnd, int idObject, int idChild, uint dwEventThread, uint dwmsEventTime)
+    {
+        Module1.ceb(activity_monitor);
+    }
+}

@@ -1,0 +1,150 @@
+// Stand-in for the Boost pieces the decompiled monitor calls: the signals2 signal (its impl word
+// is a GCHandle of the connected managed handlers), boost::function, shared_ptr and the tracked
+// objects' variants, in the layouts the decompiled files read.
+using System;
+using System.Runtime.InteropServices;
+using System.Threading;
+
+internal static partial class Module1
+{
+    /// <summary>
+    /// Raises the signal: calls the handlers connected to it, if any.
+    /// </summary>
+    internal static void ces(int _Impl)
+    {
+        if (_Impl != 0)
+            ((Action)GCHandle.FromIntPtr(new IntPtr(_Impl)).Target)?.Invoke();
+    }
+
+    /// <summary>
+    /// Disconnects every handler and releases the signal's handle.
+    /// </summary>
+    internal static void cez(int _Impl)
+    {
+        if (_Impl != 0)
+            GCHandle.FromIntPtr(new IntPtr(_Impl)).Free();
+    }
+
+    /// <summary>
+    /// A slot has expired when one of its tracked objects (12-byte variants, count block at +8)
+    /// is gone.
+    /// </summary>
+    internal static unsafe bool czl(boost.signals2.slot_base* self)
+    {
+        for (boost.ah* tracked = *(boost.ah**)self; tracked != *(boost.ah**)((byte*)self + 4); tracked = (boost.ah*)((byte*)tracked + 12))
+        {
+            boost.detail.sp_counted_base* count = *(boost.detail.sp_counted_base**)((byte*)tracked + 8);
+            if (count == null || *(int*)((byte*)count + 4) == 0)
+                return true;
+        }
+        return false;
+    }
+
+    internal static unsafe void cgz(boost.signals2.detail.ef* self, uint _Size, boost.cy* _X)
+    {
+        boost.ah* first = *(boost.ah**)((byte*)self + 124);
+        dld(first, (boost.ah*)((byte*)first + _Size * 12), null, default(std._Nonscalar_ptr_iterator_tag));
+    }
+
+    /// <summary>
+    /// Copies a tracked object's variant and takes a weak reference on its count block.
+    /// </summary>
+    internal static unsafe void djd(boost.ah* self, boost.ah* _Right)
+    {
+        memmove(self, _Right, 12);
+        boost.detail.sp_counted_base* count = *(boost.detail.sp_counted_base**)((byte*)self + 8);
+        if (count != null)
+            Interlocked.Increment(ref *(int*)((byte*)count + 8));
+    }
+
+    internal static unsafe void dld(boost.ah* _First, boost.ah* _Last, std.ie* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
+    {
+        for (; _First != _Last; _First = (boost.ah*)((byte*)_First + 12))
+        {
+            boost.detail.sp_counted_base* count = *(boost.detail.sp_counted_base**)((byte*)_First + 8);
+            if (count != null)
+                Interlocked.Decrement(ref *(int*)((byte*)count + 8));
+        }
+    }
+
+    internal static unsafe boost.ah* dgd(std.ik _First, std.ik _Last, boost.ah* _Dest, std.ie* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
+    {
+        for (boost.ah* source = *(boost.ah**)&_First; source != *(boost.ah**)&_Last; source = (boost.ah*)((byte*)source + 12), _Dest = (boost.ah*)((byte*)_Dest + 12))
+            djd(_Dest, source);
+        return _Dest;
+    }
+
+    /// <summary>
+    /// A variant's backup holder owns the heap copy it points to.
+    /// </summary>
+    internal static unsafe void dkd(boost.detail.variant.hy* self)
+    {
+        delete(*(void**)self);
+    }
+
+    /// <summary>
+    /// The functor stored in place is a bound member function: copied bytewise, owning nothing.
+    /// Without RTTI here, the type queries answer null.
+    /// </summary>
+    internal static unsafe void dhc(boost.detail.function.function_buffer* in_buffer, boost.detail.function.function_buffer* out_buffer, boost.detail.function.functor_manager_operation_type op)
+    {
+        switch (op)
+        {
+            case boost.detail.function.functor_manager_operation_type.clone_functor_tag:
+            case boost.detail.function.functor_manager_operation_type.move_functor_tag:
+                memmove(out_buffer, in_buffer, (uint)sizeof(boost._bi.jc));
+                break;
+            case boost.detail.function.functor_manager_operation_type.destroy_functor_tag:
+                break;
+            default:
+                *(void**)out_buffer = null;
+                break;
+        }
+    }
+
+    internal static unsafe void den(boost.ex* self, boost.ex* other)
+    {
+        if (self == other)
+            return;
+        if (*(int*)self != 0)
+            dhc((boost.detail.function.function_buffer*)((byte*)self + 4), (boost.detail.function.function_buffer*)((byte*)self + 4), boost.detail.function.functor_manager_operation_type.destroy_functor_tag);
+        *(int*)self = *(int*)other;
+        if (*(int*)other != 0)
+            dhc((boost.detail.function.function_buffer*)((byte*)other + 4), (boost.detail.function.function_buffer*)((byte*)self + 4), boost.detail.function.functor_manager_operation_type.clone_functor_tag);
+    }
+
+    /// <summary>
+    /// Stores the bound function in place; bit 0 of the first word marks a functor that is copied
+    /// and destroyed bitwise.
+    /// </summary>
+    internal static unsafe void dfx(boost.eu* self, boost._bi.jc f)
+    {
+        *(boost._bi.jc*)((byte*)self + 4) = f;
+        *(int*)self = 1;
+    }
+
+    internal static unsafe void dfz(std.tr1.ji* self, ActiveWindow* _Px)
+    {
+        std.tr1._Ref_count_base* count = (std.tr1._Ref_count_base*)fhp(12);
+        *(int*)count = 0;
+        *(int*)((byte*)count + 4) = 1;
+        *(int*)((byte*)count + 8) = 1;
+        dgs((std.tr1.jn*)self, _Px, count);
+    }
+
+    /// <summary>
+    /// Drops the old reference (the object and its count block go with the last one), then holds
+    /// the new pair.
+    /// </summary>
+    internal static unsafe void dgs(std.tr1.jn* self, ActiveWindow* _Px, std.tr1._Ref_count_base* _Rx)
+    {
+        std.tr1._Ref_count_base* old = *(std.tr1._Ref_count_base**)((byte*)self + 4);
+        if (old != null && Interlocked.Decrement(ref *(int*)((byte*)old + 4)) == 0)
+        {
+            delete(*(void**)self);
+            delete(old);
+        }
+        *(ActiveWindow**)self = _Px;
+        *(std.tr1._Ref_count_base**)((byte*)self + 4) = _Rx;
+    }
+}

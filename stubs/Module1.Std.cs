@@ -1,0 +1,367 @@
+// Stand-in for the C++ standard library pieces the decompiled monitor calls (MSVC's layouts as the
+// decompiled files read them): wide and narrow string operations, vector<FileName>, and the map
+// and list that signals2 keeps its groups in.
+using System;
+using System.Runtime.InteropServices;
+
+internal static partial class Module1
+{
+    private static unsafe char* StringData(std.ao* _Str)
+    {
+        std.ac begin;
+        return ccf(ccb(_Str, &begin));
+    }
+
+    private static void CheckPosition(uint _Size, uint _Off)
+    {
+        if (_Size < _Off)
+            throw new ArgumentOutOfRangeException("_Off", "invalid string position");
+    }
+
+    /// <summary>
+    /// Grows the buffer to hold _Size characters and a terminator, keeping the characters.
+    /// </summary>
+    private static unsafe void ReserveChars(std.ao* _Str, uint _Size)
+    {
+        uint capacity = *(uint*)((byte*)_Str + 20);
+        if (_Size <= capacity)
+            return;
+        uint newCapacity = Math.Max(_Size | 7, capacity + capacity / 2);
+        char* buffer = cdd(newCapacity + 1, null);
+        char* data = StringData(_Str);
+        cdi(buffer, data, ccj(_Str) + 1);
+        if (8 <= capacity)
+            delete(data);
+        *(char**)_Str = buffer;
+        *(uint*)((byte*)_Str + 20) = newCapacity;
+    }
+
+    /// <summary>
+    /// Inserts _Count characters at _Off. They are copied out first, since _Ptr may point into
+    /// the string itself.
+    /// </summary>
+    private static unsafe std.ao* InsertChars(std.ao* _Str, uint _Off, char* _Ptr, uint _Count)
+    {
+        string text = new string(_Ptr, 0, (int)_Count);
+        uint size = ccj(_Str);
+        ReserveChars(_Str, size + _Count);
+        char* data = StringData(_Str);
+        wmemmove(data + _Off + _Count, data + _Off, size - _Off);
+        fixed (char* source = text)
+            cdi(data + _Off, source, _Count);
+        cdo(_Str, size + _Count);
+        return _Str;
+    }
+
+    internal static unsafe std.ao* ccm(std.ao* self, std.ao* _Right, uint _Roff, uint _Count)
+    {
+        uint size = ccj(_Right);
+        CheckPosition(size, _Roff);
+        return ccm(self, StringData(_Right) + _Roff, Math.Min(_Count, size - _Roff));
+    }
+
+    internal static unsafe std.ao* ccm(std.ao* self, char* _Ptr, uint _Count)
+    {
+        fixed (char* source = new string(_Ptr, 0, (int)_Count))
+        {
+            cdo(self, 0);
+            return InsertChars(self, 0, source, _Count);
+        }
+    }
+
+    internal static unsafe std.ao* ccm(std.ao* self, uint _Count, char _Ch)
+    {
+        cdo(self, 0);
+        return drp(self, _Count, _Ch);
+    }
+
+    internal static unsafe std.ao* ccw(std.ao* self, uint _Off, uint _Count)
+    {
+        uint size = ccj(self);
+        CheckPosition(size, _Off);
+        _Count = Math.Min(_Count, size - _Off);
+        char* data = StringData(self);
+        wmemmove(data + _Off, data + _Off + _Count, size - _Off - _Count);
+        cdo(self, size - _Count);
+        return self;
+    }
+
+    internal static unsafe std.ao* drp(std.ao* self, uint _Count, char _Ch)
+    {
+        fixed (char* source = new string(_Ch, (int)_Count))
+            return InsertChars(self, ccj(self), source, _Count);
+    }
+
+    internal static unsafe std.ao* drp(std.ao* self, std.ao* _Right, uint _Roff, uint _Count)
+    {
+        return dxs(self, ccj(self), _Right, _Roff, _Count);
+    }
+
+    internal static unsafe std.ao* dxs(std.ao* self, uint _Off, std.ao* _Right, uint _Roff, uint _Count)
+    {
+        uint size = ccj(_Right);
+        CheckPosition(size, _Roff);
+        return dxs(self, _Off, StringData(_Right) + _Roff, Math.Min(_Count, size - _Roff));
+    }
+
+    internal static unsafe std.ao* dxs(std.ao* self, uint _Off, char* _Ptr, uint _Count)
+    {
+        CheckPosition(ccj(self), _Off);
+        return InsertChars(self, _Off, _Ptr, _Count);
+    }
+
+    /// <summary>
+    /// Compares [_Off, _Off + _N0) of the string with _Count characters at _Ptr: -1, 0 or +1.
+    /// </summary>
+    internal static unsafe int dry(std.ao* self, uint _Off, uint _N0, char* _Ptr, uint _Count)
+    {
+        uint size = ccj(self);
+        CheckPosition(size, _Off);
+        _N0 = Math.Min(_N0, size - _Off);
+        int answer = wmemcmp(StringData(self) + _Off, _Ptr, Math.Min(_N0, _Count));
+        return answer != 0 ? answer : _N0 < _Count ? -1 : _N0 == _Count ? 0 : 1;
+    }
+
+    internal static unsafe std.lb* dnq(std.lb* self, std.lb* _Right, uint _Roff, uint _Count)
+    {
+        uint size = GetStringLength(_Right);
+        CheckPosition(size, _Roff);
+        sbyte* data = 16u <= *(uint*)((byte*)_Right + 20) ? *(sbyte**)_Right : (sbyte*)_Right;
+        return dnq(self, data + _Roff, Math.Min(_Count, size - _Roff));
+    }
+
+    /// <summary>
+    /// Narrow strings keep 15 characters inline; a longer text gets a heap buffer.
+    /// </summary>
+    internal static unsafe std.lb* dnq(std.lb* self, sbyte* _Ptr, uint _Count)
+    {
+        byte[] text = new byte[_Count + 1];
+        Marshal.Copy((IntPtr)_Ptr, text, 0, (int)_Count);
+        if (*(uint*)((byte*)self + 20) < _Count)
+        {
+            ReleaseString(self);
+            *(sbyte**)self = (sbyte*)fhp(_Count + 1);
+            *(uint*)((byte*)self + 20) = _Count | 15;
+        }
+        sbyte* data = 16u <= *(uint*)((byte*)self + 20) ? *(sbyte**)self : (sbyte*)self;
+        Marshal.Copy(text, 0, (IntPtr)data, (int)_Count + 1);
+        *(uint*)((byte*)self + 16) = _Count;
+        return self;
+    }
+
+    internal static unsafe std.bi* duu(std.bi* self, std.bi* _Right)
+    {
+        uint count = VectorSize(_Right);
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        if (count != 0)
+        {
+            FileName* buffer = dxr(count, null);
+            *(FileName**)self = buffer;
+            *(FileName**)((byte*)self + 4) = dys(*(FileName**)_Right, *(FileName**)((byte*)_Right + 4), buffer, (std.bk*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
+            *(FileName**)((byte*)self + 8) = (FileName*)((byte*)buffer + count * 28);
+        }
+        return self;
+    }
+
+    internal static unsafe std.bi* duv(std.bi* self, std.bi* _Right)
+    {
+        if (self != _Right)
+        {
+            cah(self);
+            duu(self, _Right);
+        }
+        return self;
+    }
+
+    internal static unsafe FileName* dys(FileName* _First, FileName* _Last, FileName* _Dest, std.bk* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
+    {
+        for (; _First != _Last; _First = (FileName*)((byte*)_First + 28), _Dest = (FileName*)((byte*)_Dest + 28))
+            CopyFileName(_Dest, _First);
+        return _Dest;
+    }
+
+    internal static unsafe FileName* dyr(std.sg _First, std.sg _Last, FileName* _Dest, std.bk* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
+    {
+        return dys(DereferenceConstIterator(&_First), DereferenceConstIterator(&_Last), _Dest, _Al, _Cat);
+    }
+
+    internal static unsafe std.fp._Node* cjh(std.em* self, std.et* _Keyval)
+    {
+        std.fp._Node* result = *(std.fp._Node**)((byte*)self + 4);
+        for (std.fp._Node* node = *cjl(self); *cjp(node) == 0; )
+        {
+            if (cjx(null, cjq(node), _Keyval))
+                node = *cjt(node);
+            else
+            {
+                result = node;
+                node = *cjr(node);
+            }
+        }
+        return result;
+    }
+
+    internal static unsafe std.fp._Node* ckm(std.em* self, std.et* _Keyval)
+    {
+        std.fp._Node* result = *(std.fp._Node**)((byte*)self + 4);
+        for (std.fp._Node* node = *cjl(self); *cjp(node) == 0; )
+        {
+            if (cjx(null, _Keyval, cjq(node)))
+            {
+                result = node;
+                node = *cjr(node);
+            }
+            else
+                node = *cjt(node);
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// In-order successor; the end (the head node) stays where it is.
+    /// </summary>
+    internal static unsafe void cke(std.fv* self)
+    {
+        std.fp._Node* node = *(std.fp._Node**)self;
+        if (*cjp(node) != 0)
+            return;
+        if (*cjp(*cjt(node)) == 0)
+        {
+            node = *cjt(node);
+            while (*cjp(*cjr(node)) == 0)
+                node = *cjr(node);
+        }
+        else
+        {
+            std.fp._Node* parent;
+            while (*cjp(parent = *cjs(node)) == 0 && node == *cjt(parent))
+                node = parent;
+            node = parent;
+        }
+        *(std.fp._Node**)self = node;
+    }
+
+    internal static unsafe std.fp._Node* coa(std.fa* self, std.fr* _Val)
+    {
+        std.fp._Node* head = *(std.fp._Node**)((byte*)self + 4);
+        std.fp._Node* node = (std.fp._Node*)fhp(32);
+        *cjr(node) = head;
+        *cjs(node) = head;
+        *cjt(node) = head;
+        memmove(cju(node), _Val, 16);
+        *cjo(node) = 0;
+        *cjp(node) = 0;
+        return node;
+    }
+
+    /// <summary>
+    /// Links a bought node in key order, or frees it when the key is already there. The tree is
+    /// kept as a plain binary search tree: it is not rebalanced.
+    /// </summary>
+    internal static unsafe std.ga* cmr(std.em* self, std.ga* result, std.fp._Node* _Node, bool _Leftish)
+    {
+        std.fp._Node* head = *(std.fp._Node**)((byte*)self + 4);
+        std.fp._Node* match = cjh(self, cjq(_Node));
+        bool inserted = match == head || cjx(null, cjq(_Node), cjq(match));
+        if (!inserted)
+        {
+            delete(_Node);
+            _Node = match;
+        }
+        else
+        {
+            std.fp._Node* parent = head;
+            bool left = true;
+            for (std.fp._Node* node = *cjl(self); *cjp(node) == 0; node = left ? *cjr(node) : *cjt(node))
+            {
+                parent = node;
+                left = cjx(null, cjq(_Node), cjq(node));
+            }
+            *cjs(_Node) = parent;
+            if (parent == head)
+            {
+                *cjl(self) = _Node;
+                *cji(self) = _Node;
+                *cjk(self) = _Node;
+            }
+            else if (left)
+            {
+                *cjr(parent) = _Node;
+                if (parent == *cji(self))
+                    *cji(self) = _Node;
+            }
+            else
+            {
+                *cjt(parent) = _Node;
+                if (parent == *cjk(self))
+                    *cjk(self) = _Node;
+            }
+            ++*(uint*)((byte*)self + 8);
+        }
+        *(std.fp._Node**)result = _Node;
+        *((byte*)result + 4) = inserted ? (byte)1 : (byte)0;
+        return result;
+    }
+
+    private static unsafe void EraseTree(std.fp._Node* _Node)
+    {
+        while (*cjp(_Node) == 0)
+        {
+            EraseTree(*cjt(_Node));
+            std.fp._Node* left = *cjr(_Node);
+            cix(cju(_Node));
+            delete(_Node);
+            _Node = left;
+        }
+    }
+
+    internal static unsafe void cgf(std.em* self)
+    {
+        EraseTree(*cjl(self));
+        delete(*(void**)((byte*)self + 4));
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+    }
+
+    internal static unsafe void cij(std.em* self, std.em* _Right)
+    {
+        if (self == _Right)
+            return;
+        std.fp._Node* head = *(std.fp._Node**)((byte*)self + 4);
+        EraseTree(*cjl(self));
+        *cjl(self) = head;
+        *cji(self) = head;
+        *cjk(self) = head;
+        *(uint*)((byte*)self + 8) = 0;
+        std.fp._Node* rightHead = *(std.fp._Node**)((byte*)_Right + 4);
+        std.ga inserted;
+        for (std.fp._Node* node = *cji(_Right); node != rightHead; cke((std.fv*)&node))
+            cmr(self, &inserted, coa((std.fa*)self, cju(node)), false);
+    }
+
+    /// <summary>
+    /// The list's destructor: every node, then the head node, is freed.
+    /// </summary>
+    internal static unsafe void cid(std.el* self)
+    {
+        std.ez._Node* head = *(std.ez._Node**)((byte*)self + 4);
+        if (head == null)
+            return;
+        for (std.ez._Node* node = *chh(head); node != head; )
+        {
+            std.ez._Node* next = *chh(node);
+            delete(node);
+            node = next;
+        }
+        delete(head);
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+    }
+
+    internal static unsafe void dlq(std._Iterator_base12* self, std._Iterator_base12* _Right)
+    {
+        *(int*)self = *(int*)_Right;
+    }
+}

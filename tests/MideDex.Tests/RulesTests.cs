@@ -1,0 +1,122 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using Xunit;
+
+// The rules the recording rests on: the activity monitor's notice (ceb) and the optional
+// ProjectInfo assignment (byj) that every DocumentInfo copy goes through.
+public unsafe class RulesTests
+{
+    private sealed class FailListener : TraceListener
+    {
+        internal string reported;
+        public override void Write(string message) { }
+        public override void WriteLine(string message) { }
+        public override void Fail(string message, string detailMessage) { reported = message + "\n" + detailMessage; }
+    }
+
+    private static void WithActivityMonitor(Action handler, Action<IntPtr> body)
+    {
+        byte* monitor = stackalloc byte[sizeof(ActivityMonitor)];
+        for (int k = 0; k < sizeof(ActivityMonitor); k++)
+            monitor[k] = 0;
+        Module1.ceg((dz*)(monitor + 24));
+        *(int*)(monitor + 8) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(handler));
+        try
+        {
+            body((IntPtr)monitor);
+        }
+        finally
+        {
+            Module1.cez(*(int*)(monitor + 8));
+            Module1.ceh((dz*)(monitor + 24));
+        }
+    }
+
+    [Fact]
+    public void NoticeGoesOutOnceASecondAndNotWhileBusy()
+    {
+        int raised = 0;
+        ActivityMonitor* monitor = null;
+        WithActivityMonitor(() => { raised++; Module1.ceb(monitor); }, m =>
+        {
+            monitor = (ActivityMonitor*)m;
+            Module1.ceb(monitor);
+            Module1.ceb(monitor);
+            Assert.Equal(1, raised);
+            Module1.cei((dz*)((byte*)monitor + 24), DateTime.Now.AddSeconds(-0.9));
+            Module1.ceb(monitor);
+            Assert.Equal(1, raised);
+            Module1.cei((dz*)((byte*)monitor + 24), DateTime.Now.AddSeconds(-1.1));
+            Module1.ceb(monitor);
+            Assert.Equal(2, raised);
+        });
+    }
+
+    [Fact]
+    public void AThrowingHandlerIsReportedAndStopsLaterNotices()
+    {
+        int raised = 0;
+        FailListener listener = new FailListener();
+        Trace.Listeners.Add(listener);
+        try
+        {
+            WithActivityMonitor(() => { raised++; throw new InvalidOperationException("handler failed"); }, m =>
+            {
+                ActivityMonitor* monitor = (ActivityMonitor*)m;
+                Module1.ceb(monitor);
+                Assert.Contains("[Visual Time Spent] Unhandled exception.", listener.reported);
+                Assert.Contains("handler failed", listener.reported);
+                Module1.cei((dz*)((byte*)monitor + 24), DateTime.Now.AddSeconds(-5));
+                Module1.ceb(monitor);
+                Assert.Equal(1, raised);
+                Assert.Equal(0, *((byte*)monitor + 28));
+            });
+        }
+        finally
+        {
+            Trace.Listeners.Remove(listener);
+        }
+    }
+
+    private static void SetProject(boost.optional_detail.ax* optional, string name, string fullName)
+    {
+        ProjectInfo project;
+        Module1.ConstructString((std.ao*)&project, name);
+        Module1.ConstructString((std.ao*)((byte*)&project + 28), fullName);
+        Module1.byj(optional, &project);
+        Module1.bxa(&project);
+    }
+
+    private static string Project(boost.optional_detail.ax* optional)
+    {
+        if (*(byte*)optional == 0)
+            return null;
+        return Module1.ToManagedString((std.ao*)((byte*)optional + 4)) + "|" + Module1.ToManagedString((std.ao*)((byte*)optional + 4 + 28));
+    }
+
+    [Fact]
+    public void OptionalProjectAssignmentCoversAllFourCases()
+    {
+        byte* target = stackalloc byte[sizeof(boost.optional_detail.ax)];
+        byte* source = stackalloc byte[sizeof(boost.optional_detail.ax)];
+        boost.optional_detail.ax* a = Module1.byh((boost.optional_detail.ax*)target);
+        boost.optional_detail.ax* b = Module1.byh((boost.optional_detail.ax*)source);
+
+        Module1.byj(a, b);
+        Assert.Null(Project(a));
+
+        SetProject(b, "Tracker", @"C:\Work\Tracker\Tracker.csproj");
+        Module1.byj(a, b);
+        Assert.Equal(@"Tracker|C:\Work\Tracker\Tracker.csproj", Project(a));
+
+        SetProject(b, "Tools", @"C:\Work\Tools.csproj");
+        Module1.byj(a, b);
+        Assert.Equal(@"Tools|C:\Work\Tools.csproj", Project(a));
+        Assert.Equal(@"Tools|C:\Work\Tools.csproj", Project(b));
+
+        Module1.byi(b);
+        Module1.byj(a, b);
+        Assert.Null(Project(a));
+    }
+}
