@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 internal static partial class Module1
 {
-    private static unsafe char* StringData(std.ao* _Str)
+    internal static unsafe char* StringData(std.ao* _Str)
     {
         std.ac begin;
         return ccf(ccb(_Str, &begin));

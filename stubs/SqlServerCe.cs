@@ -39,15 +39,15 @@ namespace System.Data.SqlServerCe
 
     public sealed class SqlCeParameter
     {
+        /// <summary>
+        /// SQLite takes the type from the value, so dbType is not kept.
+        /// </summary>
         public SqlCeParameter(string parameterName, SqlDbType dbType)
         {
             ParameterName = parameterName;
-            SqlDbType = dbType;
         }
 
         public string ParameterName { get; }
-
-        public SqlDbType SqlDbType { get; }
 
         public object Value { get; set; }
     }

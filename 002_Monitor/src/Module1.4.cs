@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlServerCe;
-using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
 using EnvDTE;
@@ -82,8 +81,7 @@ internal static partial class Module1
 
     internal static unsafe string ToManagedString(std.ao* a)
     {
-        std.ac begin;
-        return ToManagedString(ccf(ccb(a, &begin)), ccj(a));
+        return ToManagedString(StringData(a), ccj(a));
     }
 
     /// <summary>
@@ -109,8 +107,7 @@ internal static partial class Module1
     {
         if (IsUnset(path) || IsUnset(rhs))
             return IsUnset(path) == IsUnset(rhs);
-        std.ac begin;
-        return dry((std.ao*)path, 0, uint.MaxValue, ccf(ccb((std.ao*)rhs, &begin)), ccj((std.ao*)rhs)) == 0;
+        return dry((std.ao*)path, 0, uint.MaxValue, StringData((std.ao*)rhs), ccj((std.ao*)rhs)) == 0;
     }
 
     internal static unsafe bool ejd(RelativePath* path, RelativePath* rhs)
@@ -127,8 +124,7 @@ internal static partial class Module1
         for (uint k = 0; k < count; k++)
         {
             std.ao* right = (std.ao*)((byte*)*(FileName**)rhs + k * 28);
-            std.ac begin;
-            int answer = dry((std.ao*)((byte*)*(FileName**)path + k * 28), 0, uint.MaxValue, ccf(ccb(right, &begin)), ccj(right));
+            int answer = dry((std.ao*)((byte*)*(FileName**)path + k * 28), 0, uint.MaxValue, StringData(right), ccj(right));
             if (answer != 0)
                 return answer < 0;
         }
@@ -244,8 +240,9 @@ internal static partial class Module1
     {
         string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Visual Time Spent");
         Directory.CreateDirectory(folder);
-        string connection_string = "Data Source=" + Path.Combine(folder, "VisualTimeSpent.sdf");
-        bool created = !File.Exists(Path.Combine(folder, "VisualTimeSpent.sdf"));
+        string file = Path.Combine(folder, "VisualTimeSpent.sdf");
+        string connection_string = "Data Source=" + file;
+        bool created = !File.Exists(file);
         if (created)
             new SqlCeEngine(connection_string).CreateDatabase();
         SqlCeConnection connection = new SqlCeConnection(connection_string);
