@@ -140,7 +140,7 @@ internal static partial class Module1
         if (*(uint*)((byte*)self + 20) < _Count)
         {
             ReleaseString(self);
-            *(sbyte**)self = (sbyte*)fhp(_Count + 1);
+            *(sbyte**)self = (sbyte*)fhp((_Count | 15) + 1);
             *(uint*)((byte*)self + 20) = _Count | 15;
         }
         sbyte* data = 16u <= *(uint*)((byte*)self + 20) ? *(sbyte**)self : (sbyte*)self;

@@ -592,13 +592,14 @@ internal partial class Module1
       // Byte 29 is set on the first exception and is never cleared here, so after one failure this
       // object raises nothing more. The notice goes out only when no previous time is stored or at
       // least one second has passed: with the last notice at 10:00:00.4, a call at 10:00:01.2 is
-      // skipped and one at 10:00:01.4 raises.
+      // skipped and one at 10:00:01.4 raises. The times are UTC, so a local clock turned back (the
+      // end of summer time) does not hold the notices back.
       if (*((byte*)self + 28) == (byte)0 && *((byte*)self + 29) == (byte)0)
       {
          *(sbyte*)((byte*)self + 28) = (sbyte)1;
          try
          {
-            DateTime now = DateTime.Now;
+            DateTime now = DateTime.UtcNow;
             dz* lastRaised = (dz*)((byte*)self + 24);
             if (cej(lastRaised) == null || (now - (DateTime) cej(lastRaised)).TotalSeconds >= 1.0)
             {

@@ -1,10 +1,13 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
+using System.Threading;
 using Xunit;
 
 // The rules the recording rests on: the activity monitor's notice (ceb) and the optional
-// ProjectInfo assignment (byj) that every DocumentInfo copy goes through.
+// ProjectInfo assignment (byj) that every DocumentInfo copy goes through. In the database collection:
+// one test turns the local clock back, which the recording tests must not see.
+[Collection("database")]
 public unsafe class RulesTests
 {
     private sealed class FailListener : TraceListener
@@ -44,13 +47,44 @@ public unsafe class RulesTests
             Module1.ceb(monitor);
             Module1.ceb(monitor);
             Assert.Equal(1, raised);
-            Module1.cei((dz*)((byte*)monitor + 24), DateTime.Now.AddSeconds(-0.9));
+            Module1.cei((dz*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-0.9));
             Module1.ceb(monitor);
             Assert.Equal(1, raised);
-            Module1.cei((dz*)((byte*)monitor + 24), DateTime.Now.AddSeconds(-1.1));
+            Module1.cei((dz*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-1.1));
             Module1.ceb(monitor);
             Assert.Equal(2, raised);
         });
+    }
+
+    private static void SetTimeZone(string zone)
+    {
+        Environment.SetEnvironmentVariable("TZ", zone);
+        TimeZoneInfo.ClearCachedData();
+    }
+
+    [Fact]
+    public void NoticeGoesOnWhenTheLocalClockTurnsBack()
+    {
+        int raised = 0;
+        string zone = Environment.GetEnvironmentVariable("TZ");
+        try
+        {
+            WithActivityMonitor(() => raised++, m =>
+            {
+                ActivityMonitor* monitor = (ActivityMonitor*)m;
+                SetTimeZone("Etc/GMT-1");
+                Module1.ceb(monitor);
+                // Summer time ends: the local clock goes back an hour.
+                SetTimeZone("Etc/UTC");
+                Thread.Sleep(1100);
+                Module1.ceb(monitor);
+                Assert.Equal(2, raised);
+            });
+        }
+        finally
+        {
+            SetTimeZone(zone);
+        }
     }
 
     [Fact]
@@ -67,7 +101,7 @@ public unsafe class RulesTests
                 Module1.ceb(monitor);
                 Assert.Contains("[Visual Time Spent] Unhandled exception.", listener.reported);
                 Assert.Contains("handler failed", listener.reported);
-                Module1.cei((dz*)((byte*)monitor + 24), DateTime.Now.AddSeconds(-5));
+                Module1.cei((dz*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-5));
                 Module1.ceb(monitor);
                 Assert.Equal(1, raised);
                 Assert.Equal(0, *((byte*)monitor + 28));
