@@ -31,7 +31,7 @@ internal static partial class Module1
     /// </summary>
     internal static unsafe bool czl(boost.signals2.slot_base* self)
     {
-        for (boost.ah* tracked = *(boost.ah**)self; tracked != *(boost.ah**)((byte*)self + 4); tracked = (boost.ah*)((byte*)tracked + 12))
+        for (boost.void_weak_ptr_variant* tracked = *(boost.void_weak_ptr_variant**)self; tracked != *(boost.void_weak_ptr_variant**)((byte*)self + 4); tracked = (boost.void_weak_ptr_variant*)((byte*)tracked + 12))
         {
             boost.detail.sp_counted_base* count = *(boost.detail.sp_counted_base**)((byte*)tracked + 8);
             if (count == null || *(int*)((byte*)count + 4) == 0)
@@ -40,16 +40,16 @@ internal static partial class Module1
         return false;
     }
 
-    internal static unsafe void cgz(boost.signals2.detail.ef* self, uint _Size, boost.cy* _X)
+    internal static unsafe void cgz(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self, uint _Size, boost.false_type* _X)
     {
-        boost.ah* first = *(boost.ah**)((byte*)self + 124);
-        dld(first, (boost.ah*)((byte*)first + _Size * 12), null, default(std._Nonscalar_ptr_iterator_tag));
+        boost.void_weak_ptr_variant* first = *(boost.void_weak_ptr_variant**)((byte*)self + 124);
+        dld(first, (boost.void_weak_ptr_variant*)((byte*)first + _Size * 12), null, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     /// <summary>
     /// Copies a tracked object's variant and takes a weak reference on its count block.
     /// </summary>
-    internal static unsafe void djd(boost.ah* self, boost.ah* _Right)
+    internal static unsafe void djd(boost.void_weak_ptr_variant* self, boost.void_weak_ptr_variant* _Right)
     {
         memmove(self, _Right, 12);
         boost.detail.sp_counted_base* count = *(boost.detail.sp_counted_base**)((byte*)self + 8);
@@ -57,9 +57,9 @@ internal static partial class Module1
             Interlocked.Increment(ref *(int*)((byte*)count + 8));
     }
 
-    internal static unsafe void dld(boost.ah* _First, boost.ah* _Last, std.ie* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
+    internal static unsafe void dld(boost.void_weak_ptr_variant* _First, boost.void_weak_ptr_variant* _Last, std.allocator_void_weak_ptr_variant* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
     {
-        for (; _First != _Last; _First = (boost.ah*)((byte*)_First + 12))
+        for (; _First != _Last; _First = (boost.void_weak_ptr_variant*)((byte*)_First + 12))
         {
             boost.detail.sp_counted_base* count = *(boost.detail.sp_counted_base**)((byte*)_First + 8);
             if (count != null)
@@ -67,9 +67,9 @@ internal static partial class Module1
         }
     }
 
-    internal static unsafe boost.ah* dgd(std.ik _First, std.ik _Last, boost.ah* _Dest, std.ie* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
+    internal static unsafe boost.void_weak_ptr_variant* dgd(std._Vector_const_iterator_void_weak_ptr_variant _First, std._Vector_const_iterator_void_weak_ptr_variant _Last, boost.void_weak_ptr_variant* _Dest, std.allocator_void_weak_ptr_variant* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
     {
-        for (boost.ah* source = *(boost.ah**)&_First; source != *(boost.ah**)&_Last; source = (boost.ah*)((byte*)source + 12), _Dest = (boost.ah*)((byte*)_Dest + 12))
+        for (boost.void_weak_ptr_variant* source = *(boost.void_weak_ptr_variant**)&_First; source != *(boost.void_weak_ptr_variant**)&_Last; source = (boost.void_weak_ptr_variant*)((byte*)source + 12), _Dest = (boost.void_weak_ptr_variant*)((byte*)_Dest + 12))
             djd(_Dest, source);
         return _Dest;
     }
@@ -77,7 +77,7 @@ internal static partial class Module1
     /// <summary>
     /// A variant's backup holder owns the heap copy it points to.
     /// </summary>
-    internal static unsafe void dkd(boost.detail.variant.hy* self)
+    internal static unsafe void dkd(boost.detail.variant.backup_holder_weak_ptr_void* self)
     {
         delete(*(void**)self);
     }
@@ -92,7 +92,7 @@ internal static partial class Module1
         {
             case boost.detail.function.functor_manager_operation_type.clone_functor_tag:
             case boost.detail.function.functor_manager_operation_type.move_functor_tag:
-                memmove(out_buffer, in_buffer, (uint)sizeof(boost._bi.jc));
+                memmove(out_buffer, in_buffer, (uint)sizeof(boost._bi.bind_t_mf0_AppController));
                 break;
             case boost.detail.function.functor_manager_operation_type.destroy_functor_tag:
                 break;
@@ -102,7 +102,7 @@ internal static partial class Module1
         }
     }
 
-    internal static unsafe void den(boost.ex* self, boost.ex* other)
+    internal static unsafe void den(boost.function0_void* self, boost.function0_void* other)
     {
         if (self == other)
             return;
@@ -117,26 +117,26 @@ internal static partial class Module1
     /// Stores the bound function in place; bit 0 of the first word marks a functor that is copied
     /// and destroyed bitwise.
     /// </summary>
-    internal static unsafe void dfx(boost.eu* self, boost._bi.jc f)
+    internal static unsafe void dfx(boost.function_void* self, boost._bi.bind_t_mf0_AppController f)
     {
-        *(boost._bi.jc*)((byte*)self + 4) = f;
+        *(boost._bi.bind_t_mf0_AppController*)((byte*)self + 4) = f;
         *(int*)self = 1;
     }
 
-    internal static unsafe void dfz(std.tr1.ji* self, ActiveWindow* _Px)
+    internal static unsafe void dfz(std.tr1.shared_ptr_ActiveWindow* self, ActiveWindow* _Px)
     {
         std.tr1._Ref_count_base* count = (std.tr1._Ref_count_base*)fhp(12);
         *(int*)count = 0;
         *(int*)((byte*)count + 4) = 1;
         *(int*)((byte*)count + 8) = 1;
-        dgs((std.tr1.jn*)self, _Px, count);
+        dgs((std.tr1._Ptr_base_ActiveWindow*)self, _Px, count);
     }
 
     /// <summary>
     /// Drops the old reference (the object and its count block go with the last one), then holds
     /// the new pair.
     /// </summary>
-    internal static unsafe void dgs(std.tr1.jn* self, ActiveWindow* _Px, std.tr1._Ref_count_base* _Rx)
+    internal static unsafe void dgs(std.tr1._Ptr_base_ActiveWindow* self, ActiveWindow* _Px, std.tr1._Ref_count_base* _Rx)
     {
         std.tr1._Ref_count_base* old = *(std.tr1._Ref_count_base**)((byte*)self + 4);
         if (old != null && Interlocked.Decrement(ref *(int*)((byte*)old + 4)) == 0)

@@ -47,14 +47,14 @@ internal static partial class Module1
         return (FileName*)fhp(checked(_Count * 28));
     }
 
-    internal static unsafe std.ez._Node* cmc(uint _Count, void* _Hint)
+    internal static unsafe std._List_nod_shared_ptr_connection_body._Node* cmc(uint _Count, void* _Hint)
     {
-        return (std.ez._Node*)fhp(checked(_Count * 16));
+        return (std._List_nod_shared_ptr_connection_body._Node*)fhp(checked(_Count * 16));
     }
 
-    internal static unsafe boost.ah* djk(uint _Count, int _Hint)
+    internal static unsafe boost.void_weak_ptr_variant* djk(uint _Count, int _Hint)
     {
-        return (boost.ah*)fhp(checked(_Count * 12));
+        return (boost.void_weak_ptr_variant*)fhp(checked(_Count * 12));
     }
 
     internal static unsafe void __ExceptionPtrCopy(std._Exception_ptr* _Dest, std._Exception_ptr* _Src)

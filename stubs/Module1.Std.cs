@@ -6,9 +6,9 @@ using System.Runtime.InteropServices;
 
 internal static partial class Module1
 {
-    internal static unsafe char* StringData(std.ao* _Str)
+    internal static unsafe char* StringData(std.wstring* _Str)
     {
-        std.ac begin;
+        std._String_const_iterator_wchar_t begin;
         return ccf(ccb(_Str, &begin));
     }
 
@@ -21,7 +21,7 @@ internal static partial class Module1
     /// <summary>
     /// Grows the buffer to hold _Size characters and a terminator, keeping the characters.
     /// </summary>
-    private static unsafe void ReserveChars(std.ao* _Str, uint _Size)
+    private static unsafe void ReserveChars(std.wstring* _Str, uint _Size)
     {
         uint capacity = *(uint*)((byte*)_Str + 20);
         if (_Size <= capacity)
@@ -40,7 +40,7 @@ internal static partial class Module1
     /// Inserts _Count characters at _Off. They are copied out first, since _Ptr may point into
     /// the string itself.
     /// </summary>
-    private static unsafe std.ao* InsertChars(std.ao* _Str, uint _Off, char* _Ptr, uint _Count)
+    private static unsafe std.wstring* InsertChars(std.wstring* _Str, uint _Off, char* _Ptr, uint _Count)
     {
         string text = new string(_Ptr, 0, (int)_Count);
         uint size = ccj(_Str);
@@ -53,14 +53,14 @@ internal static partial class Module1
         return _Str;
     }
 
-    internal static unsafe std.ao* ccm(std.ao* self, std.ao* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.wstring* ccm(std.wstring* self, std.wstring* _Right, uint _Roff, uint _Count)
     {
         uint size = ccj(_Right);
         CheckPosition(size, _Roff);
         return ccm(self, StringData(_Right) + _Roff, Math.Min(_Count, size - _Roff));
     }
 
-    internal static unsafe std.ao* ccm(std.ao* self, char* _Ptr, uint _Count)
+    internal static unsafe std.wstring* ccm(std.wstring* self, char* _Ptr, uint _Count)
     {
         fixed (char* source = new string(_Ptr, 0, (int)_Count))
         {
@@ -69,13 +69,13 @@ internal static partial class Module1
         }
     }
 
-    internal static unsafe std.ao* ccm(std.ao* self, uint _Count, char _Ch)
+    internal static unsafe std.wstring* ccm(std.wstring* self, uint _Count, char _Ch)
     {
         cdo(self, 0);
         return drp(self, _Count, _Ch);
     }
 
-    internal static unsafe std.ao* ccw(std.ao* self, uint _Off, uint _Count)
+    internal static unsafe std.wstring* ccw(std.wstring* self, uint _Off, uint _Count)
     {
         uint size = ccj(self);
         CheckPosition(size, _Off);
@@ -86,25 +86,25 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe std.ao* drp(std.ao* self, uint _Count, char _Ch)
+    internal static unsafe std.wstring* drp(std.wstring* self, uint _Count, char _Ch)
     {
         fixed (char* source = new string(_Ch, (int)_Count))
             return InsertChars(self, ccj(self), source, _Count);
     }
 
-    internal static unsafe std.ao* drp(std.ao* self, std.ao* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.wstring* drp(std.wstring* self, std.wstring* _Right, uint _Roff, uint _Count)
     {
         return dxs(self, ccj(self), _Right, _Roff, _Count);
     }
 
-    internal static unsafe std.ao* dxs(std.ao* self, uint _Off, std.ao* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.wstring* dxs(std.wstring* self, uint _Off, std.wstring* _Right, uint _Roff, uint _Count)
     {
         uint size = ccj(_Right);
         CheckPosition(size, _Roff);
         return dxs(self, _Off, StringData(_Right) + _Roff, Math.Min(_Count, size - _Roff));
     }
 
-    internal static unsafe std.ao* dxs(std.ao* self, uint _Off, char* _Ptr, uint _Count)
+    internal static unsafe std.wstring* dxs(std.wstring* self, uint _Off, char* _Ptr, uint _Count)
     {
         CheckPosition(ccj(self), _Off);
         return InsertChars(self, _Off, _Ptr, _Count);
@@ -113,7 +113,7 @@ internal static partial class Module1
     /// <summary>
     /// Compares [_Off, _Off + _N0) of the string with _Count characters at _Ptr: -1, 0 or +1.
     /// </summary>
-    internal static unsafe int dry(std.ao* self, uint _Off, uint _N0, char* _Ptr, uint _Count)
+    internal static unsafe int dry(std.wstring* self, uint _Off, uint _N0, char* _Ptr, uint _Count)
     {
         uint size = ccj(self);
         CheckPosition(size, _Off);
@@ -122,7 +122,7 @@ internal static partial class Module1
         return answer != 0 ? answer : _N0 < _Count ? -1 : _N0 == _Count ? 0 : 1;
     }
 
-    internal static unsafe std.lb* dnq(std.lb* self, std.lb* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.basic_string_char* dnq(std.basic_string_char* self, std.basic_string_char* _Right, uint _Roff, uint _Count)
     {
         uint size = GetStringLength(_Right);
         CheckPosition(size, _Roff);
@@ -133,7 +133,7 @@ internal static partial class Module1
     /// <summary>
     /// Narrow strings keep 15 characters inline; a longer text gets a heap buffer.
     /// </summary>
-    internal static unsafe std.lb* dnq(std.lb* self, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.basic_string_char* dnq(std.basic_string_char* self, sbyte* _Ptr, uint _Count)
     {
         byte[] text = new byte[_Count + 1];
         Marshal.Copy((IntPtr)_Ptr, text, 0, (int)_Count);
@@ -149,7 +149,7 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe std.bi* duu(std.bi* self, std.bi* _Right)
+    internal static unsafe std.vector_FileName* duu(std.vector_FileName* self, std.vector_FileName* _Right)
     {
         uint count = VectorSize(_Right);
         *(int*)self = 0;
@@ -159,13 +159,13 @@ internal static partial class Module1
         {
             FileName* buffer = dxr(count, null);
             *(FileName**)self = buffer;
-            *(FileName**)((byte*)self + 4) = dys(*(FileName**)_Right, *(FileName**)((byte*)_Right + 4), buffer, (std.bk*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
+            *(FileName**)((byte*)self + 4) = dys(*(FileName**)_Right, *(FileName**)((byte*)_Right + 4), buffer, (std.allocator_FileName*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
             *(FileName**)((byte*)self + 8) = (FileName*)((byte*)buffer + count * 28);
         }
         return self;
     }
 
-    internal static unsafe std.bi* duv(std.bi* self, std.bi* _Right)
+    internal static unsafe std.vector_FileName* duv(std.vector_FileName* self, std.vector_FileName* _Right)
     {
         if (self != _Right)
         {
@@ -175,22 +175,22 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe FileName* dys(FileName* _First, FileName* _Last, FileName* _Dest, std.bk* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
+    internal static unsafe FileName* dys(FileName* _First, FileName* _Last, FileName* _Dest, std.allocator_FileName* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
     {
         for (; _First != _Last; _First = (FileName*)((byte*)_First + 28), _Dest = (FileName*)((byte*)_Dest + 28))
             CopyFileName(_Dest, _First);
         return _Dest;
     }
 
-    internal static unsafe FileName* dyr(std.sg _First, std.sg _Last, FileName* _Dest, std.bk* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
+    internal static unsafe FileName* dyr(std._Vector_const_iterator_FileName _First, std._Vector_const_iterator_FileName _Last, FileName* _Dest, std.allocator_FileName* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
     {
         return dys(DereferenceConstIterator(&_First), DereferenceConstIterator(&_Last), _Dest, _Al, _Cat);
     }
 
-    internal static unsafe std.fp._Node* cjh(std.em* self, std.et* _Keyval)
+    internal static unsafe std._Tree_nod_group_map._Node* cjh(std._Tree_group_map* self, std.pair_slot_meta_group_optional_int* _Keyval)
     {
-        std.fp._Node* result = *(std.fp._Node**)((byte*)self + 4);
-        for (std.fp._Node* node = *cjl(self); *cjp(node) == 0; )
+        std._Tree_nod_group_map._Node* result = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
+        for (std._Tree_nod_group_map._Node* node = *cjl(self); *cjp(node) == 0; )
         {
             if (cjx(null, cjq(node), _Keyval))
                 node = *cjt(node);
@@ -203,10 +203,10 @@ internal static partial class Module1
         return result;
     }
 
-    internal static unsafe std.fp._Node* ckm(std.em* self, std.et* _Keyval)
+    internal static unsafe std._Tree_nod_group_map._Node* ckm(std._Tree_group_map* self, std.pair_slot_meta_group_optional_int* _Keyval)
     {
-        std.fp._Node* result = *(std.fp._Node**)((byte*)self + 4);
-        for (std.fp._Node* node = *cjl(self); *cjp(node) == 0; )
+        std._Tree_nod_group_map._Node* result = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
+        for (std._Tree_nod_group_map._Node* node = *cjl(self); *cjp(node) == 0; )
         {
             if (cjx(null, _Keyval, cjq(node)))
             {
@@ -222,9 +222,9 @@ internal static partial class Module1
     /// <summary>
     /// In-order successor; the end (the head node) stays where it is.
     /// </summary>
-    internal static unsafe void cke(std.fv* self)
+    internal static unsafe void cke(std._Tree_unchecked_const_iterator_group_map* self)
     {
-        std.fp._Node* node = *(std.fp._Node**)self;
+        std._Tree_nod_group_map._Node* node = *(std._Tree_nod_group_map._Node**)self;
         if (*cjp(node) != 0)
             return;
         if (*cjp(*cjt(node)) == 0)
@@ -235,18 +235,18 @@ internal static partial class Module1
         }
         else
         {
-            std.fp._Node* parent;
+            std._Tree_nod_group_map._Node* parent;
             while (*cjp(parent = *cjs(node)) == 0 && node == *cjt(parent))
                 node = parent;
             node = parent;
         }
-        *(std.fp._Node**)self = node;
+        *(std._Tree_nod_group_map._Node**)self = node;
     }
 
-    internal static unsafe std.fp._Node* coa(std.fa* self, std.fr* _Val)
+    internal static unsafe std._Tree_nod_group_map._Node* coa(std._Tree_val_group_map* self, std.pair_const_group_key_list_iterator* _Val)
     {
-        std.fp._Node* head = *(std.fp._Node**)((byte*)self + 4);
-        std.fp._Node* node = (std.fp._Node*)fhp(32);
+        std._Tree_nod_group_map._Node* head = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
+        std._Tree_nod_group_map._Node* node = (std._Tree_nod_group_map._Node*)fhp(32);
         *cjr(node) = head;
         *cjs(node) = head;
         *cjt(node) = head;
@@ -260,10 +260,10 @@ internal static partial class Module1
     /// Links a bought node in key order, or frees it when the key is already there. The tree is
     /// kept as a plain binary search tree: it is not rebalanced.
     /// </summary>
-    internal static unsafe std.ga* cmr(std.em* self, std.ga* result, std.fp._Node* _Node, bool _Leftish)
+    internal static unsafe std.pair_group_map_iterator_bool* cmr(std._Tree_group_map* self, std.pair_group_map_iterator_bool* result, std._Tree_nod_group_map._Node* _Node, bool _Leftish)
     {
-        std.fp._Node* head = *(std.fp._Node**)((byte*)self + 4);
-        std.fp._Node* match = cjh(self, cjq(_Node));
+        std._Tree_nod_group_map._Node* head = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
+        std._Tree_nod_group_map._Node* match = cjh(self, cjq(_Node));
         bool inserted = match == head || cjx(null, cjq(_Node), cjq(match));
         if (!inserted)
         {
@@ -272,9 +272,9 @@ internal static partial class Module1
         }
         else
         {
-            std.fp._Node* parent = head;
+            std._Tree_nod_group_map._Node* parent = head;
             bool left = true;
-            for (std.fp._Node* node = *cjl(self); *cjp(node) == 0; node = left ? *cjr(node) : *cjt(node))
+            for (std._Tree_nod_group_map._Node* node = *cjl(self); *cjp(node) == 0; node = left ? *cjr(node) : *cjt(node))
             {
                 parent = node;
                 left = cjx(null, cjq(_Node), cjq(node));
@@ -300,24 +300,24 @@ internal static partial class Module1
             }
             ++*(uint*)((byte*)self + 8);
         }
-        *(std.fp._Node**)result = _Node;
+        *(std._Tree_nod_group_map._Node**)result = _Node;
         *((byte*)result + 4) = inserted ? (byte)1 : (byte)0;
         return result;
     }
 
-    private static unsafe void EraseTree(std.fp._Node* _Node)
+    private static unsafe void EraseTree(std._Tree_nod_group_map._Node* _Node)
     {
         while (*cjp(_Node) == 0)
         {
             EraseTree(*cjt(_Node));
-            std.fp._Node* left = *cjr(_Node);
+            std._Tree_nod_group_map._Node* left = *cjr(_Node);
             cix(cju(_Node));
             delete(_Node);
             _Node = left;
         }
     }
 
-    internal static unsafe void cgf(std.em* self)
+    internal static unsafe void cgf(std._Tree_group_map* self)
     {
         EraseTree(*cjl(self));
         delete(*(void**)((byte*)self + 4));
@@ -325,33 +325,33 @@ internal static partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal static unsafe void cij(std.em* self, std.em* _Right)
+    internal static unsafe void cij(std._Tree_group_map* self, std._Tree_group_map* _Right)
     {
         if (self == _Right)
             return;
-        std.fp._Node* head = *(std.fp._Node**)((byte*)self + 4);
+        std._Tree_nod_group_map._Node* head = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
         EraseTree(*cjl(self));
         *cjl(self) = head;
         *cji(self) = head;
         *cjk(self) = head;
         *(uint*)((byte*)self + 8) = 0;
-        std.fp._Node* rightHead = *(std.fp._Node**)((byte*)_Right + 4);
-        std.ga inserted;
-        for (std.fp._Node* node = *cji(_Right); node != rightHead; cke((std.fv*)&node))
-            cmr(self, &inserted, coa((std.fa*)self, cju(node)), false);
+        std._Tree_nod_group_map._Node* rightHead = *(std._Tree_nod_group_map._Node**)((byte*)_Right + 4);
+        std.pair_group_map_iterator_bool inserted;
+        for (std._Tree_nod_group_map._Node* node = *cji(_Right); node != rightHead; cke((std._Tree_unchecked_const_iterator_group_map*)&node))
+            cmr(self, &inserted, coa((std._Tree_val_group_map*)self, cju(node)), false);
     }
 
     /// <summary>
     /// The list's destructor: every node, then the head node, is freed.
     /// </summary>
-    internal static unsafe void cid(std.el* self)
+    internal static unsafe void cid(std.list_shared_ptr_connection_body* self)
     {
-        std.ez._Node* head = *(std.ez._Node**)((byte*)self + 4);
+        std._List_nod_shared_ptr_connection_body._Node* head = *(std._List_nod_shared_ptr_connection_body._Node**)((byte*)self + 4);
         if (head == null)
             return;
-        for (std.ez._Node* node = *chh(head); node != head; )
+        for (std._List_nod_shared_ptr_connection_body._Node* node = *chh(head); node != head; )
         {
-            std.ez._Node* next = *chh(node);
+            std._List_nod_shared_ptr_connection_body._Node* next = *chh(node);
             delete(node);
             node = next;
         }

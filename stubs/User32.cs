@@ -10,13 +10,13 @@ public static class User32
     {
         internal uint eventMin;
         internal uint eventMax;
-        internal i.EventProcDelegate callback;
+        internal ActivityHook.EventProcDelegate callback;
     }
 
     private static readonly Dictionary<IntPtr, Hook> hooks = new Dictionary<IntPtr, Hook>();
     private static int last_handle;
 
-    internal static IntPtr SetWinEventHook(uint eventMin, uint eventMax, IntPtr hmodWinEventProc, i.EventProcDelegate lpfnWinEventProc, uint idProcess, uint idThread, uint dwFlags)
+    internal static IntPtr SetWinEventHook(uint eventMin, uint eventMax, IntPtr hmodWinEventProc, ActivityHook.EventProcDelegate lpfnWinEventProc, uint idProcess, uint idThread, uint dwFlags)
     {
         lock (hooks)
         {

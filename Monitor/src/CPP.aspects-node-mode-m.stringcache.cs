@@ -15,7 +15,7 @@ internal partial class Module1
    /// Destroys every string in [_First, _Last), freeing heap buffers and leaving each one empty and
    /// inline. An empty range touches nothing.
    /// </summary>
-   internal static unsafe void cba(FileName* _First, FileName* _Last, std.bk* _Al, std._Nonscalar_ptr_iterator_tag unusedTag)
+   internal static unsafe void cba(FileName* _First, FileName* _Last, std.allocator_FileName* _Al, std._Nonscalar_ptr_iterator_tag unusedTag)
    {
       if (_First != _Last)
       {
@@ -38,7 +38,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe void cbh(std.bk* _Alval, FileName* _Pdest)
+   internal static unsafe void cbh(std.allocator_FileName* _Alval, FileName* _Pdest)
    {
       FileName* ptr = (FileName*)((byte*)_Pdest + 20);
       if (8U <= *(uint*)ptr)
@@ -52,14 +52,14 @@ internal partial class Module1
    /// <summary>
    /// Steps the char position back by one 2-byte char.
    /// </summary>
-   internal static unsafe std.ac* cbi(std.ac* self)
+   internal static unsafe std._String_const_iterator_wchar_t* cbi(std._String_const_iterator_wchar_t* self)
    {
       *(int*)self = *(int*)self - 2;
-      return (std.ac*)self;
+      return (std._String_const_iterator_wchar_t*)self;
    }
 
    
-   internal static unsafe void cbj(std.bk* self, FileName* _Ptr)
+   internal static unsafe void cbj(std.allocator_FileName* self, FileName* _Ptr)
    {
       FileName* ptr = (FileName*)((byte*)_Ptr + 20);
       if (8U <= *(uint*)ptr)
@@ -70,9 +70,9 @@ internal partial class Module1
    }
 
    
-   internal static unsafe int cbk(std.ao* self)
+   internal static unsafe int cbk(std.wstring* self)
    {
-      std.ao* ptr = (std.ao*)((byte*)self + 20);
+      std.wstring* ptr = (std.wstring*)((byte*)self + 20);
       if (8U <= *(uint*)ptr)
          Module1.delete(*(void**)self);
       *(int*)ptr = 7;
@@ -117,7 +117,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std.ac* cbx(std.ac* self, std.ao* r)
+   internal static unsafe std._String_const_iterator_wchar_t* cbx(std._String_const_iterator_wchar_t* self, std.wstring* r)
    {
       char* data;
       // Begin position: the heap pointer when capacity is 8 or more, else the inline buffer.
@@ -126,11 +126,11 @@ internal partial class Module1
       else
          data = (char*)r;
       *(char**)self = data;
-      return (std.ac*)self;
+      return (std._String_const_iterator_wchar_t*)self;
    }
 
    
-   internal static unsafe std.ac* cby(std.ac* self, std.ao* r)
+   internal static unsafe std._String_const_iterator_wchar_t* cby(std._String_const_iterator_wchar_t* self, std.wstring* r)
    {
       // End position: data plus length in chars. Length 5 places it 10 bytes past the start.
       char* data;
@@ -139,11 +139,11 @@ internal partial class Module1
       else
          data = (char*)r;
       *(char**)self = data + *(uint*)((byte*)r + 16);
-      return (std.ac*)self;
+      return (std._String_const_iterator_wchar_t*)self;
    }
 
    
-   internal static unsafe std.ac* cbz(std.ac* self, std.ao* c)
+   internal static unsafe std._String_const_iterator_wchar_t* cbz(std._String_const_iterator_wchar_t* self, std.wstring* c)
    {
       char* data;
       if (8U <= *(uint*)((byte*)c + 20))
@@ -151,11 +151,11 @@ internal partial class Module1
       else
          data = (char*)c;
       *(char**)self = data;
-      return (std.ac*)self;
+      return (std._String_const_iterator_wchar_t*)self;
    }
 
    
-   internal static unsafe std.ac* cca(std.ac* self, std.ao* c)
+   internal static unsafe std._String_const_iterator_wchar_t* cca(std._String_const_iterator_wchar_t* self, std.wstring* c)
    {
       char* data;
       if (8U <= *(uint*)((byte*)c + 20))
@@ -163,11 +163,11 @@ internal partial class Module1
       else
          data = (char*)c;
       *(char**)self = data + *(uint*)((byte*)c + 16);
-      return (std.ac*)self;
+      return (std._String_const_iterator_wchar_t*)self;
    }
 
    
-   internal static unsafe std.ac* ccb(std.ao* self, std.ac* result)
+   internal static unsafe std._String_const_iterator_wchar_t* ccb(std.wstring* self, std._String_const_iterator_wchar_t* result)
    {
       char* data;
       if (8U <= *(uint*)((byte*)self + 20))
@@ -175,11 +175,11 @@ internal partial class Module1
       else
          data = (char*)self;
       *(char**)result = data;
-      return (std.ac*)result;
+      return (std._String_const_iterator_wchar_t*)result;
    }
 
    
-   internal static unsafe std.ac* ccc(std.ao* self, std.ac* result)
+   internal static unsafe std._String_const_iterator_wchar_t* ccc(std.wstring* self, std._String_const_iterator_wchar_t* result)
    {
       char* data;
       if (8U <= *(uint*)((byte*)self + 20))
@@ -187,7 +187,7 @@ internal partial class Module1
       else
          data = (char*)self;
       *(char**)result = data + *(uint*)((byte*)self + 16);
-      return (std.ac*)result;
+      return (std._String_const_iterator_wchar_t*)result;
    }
 
    
@@ -196,26 +196,26 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std.ac* cce(std.ac* self, char* _Parg, std._Container_base0* _Pstring)
+   internal static unsafe std._String_const_iterator_wchar_t* cce(std._String_const_iterator_wchar_t* self, char* _Parg, std._Container_base0* _Pstring)
    {
       *(void**)self = (void*)_Parg;
-      return (std.ac*)self;
+      return (std._String_const_iterator_wchar_t*)self;
    }
 
    
-   internal static unsafe char* ccf(std.ac* self)
+   internal static unsafe char* ccf(std._String_const_iterator_wchar_t* self)
    {
       return *(char**)self;
    }
 
    
-   internal static unsafe void ccg(std.ac* self, std.ac* other)
+   internal static unsafe void ccg(std._String_const_iterator_wchar_t* self, std._String_const_iterator_wchar_t* other)
    {
    }
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cch(std.ac* self, std.ac* _Right)
+   internal static unsafe bool cch(std._String_const_iterator_wchar_t* self, std._String_const_iterator_wchar_t* _Right)
    {
       // Positions are equal only when they hold the same address.
       return *(char**)self == *(char**)_Right;
@@ -223,7 +223,7 @@ internal partial class Module1
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cci(std.ac* self, std.ac* _Right)
+   internal static unsafe bool cci(std._String_const_iterator_wchar_t* self, std._String_const_iterator_wchar_t* _Right)
    {
       return *(char**)self != *(char**)_Right;
    }
@@ -234,13 +234,13 @@ internal partial class Module1
    /// means to the end.
    /// </summary>
    [SpecialName]
-   internal static unsafe std.ao* byg(std.ao* self, std.ao* _Right)
+   internal static unsafe std.wstring* byg(std.wstring* self, std.wstring* _Right)
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
       *(short*)self = (short)0;
       ccm(self, _Right, 0U, uint.MaxValue);
-      return (std.ao*)self;
+      return (std.wstring*)self;
    }
 
    
@@ -258,22 +258,22 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std.ao* byg(std.ao* self)
+   internal static unsafe std.wstring* byg(std.wstring* self)
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
       *(short*)self = (short)0;
-      return (std.ao*)self;
+      return (std.wstring*)self;
    }
 
    
-   internal static unsafe uint ccj(std.ao* self)
+   internal static unsafe uint ccj(std.wstring* self)
    {
       return *(uint*)((byte*)self + 16);
    }
 
    
-   internal static unsafe std.ao* cck(std.ao* self, std.ao* _Right)
+   internal static unsafe std.wstring* cck(std.wstring* self, std.wstring* _Right)
    {
       return flj(self, _Right);
    }
@@ -299,7 +299,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std.ao* ccm(std.ao* self, char* _Ptr)
+   internal static unsafe std.wstring* ccm(std.wstring* self, char* _Ptr)
    {
       char* ptr = _Ptr;
       if (*(short*)_Ptr != (short)0)
@@ -316,7 +316,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std.ao* byg(std.ao* self, char* _Ptr)
+   internal static unsafe std.wstring* byg(std.wstring* self, char* _Ptr)
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
@@ -332,18 +332,18 @@ internal partial class Module1
       }
       uint count = (uint) unchecked ((int) ((nint) ptr - (nint) _Ptr) >> 1);
       ccm(self, _Ptr, count);
-      return (std.ao*)self;
+      return (std.wstring*)self;
    }
 
    
-   internal static unsafe std.av* ccn(std.av* self)
+   internal static unsafe std.allocator_wchar_t* ccn(std.allocator_wchar_t* self)
    {
       return self;
    }
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cco(std.ao* self, char* _Ptr)
+   internal static unsafe bool cco(std.wstring* self, char* _Ptr)
    {
       // True only when _Ptr lies inside the current characters [data, data + size). Null and the
       // terminator position give false.
@@ -373,23 +373,23 @@ internal partial class Module1
    /// <summary>
    /// Starts empty before ccm assigns, so the assignment never frees uninitialised memory.
    /// </summary>
-   internal static unsafe std.ao* byg(std.ao* self, char* _Ptr, uint _Count)
+   internal static unsafe std.wstring* byg(std.wstring* self, char* _Ptr, uint _Count)
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
       *(short*)self = (short)0;
       ccm(self, _Ptr, _Count);
-      return (std.ao*)self;
+      return (std.wstring*)self;
    }
 
    
-   internal static unsafe std.da* ccp(std.da* self, std.av* _Al)
+   internal static unsafe std._String_val_wchar_t* ccp(std._String_val_wchar_t* self, std.allocator_wchar_t* _Al)
    {
-      return (std.da*)self;
+      return (std._String_val_wchar_t*)self;
    }
 
    
-   internal static unsafe std.av* ccq(std.av* _Arg)
+   internal static unsafe std.allocator_wchar_t* ccq(std.allocator_wchar_t* _Arg)
    {
       return _Arg;
    }
@@ -399,33 +399,33 @@ internal partial class Module1
    /// Allocators of this kind always compare equal.
    /// </summary>
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool ccr(std.av* self, std.av* other)
+   internal static unsafe bool ccr(std.allocator_wchar_t* self, std.allocator_wchar_t* other)
    {
       return true;
    }
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool ccs(std.av* _Left, std.av* _Right)
+   internal static unsafe bool ccs(std.allocator_wchar_t* _Left, std.allocator_wchar_t* _Right)
    {
       return false;
    }
 
    
    [SpecialName]
-   internal static unsafe std.av* ccn(std.av* self, std.av* other)
+   internal static unsafe std.allocator_wchar_t* ccn(std.allocator_wchar_t* self, std.allocator_wchar_t* other)
    {
       return self;
    }
 
    
-   internal static unsafe std.av* cct(std.ao* self, std.av* allocator)
+   internal static unsafe std.allocator_wchar_t* cct(std.wstring* self, std.allocator_wchar_t* allocator)
    {
       return allocator;
    }
 
    
-   internal static unsafe uint ccu(std.ao* self)
+   internal static unsafe uint ccu(std.wstring* self)
    {
       return *(uint*)((byte*)self + 16);
    }
@@ -434,7 +434,7 @@ internal partial class Module1
    /// <summary>
    /// Largest element count accepted by this allocator.
    /// </summary>
-   internal static unsafe uint ccy(std.av* self)
+   internal static unsafe uint ccy(std.allocator_wchar_t* self)
    {
       return int.MaxValue;
    }
@@ -443,25 +443,25 @@ internal partial class Module1
    /// <summary>
    /// Largest length reported for these strings.
    /// </summary>
-   internal static unsafe uint ccz(std.ao* self)
+   internal static unsafe uint ccz(std.wstring* self)
    {
       return 2147483646U;
    }
 
    
-   internal static unsafe char* cde(std.av* self, uint _Count)
+   internal static unsafe char* cde(std.allocator_wchar_t* self, uint _Count)
    {
       return cdd(_Count, null);
    }
 
    
-   internal static unsafe std.ao* ccm(std.ao* self, std.ao* _Right)
+   internal static unsafe std.wstring* ccm(std.wstring* self, std.wstring* _Right)
    {
       return ccm(self, _Right, 0U, uint.MaxValue);
    }
 
    
-   internal static unsafe std.ao* flh(std.ao* self, std.ao* _Right)
+   internal static unsafe std.wstring* flh(std.wstring* self, std.wstring* _Right)
    {
       return ccm(self, _Right, 0U, uint.MaxValue);
    }
@@ -486,7 +486,7 @@ internal partial class Module1
    /// first. An inline source is copied byte for byte, including the terminator: size 3 copies 3 *
    /// 2 + 2 = 8 bytes. A heap source hands over its pointer instead.
    /// </summary>
-   internal static unsafe std.ao* flj(std.ao* self, std.ao* _Right)
+   internal static unsafe std.wstring* flj(std.wstring* self, std.wstring* _Right)
    {
       if (self != _Right)
       {
@@ -511,10 +511,10 @@ internal partial class Module1
          *(int*)((byte*)_Right + 16) = 0;
          *(short*)_Right = (short)0;
       }
-      return (std.ao*)self;
+      return (std.wstring*)self;
    }
    
-   internal static unsafe std.ao* cdj(std.ao* _Arg)
+   internal static unsafe std.wstring* cdj(std.wstring* _Arg)
    {
       return _Arg;
    }
@@ -525,17 +525,17 @@ internal partial class Module1
    /// capacity at offset 20 to decide whether to free. Uninitialised memory there could make it
    /// delete a stray pointer.
    /// </summary>
-   internal static unsafe std.ao* flg(std.ao* self, std.ao* _Right)
+   internal static unsafe std.wstring* flg(std.wstring* self, std.wstring* _Right)
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
       *(short*)self = (short)0;
       flj(self, _Right);
-      return (std.ao*)self;
+      return (std.wstring*)self;
    }
 
    
-   internal static unsafe void cdk(std.da* self)
+   internal static unsafe void cdk(std._String_val_wchar_t* self)
    {
    }
 
@@ -543,7 +543,7 @@ internal partial class Module1
    /// <summary>
    /// The count is ignored; the whole block is freed.
    /// </summary>
-   internal static unsafe void cdm(std.av* self, char* _Ptr, uint count)
+   internal static unsafe void cdm(std.allocator_wchar_t* self, char* _Ptr, uint count)
    {
       Module1.delete((void*)_Ptr);
    }
@@ -559,7 +559,7 @@ internal partial class Module1
    /// Sets the length and writes a terminator at that position. _Newsize must not exceed the
    /// capacity.
    /// </summary>
-   internal static unsafe void cdo(std.ao* self, uint _Newsize)
+   internal static unsafe void cdo(std.wstring* self, uint _Newsize)
    {
       *(uint*)((byte*)self + 16) = _Newsize;
       char* data;
@@ -575,7 +575,7 @@ internal partial class Module1
    /// Frees any heap buffer, then returns to the empty inline state so a later destroy or reuse
    /// finds nothing to free.
    /// </summary>
-   internal static unsafe void cdq(std.ao* self)
+   internal static unsafe void cdq(std.wstring* self)
    {
       uint num = *(uint*)((byte*)self + 20);
       if (8U <= num)
@@ -600,7 +600,7 @@ internal partial class Module1
          try
          {
             DateTime now = DateTime.UtcNow;
-            dz* lastRaised = (dz*)((byte*)self + 24);
+            gcroot_ValueType* lastRaised = (gcroot_ValueType*)((byte*)self + 24);
             if (cej(lastRaised) == null || (now - (DateTime) cej(lastRaised)).TotalSeconds >= 1.0)
             {
                // The timestamp is stored before ces runs, so a notice that throws still counts
@@ -621,7 +621,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe void cee(boost.signals2.dx* self)
+   internal static unsafe void cee(boost.signals2.signal_void* self)
    {
       ces(*(int*)((byte*)self + 8));
    }
@@ -633,7 +633,7 @@ internal partial class Module1
    /// </summary>
    [SecuritySafeCritical]
    [DebuggerStepThrough]
-   internal static unsafe dz* ceg(dz* self)
+   internal static unsafe gcroot_ValueType* ceg(gcroot_ValueType* self)
    {
       *(int*)self = (int)(IntPtr) GCHandle.Alloc((object) null);
       return self;
@@ -641,7 +641,7 @@ internal partial class Module1
 
    [SecurityCritical]
    [DebuggerStepThrough]
-   internal static unsafe void ceh(dz* self)
+   internal static unsafe void ceh(gcroot_ValueType* self)
    {
       // The slot is zeroed after Free so the released handle is not reused.
       GCHandle handle = (GCHandle) new IntPtr(*(int*)self);
@@ -651,7 +651,7 @@ internal partial class Module1
 
    [SecurityCritical]
    [DebuggerStepThrough]
-   internal static unsafe dz* cei(dz* self, ValueType t)
+   internal static unsafe gcroot_ValueType* cei(gcroot_ValueType* self, ValueType t)
    {
       GCHandle handle = (GCHandle) new IntPtr(*(int*)self);
       // Setting the target boxes the DateTime. The handle keeps that box reachable until ceh frees
@@ -661,7 +661,7 @@ internal partial class Module1
    }
 
    [SecuritySafeCritical]
-   internal static unsafe ValueType cej(dz* self)
+   internal static unsafe ValueType cej(gcroot_ValueType* self)
    {
       GCHandle handle = (GCHandle) new IntPtr(*(int*)self);
       return (ValueType) handle.Target;
@@ -671,7 +671,7 @@ internal partial class Module1
    /// <summary>
    /// The handle keeps the delegate reachable until cel frees it.
    /// </summary>
-   internal static unsafe ea* cek(ea* self, i.EventProcDelegate t)
+   internal static unsafe gcroot_EventProcDelegate* cek(gcroot_EventProcDelegate* self, ActivityHook.EventProcDelegate t)
    {
       *(int*)self = (int)(IntPtr) GCHandle.Alloc((object) t);
       return self;
@@ -679,7 +679,7 @@ internal partial class Module1
 
    [SecurityCritical]
    [DebuggerStepThrough]
-   internal static unsafe void cel(ea* self)
+   internal static unsafe void cel(gcroot_EventProcDelegate* self)
    {
       GCHandle handle = (GCHandle) new IntPtr(*(int*)self);
       handle.Free();
@@ -687,46 +687,46 @@ internal partial class Module1
    }
 
    [SecuritySafeCritical]
-   internal static unsafe i.EventProcDelegate cem(ea* self)
+   internal static unsafe ActivityHook.EventProcDelegate cem(gcroot_EventProcDelegate* self)
    {
       GCHandle handle = (GCHandle) new IntPtr(*(int*)self);
-      return (i.EventProcDelegate) handle.Target;
+      return (ActivityHook.EventProcDelegate) handle.Target;
    }
 
    
-   internal static unsafe void cer(boost.signals2.dx* self)
+   internal static unsafe void cer(boost.signals2.signal_void* self)
    {
       cez(*(int*)((byte*)self + 8));
    }
    
-   internal static unsafe boost.signals2.detail.ec* cet(boost.eb* self)
+   internal static unsafe boost.signals2.detail.signal_impl_void* cet(boost.shared_ptr_signal_impl* self)
    {
-      return *(boost.signals2.detail.ec**)self;
+      return *(boost.signals2.detail.signal_impl_void**)self;
    }
 
    
-   internal static unsafe std.dm* cfc(boost.signals2.detail.eg* self, std.dm* result)
+   internal static unsafe std._List_iterator_shared_ptr_connection_body* cfc(boost.signals2.detail.grouped_list_connection_body* self, std._List_iterator_shared_ptr_connection_body* result)
    {
-      *(boost.signals2.detail.eg**)result = *(boost.signals2.detail.eg**)self;
-      return (std.dm*)result;
+      *(boost.signals2.detail.grouped_list_connection_body**)result = *(boost.signals2.detail.grouped_list_connection_body**)self;
+      return (std._List_iterator_shared_ptr_connection_body*)result;
    }
    
-   internal static unsafe boost.ed* cfd(boost.ed* self)
+   internal static unsafe boost.shared_ptr_invocation_state* cfd(boost.shared_ptr_invocation_state* self)
    {
-      *(boost.signals2.detail.ec.invocation_state**)self = (boost.signals2.detail.ec.invocation_state*)0;
+      *(boost.signals2.detail.signal_impl_void.invocation_state**)self = (boost.signals2.detail.signal_impl_void.invocation_state*)0;
       *(boost.detail.sp_counted_base**)((byte*)self + 4) = (boost.detail.sp_counted_base*)0;
-      return (boost.ed*)self;
+      return (boost.shared_ptr_invocation_state*)self;
    }
    
-   internal static unsafe boost.signals2.detail.ec.invocation_state* cff(boost.ed* self)
+   internal static unsafe boost.signals2.detail.signal_impl_void.invocation_state* cff(boost.shared_ptr_invocation_state* self)
    {
-      return *(boost.signals2.detail.ec.invocation_state**)self;
+      return *(boost.signals2.detail.signal_impl_void.invocation_state**)self;
    }
    
-   internal static unsafe std.dm* cfh(std.dm* self)
+   internal static unsafe std._List_iterator_shared_ptr_connection_body* cfh(std._List_iterator_shared_ptr_connection_body* self)
    {
       *(void**)self = (void*)0;
-      return (std.dm*)self;
+      return (std._List_iterator_shared_ptr_connection_body*)self;
    }
 
    
@@ -734,61 +734,61 @@ internal partial class Module1
    /// The lock is taken here and released by cfj. The mutex pointer is kept so the same critical
    /// section is left.
    /// </summary>
-   internal static unsafe boost.signals2.detail.eh* cfi(boost.signals2.detail.eh* self, boost.signals2.mutex* m)
+   internal static unsafe boost.signals2.detail.unique_lock_mutex* cfi(boost.signals2.detail.unique_lock_mutex* self, boost.signals2.mutex* m)
    {
       *(int*)self = (int)m;
       Module1.EnterCriticalSection((boost.signals2.critical_section*)m);
-      return (boost.signals2.detail.eh*)self;
+      return (boost.signals2.detail.unique_lock_mutex*)self;
    }
    
-   internal static unsafe void cfj(boost.signals2.detail.eh* self)
+   internal static unsafe void cfj(boost.signals2.detail.unique_lock_mutex* self)
    {
       Module1.LeaveCriticalSection((boost.signals2.critical_section*)(*(void**)self));
    }
    
-   internal static unsafe boost.signals2.detail.ec.slot_invoker* cfk(boost.signals2.detail.ec.slot_invoker* self)
+   internal static unsafe boost.signals2.detail.signal_impl_void.slot_invoker* cfk(boost.signals2.detail.signal_impl_void.slot_invoker* self)
    {
-      return (boost.signals2.detail.ec.slot_invoker*)self;
+      return (boost.signals2.detail.signal_impl_void.slot_invoker*)self;
    }
 
    
    /// <summary>
    /// Clears the engaged flag only when it is set.
    /// </summary>
-   internal static unsafe void cfm(boost.ei* self)
+   internal static unsafe void cfm(boost.optional_void_type* self)
    {
       if ((uint) *(byte*)self != 0U)
         *(sbyte*)self = (sbyte)0;
    }
    
-   internal static unsafe boost.signals2.detail.eg* cfn(boost.signals2.detail.ec.invocation_state* self)
+   internal static unsafe boost.signals2.detail.grouped_list_connection_body* cfn(boost.signals2.detail.signal_impl_void.invocation_state* self)
    {
-      return *(boost.signals2.detail.eg**)self;
+      return *(boost.signals2.detail.grouped_list_connection_body**)self;
    }
    
-   internal static unsafe boost.signals2.dv* cfo(boost.signals2.detail.ec.invocation_state* self)
+   internal static unsafe boost.signals2.optional_last_value_void* cfo(boost.signals2.detail.signal_impl_void.invocation_state* self)
    {
-      return *(boost.signals2.dv**)((byte*)self + 8);
+      return *(boost.signals2.optional_last_value_void**)((byte*)self + 8);
    }
 
    
-   internal static unsafe boost.signals2.detail.ec.invocation_janitor* cfp(boost.signals2.detail.ec.invocation_janitor* self, boost.signals2.detail.ee* cache, boost.signals2.detail.ec* sig, boost.signals2.detail.eg* connection_bodies)
+   internal static unsafe boost.signals2.detail.signal_impl_void.invocation_janitor* cfp(boost.signals2.detail.signal_impl_void.invocation_janitor* self, boost.signals2.detail.slot_call_iterator_cache_void_type* cache, boost.signals2.detail.signal_impl_void* sig, boost.signals2.detail.grouped_list_connection_body* connection_bodies)
    {
       *(void**)self = (void*)cache;
       *(int*)((byte*)self + 4) = (int)sig;
       *(int*)((byte*)self + 8) = (int)connection_bodies;
-      return (boost.signals2.detail.ec.invocation_janitor*)self;
+      return (boost.signals2.detail.signal_impl_void.invocation_janitor*)self;
    }
 
    
-   internal static unsafe void cfs(boost.signals2.detail.ef.members_type* self)
+   internal static unsafe void cfs(boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* self)
    {
    }
 
    
-   internal static unsafe void cfu(std.ej* self)
+   internal static unsafe void cfu(std.map_group_key_list_iterator* self)
    {
-      cgf((std.em*)self);
+      cgf((std._Tree_group_map*)self);
    }
 
    
@@ -797,7 +797,7 @@ internal partial class Module1
    /// Stored elements are destroyed first. The buffer is freed only when the capacity grew past the
    /// inline 10.
    /// </summary>
-   internal static unsafe void cfv(boost.signals2.detail.ef* self, boost.cy* x)
+   internal static unsafe void cfv(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self, boost.false_type* x)
    {
       uint size = *(uint*)((byte*)self + 128);
       if (size != 0U)
@@ -812,104 +812,104 @@ internal partial class Module1
    /// Starts with the data pointer aimed at the object itself, so the first 10 elements use inline
    /// storage.
    /// </summary>
-   internal static unsafe boost.signals2.detail.ef* cfw(boost.signals2.detail.ef* self)
+   internal static unsafe boost.signals2.detail.auto_buffer_void_shared_ptr_variant* cfw(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self)
    {
       *(uint*)((byte*)self + 120) = 10U;
       *(int*)((byte*)self + 124) = (int)self;
       *(int*)((byte*)self + 128) = 0;
-      return (boost.signals2.detail.ef*)self;
+      return (boost.signals2.detail.auto_buffer_void_shared_ptr_variant*)self;
    }
 
    
-   internal static unsafe void cfx(boost.ek* self)
+   internal static unsafe void cfx(boost.aligned_storage_120_4* self)
    {
    }
 
    
-   internal static unsafe std.dm* cge(std.el* self, std.dm* result)
+   internal static unsafe std._List_iterator_shared_ptr_connection_body* cge(std.list_shared_ptr_connection_body* self, std._List_iterator_shared_ptr_connection_body* result)
    {
-      *(boost.signals2.detail.eg**)result = *(boost.signals2.detail.eg**)self;
-      return (std.dm*)result;
+      *(boost.signals2.detail.grouped_list_connection_body**)result = *(boost.signals2.detail.grouped_list_connection_body**)self;
+      return (std._List_iterator_shared_ptr_connection_body*)result;
    }
 
    
-   internal static unsafe boost.signals2.detail.ds* cgg(boost.signals2.detail.ds* self, std.dw* group_compare)
+   internal static unsafe boost.signals2.detail.group_key_less_int* cgg(boost.signals2.detail.group_key_less_int* self, std.less_int* group_compare)
    {
-      return (boost.signals2.detail.ds*)self;
+      return (boost.signals2.detail.group_key_less_int*)self;
    }
 
    
    /// <summary>
    /// Swaps both fields, the state pointer and the count block at offset 4.
    /// </summary>
-   internal static unsafe void cgh(boost.ed* self, boost.ed* other)
+   internal static unsafe void cgh(boost.shared_ptr_invocation_state* self, boost.shared_ptr_invocation_state* other)
    {
-      boost.signals2.detail.ec.invocation_state* state = *(boost.signals2.detail.ec.invocation_state**)self;
-      *(boost.signals2.detail.ec.invocation_state**)self = *(boost.signals2.detail.ec.invocation_state**)other;
-      *(boost.signals2.detail.ec.invocation_state**)other = state;
+      boost.signals2.detail.signal_impl_void.invocation_state* state = *(boost.signals2.detail.signal_impl_void.invocation_state**)self;
+      *(boost.signals2.detail.signal_impl_void.invocation_state**)self = *(boost.signals2.detail.signal_impl_void.invocation_state**)other;
+      *(boost.signals2.detail.signal_impl_void.invocation_state**)other = state;
       boost.detail.sp_counted_base* spCountedBase2 = *(boost.detail.sp_counted_base**)((byte*)other + 4);
       *(boost.detail.sp_counted_base**)((byte*)other + 4) = *(boost.detail.sp_counted_base**)((byte*)self + 4);
       *(boost.detail.sp_counted_base**)((byte*)self + 4) = spCountedBase2;
    }
    
-   internal static unsafe boost.en* cgi(std.dm* self)
+   internal static unsafe boost.shared_ptr_connection_body* cgi(std._List_iterator_shared_ptr_connection_body* self)
    {
-      return (boost.en*)((int) *(uint*)self + 8);
+      return (boost.shared_ptr_connection_body*)((int) *(uint*)self + 8);
    }
 
    
-   internal static unsafe std.dr* cgk(std.dr* self)
+   internal static unsafe std._List_const_iterator_shared_ptr_connection_body* cgk(std._List_const_iterator_shared_ptr_connection_body* self)
    {
       *(void**)self = (void*)0;
-      return (std.dr*)self;
+      return (std._List_const_iterator_shared_ptr_connection_body*)self;
    }
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cgl(std.dr* self, std.dr* _Right)
+   internal static unsafe bool cgl(std._List_const_iterator_shared_ptr_connection_body* self, std._List_const_iterator_shared_ptr_connection_body* _Right)
    {
-      return (uint) *(boost.signals2.detail.eg**)self == (uint) *(boost.signals2.detail.eg**)_Right;
+      return (uint) *(boost.signals2.detail.grouped_list_connection_body**)self == (uint) *(boost.signals2.detail.grouped_list_connection_body**)_Right;
    }
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cgm(std.dr* self, std.dr* _Right)
+   internal static unsafe bool cgm(std._List_const_iterator_shared_ptr_connection_body* self, std._List_const_iterator_shared_ptr_connection_body* _Right)
    {
-      return ((uint) *(boost.signals2.detail.eg**)self != (uint) *(boost.signals2.detail.eg**)_Right);
+      return ((uint) *(boost.signals2.detail.grouped_list_connection_body**)self != (uint) *(boost.signals2.detail.grouped_list_connection_body**)_Right);
    }
    
-   internal static unsafe boost.ei* cgn(boost.ei* self)
+   internal static unsafe boost.optional_void_type* cgn(boost.optional_void_type* self)
    {
       *(sbyte*)self = (sbyte)0;
-      return (boost.ei*)self;
+      return (boost.optional_void_type*)self;
    }
 
    
-   internal static unsafe void cgo(boost.optional_detail.eo* self)
+   internal static unsafe void cgo(boost.optional_detail.optional_base_void_type* self)
    {
       if ((uint) *(byte*)self != 0U)
         *(sbyte*)self = (sbyte)0;
    }
    
-   internal static unsafe boost.signals2.detail.eg* cgq(boost.ep* self)
+   internal static unsafe boost.signals2.detail.grouped_list_connection_body* cgq(boost.shared_ptr_grouped_list* self)
    {
-      return *(boost.signals2.detail.eg**)self;
+      return *(boost.signals2.detail.grouped_list_connection_body**)self;
    }
    
-   internal static unsafe boost.signals2.dv* cgr(boost.eq* self)
+   internal static unsafe boost.signals2.optional_last_value_void* cgr(boost.shared_ptr_optional_last_value_void* self)
    {
-      return *(boost.signals2.dv**)self;
+      return *(boost.signals2.optional_last_value_void**)self;
    }
    
-   internal static unsafe boost.signals2.detail.er* cgt(boost.en* self)
+   internal static unsafe boost.signals2.detail.connection_body_void* cgt(boost.shared_ptr_connection_body* self)
    {
-      return *(boost.signals2.detail.er**)self;
+      return *(boost.signals2.detail.connection_body_void**)self;
    }
 
    
-   internal static unsafe void cgw(std.et* self)
+   internal static unsafe void cgw(std.pair_slot_meta_group_optional_int* self)
    {
-      boost.fc* fc = (boost.fc*)((byte*)self + 4);
+      boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
       if ((uint) *(byte*)fc != 0U)
         *(sbyte*)fc = (sbyte)0;
    }
@@ -917,7 +917,7 @@ internal partial class Module1
    
    internal static unsafe void cgx(std.ev* self)
    {
-      boost.fc* fc = (boost.fc*)((byte*)self + 4);
+      boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
       if ((uint) *(byte*)fc != 0U)
         *(sbyte*)fc = (sbyte)0;
    }
@@ -927,92 +927,92 @@ internal partial class Module1
    /// Storage is released only when capacity exceeds the inline 10; inline storage belongs to the
    /// object.
    /// </summary>
-   internal static unsafe void cgy(boost.signals2.detail.ef* self, boost.ai* @where, uint capacity_arg)
+   internal static unsafe void cgy(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self, boost.void_shared_ptr_variant* @where, uint capacity_arg)
    {
       if (capacity_arg <= 10U)
         return;
       Module1.delete((void*)@where);
    }
    
-   internal static unsafe boost.signals2.detail.ef.members_type* chb(boost.signals2.detail.ef.members_type* self, uint capacity)
+   internal static unsafe boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* chb(boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* self, uint capacity)
    {
       *(uint*)((byte*)self + 120) = capacity;
-      return (boost.signals2.detail.ef.members_type*)self;
+      return (boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type*)self;
    }
    
-   internal static unsafe void* chc(boost.signals2.detail.ef.members_type* self)
+   internal static unsafe void* chc(boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* self)
    {
       return (void*)self;
    }
 
    
-   internal static unsafe void chf(std.el* self)
+   internal static unsafe void chf(std.list_shared_ptr_connection_body* self)
    {
       cid(self);
    }
    
-   internal static unsafe void chg(std.ey* self)
+   internal static unsafe void chg(std._List_val_shared_ptr_connection_body* self)
    {
       Module1.delete(*(void**)self);
    }
    
-   internal static unsafe std.ez._Node** chh(std.ez._Node* _Pnode)
+   internal static unsafe std._List_nod_shared_ptr_connection_body._Node** chh(std._List_nod_shared_ptr_connection_body._Node* _Pnode)
    {
-      return (std.ez._Node**)_Pnode;
+      return (std._List_nod_shared_ptr_connection_body._Node**)_Pnode;
    }
 
    
-   internal static unsafe void chk(std.fa* self)
+   internal static unsafe void chk(std._Tree_val_group_map* self)
    {
       Module1.delete(*(void**)((byte*)self + 4));
    }
    
-   internal static unsafe boost.signals2.detail.ec.invocation_state* chl(boost.ed* self)
+   internal static unsafe boost.signals2.detail.signal_impl_void.invocation_state* chl(boost.shared_ptr_invocation_state* self)
    {
-      return *(boost.signals2.detail.ec.invocation_state**)self;
+      return *(boost.signals2.detail.signal_impl_void.invocation_state**)self;
    }
 
    
-   internal static unsafe std.dm* cfh(std.dm* self, std.ez._Node* _Pnode, std.ey* _Plist)
+   internal static unsafe std._List_iterator_shared_ptr_connection_body* cfh(std._List_iterator_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Pnode, std._List_val_shared_ptr_connection_body* _Plist)
    {
       *(void**)self = (void*)_Pnode;
-      return (std.dm*)self;
+      return (std._List_iterator_shared_ptr_connection_body*)self;
    }
    
-   internal static unsafe boost.en* chm(std.dr* self)
+   internal static unsafe boost.shared_ptr_connection_body* chm(std._List_const_iterator_shared_ptr_connection_body* self)
    {
-      return (boost.en*)((int) *(uint*)self + 8);
+      return (boost.shared_ptr_connection_body*)((int) *(uint*)self + 8);
    }
 
    
-   internal static unsafe std.fb* cho(std.fb* self)
+   internal static unsafe std._List_unchecked_const_iterator_shared_ptr_connection_body* cho(std._List_unchecked_const_iterator_shared_ptr_connection_body* self)
    {
       *(void**)self = (void*)0;
-      return (std.fb*)self;
+      return (std._List_unchecked_const_iterator_shared_ptr_connection_body*)self;
    }
 
    
-   internal static unsafe boost.optional_detail.eo* chp(boost.optional_detail.eo* self)
+   internal static unsafe boost.optional_detail.optional_base_void_type* chp(boost.optional_detail.optional_base_void_type* self)
    {
       *(sbyte*)self = (sbyte)0;
-      return (boost.optional_detail.eo*)self;
+      return (boost.optional_detail.optional_base_void_type*)self;
    }
 
    
-   internal static unsafe void chq(boost.optional_detail.eo* self)
+   internal static unsafe void chq(boost.optional_detail.optional_base_void_type* self)
    {
       if ((uint) *(byte*)self != 0U)
         *(sbyte*)self = (sbyte)0;
    }
    
-   internal static unsafe boost.signals2.detail.er* chr(boost.en* self)
+   internal static unsafe boost.signals2.detail.connection_body_void* chr(boost.shared_ptr_connection_body* self)
    {
-      return *(boost.signals2.detail.er**)self;
+      return *(boost.signals2.detail.connection_body_void**)self;
    }
    
-   internal static unsafe std.et* chs(boost.signals2.detail.er* self)
+   internal static unsafe std.pair_slot_meta_group_optional_int* chs(boost.signals2.detail.connection_body_void* self)
    {
-      return (std.et*)((byte*)self + 96);
+      return (std.pair_slot_meta_group_optional_int*)((byte*)self + 96);
    }
 
    
@@ -1021,7 +1021,7 @@ internal partial class Module1
    /// czl result is returned either way.
    /// </summary>
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cht(boost.signals2.detail.er* self)
+   internal static unsafe bool cht(boost.signals2.detail.connection_body_void* self)
    {
       bool flag1 = true;
       bool flag2 = czl((boost.signals2.slot_base*)((byte*)self + 16));
@@ -1031,150 +1031,150 @@ internal partial class Module1
    }
 
    
-   internal static unsafe void chu(boost.fc* self)
+   internal static unsafe void chu(boost.optional_int* self)
    {
       if ((uint) *(byte*)self != 0U)
         *(sbyte*)self = (sbyte)0;
    }
    
-   internal static unsafe std.fh* chw(boost.signals2.detail.ef* self)
+   internal static unsafe std.allocator_void_shared_ptr_variant* chw(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self)
    {
-      return (std.fh*)self;
+      return (std.allocator_void_shared_ptr_variant*)self;
    }
    
-   internal static unsafe boost.ek* chy(boost.ek* self)
+   internal static unsafe boost.aligned_storage_120_4* chy(boost.aligned_storage_120_4* self)
    {
-      return (boost.ek*)self;
+      return (boost.aligned_storage_120_4*)self;
    }
    
-   internal static unsafe void* chz(boost.ek* self)
+   internal static unsafe void* chz(boost.aligned_storage_120_4* self)
    {
       return (void*)self;
    }
    
-   internal static unsafe boost.en* cif(std.ez._Node* _Pnode)
+   internal static unsafe boost.shared_ptr_connection_body* cif(std._List_nod_shared_ptr_connection_body._Node* _Pnode)
    {
-      return (boost.en*)((byte*)_Pnode + 8);
+      return (boost.shared_ptr_connection_body*)((byte*)_Pnode + 8);
    }
    
-   internal static unsafe std.fd* cig(std.fd* self)
+   internal static unsafe std.allocator_shared_ptr_connection_body* cig(std.allocator_shared_ptr_connection_body* self)
    {
-      return (std.fd*)self;
+      return (std.allocator_shared_ptr_connection_body*)self;
    }
 
    
    [SpecialName]
-   internal static unsafe std.fd* cig(std.fd* self, std.fd* other)
+   internal static unsafe std.allocator_shared_ptr_connection_body* cig(std.allocator_shared_ptr_connection_body* self, std.allocator_shared_ptr_connection_body* other)
    {
-      return (std.fd*)self;
+      return (std.allocator_shared_ptr_connection_body*)self;
    }
 
    
-   internal static unsafe void cih(std.fj* self, std.ez._Node* _Ptr, uint count)
+   internal static unsafe void cih(std.allocator_list_node_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Ptr, uint count)
    {
       Module1.delete((void*)_Ptr);
    }
 
    
    [SpecialName]
-   internal static unsafe std.ej* chi(std.ej* self, std.ej* _Right)
+   internal static unsafe std.map_group_key_list_iterator* chi(std.map_group_key_list_iterator* self, std.map_group_key_list_iterator* _Right)
    {
-      cij((std.em*)self, (std.em*)_Right);
+      cij((std._Tree_group_map*)self, (std._Tree_group_map*)_Right);
       return self;
    }
 
    
-   internal static unsafe std.fn* cil(std.em* self, std.fn* result)
+   internal static unsafe std._Tree_iterator_group_map* cil(std._Tree_group_map* self, std._Tree_iterator_group_map* result)
    {
       *(uint*)result = *(uint*)((byte*)self + 4);
-      return (std.fn*)result;
+      return (std._Tree_iterator_group_map*)result;
    }
    
-   internal static unsafe std.dq* cil(std.em* self, std.dq* result)
+   internal static unsafe std._Tree_const_iterator_group_map* cil(std._Tree_group_map* self, std._Tree_const_iterator_group_map* result)
    {
       *(int*)result = *(int*)((byte*)self + 4);
-      return (std.dq*)result;
+      return (std._Tree_const_iterator_group_map*)result;
    }
 
    
-   internal static unsafe std.fn* cin(std.em* self, std.fn* result, std.et* _Keyval)
+   internal static unsafe std._Tree_iterator_group_map* cin(std._Tree_group_map* self, std._Tree_iterator_group_map* result, std.pair_slot_meta_group_optional_int* _Keyval)
    {
       *(void**)result = cjh(self, _Keyval);
-      return (std.fn*)result;
+      return (std._Tree_iterator_group_map*)result;
    }
    
-   internal static unsafe std.fk* cio(std.fk* self)
+   internal static unsafe std.allocator_pair_const_group_key_list_iterator* cio(std.allocator_pair_const_group_key_list_iterator* self)
    {
-      return (std.fk*)self;
+      return (std.allocator_pair_const_group_key_list_iterator*)self;
    }
    
-   internal static unsafe boost.signals2.detail.ds* cgg(boost.signals2.detail.ds* self)
+   internal static unsafe boost.signals2.detail.group_key_less_int* cgg(boost.signals2.detail.group_key_less_int* self)
    {
-      return (boost.signals2.detail.ds*)self;
+      return (boost.signals2.detail.group_key_less_int*)self;
    }
 
    
-   internal static unsafe void cip(std.fo* self, std.fp._Node* _Ptr, uint count)
+   internal static unsafe void cip(std.allocator_tree_node_group_map* self, std._Tree_nod_group_map._Node* _Ptr, uint count)
    {
       Module1.delete((void*)_Ptr);
    }
 
    
-   internal static unsafe std.dr* cgk(std.dr* self, std.ez._Node* _Pnode, std.ey* _Plist)
+   internal static unsafe std._List_const_iterator_shared_ptr_connection_body* cgk(std._List_const_iterator_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Pnode, std._List_val_shared_ptr_connection_body* _Plist)
    {
       *(void**)self = (void*)_Pnode;
-      return (std.dr*)self;
+      return (std._List_const_iterator_shared_ptr_connection_body*)self;
    }
 
    
-   internal static unsafe void ciq(boost.optional_detail.eo* self, boost.mpl.ag tag)
+   internal static unsafe void ciq(boost.optional_detail.optional_base_void_type* self, boost.mpl.false_ tag)
    {
       *(sbyte*)self = (sbyte)0;
    }
 
    
-   internal static unsafe void cir(boost.optional_detail.fq* self)
+   internal static unsafe void cir(boost.optional_detail.optional_base_int* self)
    {
       if ((uint) *(byte*)self != 0U)
         *(sbyte*)self = (sbyte)0;
    }
 
    
-   internal static unsafe std.dq* cis(std.dq* self)
+   internal static unsafe std._Tree_const_iterator_group_map* cis(std._Tree_const_iterator_group_map* self)
    {
       *(void**)self = (void*)0;
-      return (std.dq*)self;
+      return (std._Tree_const_iterator_group_map*)self;
    }
 
    
-   internal static unsafe std.dq* cit(std.dq* self)
+   internal static unsafe std._Tree_const_iterator_group_map* cit(std._Tree_const_iterator_group_map* self)
    {
-      cke((std.fv*)self);
-      return (std.dq*)self;
+      cke((std._Tree_unchecked_const_iterator_group_map*)self);
+      return (std._Tree_const_iterator_group_map*)self;
    }
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool ciu(std.dq* self, std.dq* _Right)
+   internal static unsafe bool ciu(std._Tree_const_iterator_group_map* self, std._Tree_const_iterator_group_map* _Right)
    {
-      return ((uint) *(boost.signals2.detail.er**)self != (uint) *(boost.signals2.detail.er**)_Right);
+      return ((uint) *(boost.signals2.detail.connection_body_void**)self != (uint) *(boost.signals2.detail.connection_body_void**)_Right);
    }
    
-   internal static unsafe std.fr* civ(std.fn* self)
+   internal static unsafe std.pair_const_group_key_list_iterator* civ(std._Tree_iterator_group_map* self)
    {
-      return (std.fr*)((int) *(uint*)self + 12);
+      return (std.pair_const_group_key_list_iterator*)((int) *(uint*)self + 12);
    }
    
-   internal static unsafe std.fn* ciw(std.fn* self)
+   internal static unsafe std._Tree_iterator_group_map* ciw(std._Tree_iterator_group_map* self)
    {
-      cke((std.fv*)self);
-      return (std.fn*)self;
+      cke((std._Tree_unchecked_const_iterator_group_map*)self);
+      return (std._Tree_iterator_group_map*)self;
    }
 
    
-   internal static unsafe void cix(std.fr* self)
+   internal static unsafe void cix(std.pair_const_group_key_list_iterator* self)
    {
-      boost.fc* fc = (boost.fc*)((byte*)self + 4);
+      boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
       if ((uint) *(byte*)fc != 0U)
         *(sbyte*)fc = (sbyte)0;
    }
@@ -1182,113 +1182,113 @@ internal partial class Module1
    
    internal static unsafe void ciy(std.fs* self)
    {
-      boost.fc* fc = (boost.fc*)((byte*)self + 4);
+      boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
       if ((uint) *(byte*)fc != 0U)
         *(sbyte*)fc = (sbyte)0;
    }
    
-   internal static unsafe void* ciz(boost.detail.aligned_storage.ft* self)
+   internal static unsafe void* ciz(boost.detail.aligned_storage.aligned_storage_imp_120_4* self)
    {
       return (void*)self;
    }
    
-   internal static unsafe boost.detail.function.fu* cja(boost.ex* self)
+   internal static unsafe boost.detail.function.basic_vtable0_void* cja(boost.function0_void* self)
    {
       // The low bit of the stored pointer is a tag. Masking with -2 clears it, so 0x1001 yields
       // 0x1000.
-      return (boost.detail.function.fu*) unchecked ((int) *(uint*)self & -2);
+      return (boost.detail.function.basic_vtable0_void*) unchecked ((int) *(uint*)self & -2);
    }
 
    
-   internal static unsafe std.dr* cge(std.el* self, std.dr* result)
+   internal static unsafe std._List_const_iterator_shared_ptr_connection_body* cge(std.list_shared_ptr_connection_body* self, std._List_const_iterator_shared_ptr_connection_body* result)
    {
-      *(boost.signals2.detail.eg**)result = *(boost.signals2.detail.eg**)self;
-      return (std.dr*)result;
+      *(boost.signals2.detail.grouped_list_connection_body**)result = *(boost.signals2.detail.grouped_list_connection_body**)self;
+      return (std._List_const_iterator_shared_ptr_connection_body*)result;
    }
    
    /// <summary>
    /// List nodes hold two link pointers at 0 and 4, with the value at offset 8.
    /// </summary>
-   internal static unsafe std.ez._Node** cjc(std.ez._Node* _Pnode)
+   internal static unsafe std._List_nod_shared_ptr_connection_body._Node** cjc(std._List_nod_shared_ptr_connection_body._Node* _Pnode)
    {
-      return (std.ez._Node**)((byte*)_Pnode + 4);
+      return (std._List_nod_shared_ptr_connection_body._Node**)((byte*)_Pnode + 4);
    }
    
-   internal static unsafe std.ez* cjd(std.ez* self, std.fd* _Al)
+   internal static unsafe std._List_nod_shared_ptr_connection_body* cjd(std._List_nod_shared_ptr_connection_body* self, std.allocator_shared_ptr_connection_body* _Al)
    {
-      return (std.ez*)self;
+      return (std._List_nod_shared_ptr_connection_body*)self;
    }
    
-   internal static unsafe std.ez._Node* cje(std.fj* self, uint _Count)
+   internal static unsafe std._List_nod_shared_ptr_connection_body._Node* cje(std.allocator_list_node_shared_ptr_connection_body* self, uint _Count)
    {
       return cmc(_Count, null);
    }
    
-   internal static unsafe std.fn* cjg(std.em* self, std.fn* result, std.et* _Keyval)
+   internal static unsafe std._Tree_iterator_group_map* cjg(std._Tree_group_map* self, std._Tree_iterator_group_map* result, std.pair_slot_meta_group_optional_int* _Keyval)
    {
       *(void**)result = ckm(self, _Keyval);
-      return (std.fn*)result;
+      return (std._Tree_iterator_group_map*)result;
    }
    
    /// <summary>
    /// Tree node layout: link pointers at 0, 4 and 8, value at 12, flag bytes at 28 and 29. The
    /// container keeps its head node pointer at offset 4.
    /// </summary>
-   internal static unsafe std.fp._Node** cji(std.em* self)
+   internal static unsafe std._Tree_nod_group_map._Node** cji(std._Tree_group_map* self)
    {
-      return *(std.fp._Node***)((byte*)self + 4);
+      return *(std._Tree_nod_group_map._Node***)((byte*)self + 4);
    }
    
-   internal static unsafe std.fp._Node** cjk(std.em* self)
+   internal static unsafe std._Tree_nod_group_map._Node** cjk(std._Tree_group_map* self)
    {
-      return (std.fp._Node**)((int) *(uint*)((byte*)self + 4) + 8);
+      return (std._Tree_nod_group_map._Node**)((int) *(uint*)((byte*)self + 4) + 8);
    }
    
-   internal static unsafe std.fp._Node** cjl(std.em* self)
+   internal static unsafe std._Tree_nod_group_map._Node** cjl(std._Tree_group_map* self)
    {
-      return (std.fp._Node**)((int) *(uint*)((byte*)self + 4) + 4);
+      return (std._Tree_nod_group_map._Node**)((int) *(uint*)((byte*)self + 4) + 4);
    }
    
-   internal static unsafe sbyte* cjo(std.fp._Node* _Pnode)
+   internal static unsafe sbyte* cjo(std._Tree_nod_group_map._Node* _Pnode)
    {
       return (sbyte*)((byte*)_Pnode + 28);
    }
    
-   internal static unsafe sbyte* cjp(std.fp._Node* _Pnode)
+   internal static unsafe sbyte* cjp(std._Tree_nod_group_map._Node* _Pnode)
    {
       return (sbyte*)((byte*)_Pnode + 29);
    }
    
-   internal static unsafe std.et* cjq(std.fp._Node* _Pnode)
+   internal static unsafe std.pair_slot_meta_group_optional_int* cjq(std._Tree_nod_group_map._Node* _Pnode)
    {
-      return (std.et*)((byte*)_Pnode + 12);
+      return (std.pair_slot_meta_group_optional_int*)((byte*)_Pnode + 12);
    }
    
-   internal static unsafe std.fp._Node** cjr(std.fp._Node* _Pnode)
+   internal static unsafe std._Tree_nod_group_map._Node** cjr(std._Tree_nod_group_map._Node* _Pnode)
    {
-      return (std.fp._Node**)_Pnode;
+      return (std._Tree_nod_group_map._Node**)_Pnode;
    }
    
-   internal static unsafe std.fp._Node** cjs(std.fp._Node* _Pnode)
+   internal static unsafe std._Tree_nod_group_map._Node** cjs(std._Tree_nod_group_map._Node* _Pnode)
    {
-      return (std.fp._Node**)((byte*)_Pnode + 4);
+      return (std._Tree_nod_group_map._Node**)((byte*)_Pnode + 4);
    }
    
-   internal static unsafe std.fp._Node** cjt(std.fp._Node* _Pnode)
+   internal static unsafe std._Tree_nod_group_map._Node** cjt(std._Tree_nod_group_map._Node* _Pnode)
    {
-      return (std.fp._Node**)((byte*)_Pnode + 8);
+      return (std._Tree_nod_group_map._Node**)((byte*)_Pnode + 8);
    }
    
-   internal static unsafe std.fr* cju(std.fp._Node* _Pnode)
+   internal static unsafe std.pair_const_group_key_list_iterator* cju(std._Tree_nod_group_map._Node* _Pnode)
    {
-      return (std.fr*)((byte*)_Pnode + 12);
+      return (std.pair_const_group_key_list_iterator*)((byte*)_Pnode + 12);
    }
 
    
    [SpecialName]
-   internal static unsafe std.fk* cio(std.fk* self, std.fk* other)
+   internal static unsafe std.allocator_pair_const_group_key_list_iterator* cio(std.allocator_pair_const_group_key_list_iterator* self, std.allocator_pair_const_group_key_list_iterator* other)
    {
-      return (std.fk*)self;
+      return (std.allocator_pair_const_group_key_list_iterator*)self;
    }
 
    
@@ -1298,7 +1298,7 @@ internal partial class Module1
    /// equal.
    /// </summary>
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cjx(boost.signals2.detail.ds* self, std.et* key1, std.et* key2)
+   internal static unsafe bool cjx(boost.signals2.detail.group_key_less_int* self, std.pair_slot_meta_group_optional_int* key1, std.pair_slot_meta_group_optional_int* key2)
    {
       int num1 = *(int*)key1;
       int num2 = *(int*)key2;
@@ -1309,35 +1309,35 @@ internal partial class Module1
       return *(int*)((byte*)key1 + 8) < *(int*)((byte*)key2 + 8);
    }
    
-   internal static unsafe std.fb* cho(std.fb* self, std.ez._Node* _Pnode, std.ey* _Plist)
+   internal static unsafe std._List_unchecked_const_iterator_shared_ptr_connection_body* cho(std._List_unchecked_const_iterator_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Pnode, std._List_val_shared_ptr_connection_body* _Plist)
    {
       *(void**)self = (void*)_Pnode;
-      return (std.fb*)self;
+      return (std._List_unchecked_const_iterator_shared_ptr_connection_body*)self;
    }
    
-   internal static unsafe std.ez._Node* cjy(std.fb* self)
+   internal static unsafe std._List_nod_shared_ptr_connection_body._Node* cjy(std._List_unchecked_const_iterator_shared_ptr_connection_body* self)
    {
-      return *(std.ez._Node**)self;
+      return *(std._List_nod_shared_ptr_connection_body._Node**)self;
    }
    
    /// <summary>
    /// The stored value begins one byte past the engaged flag.
    /// </summary>
-   internal static unsafe boost.signals2.detail.void_type* cjz(boost.optional_detail.eo* self)
+   internal static unsafe boost.signals2.detail.void_type* cjz(boost.optional_detail.optional_base_void_type* self)
    {
       return (boost.signals2.detail.void_type*)((byte*)self + 1);
    }
 
    
-   internal static unsafe void cka(boost.optional_detail.fq* self)
+   internal static unsafe void cka(boost.optional_detail.optional_base_int* self)
    {
       if ((uint) *(byte*)self != 0U)
         *(sbyte*)self = (sbyte)0;
    }
    
-   internal static unsafe std.dq* cis(std.dq* self, std.fp._Node* _Pnode, std.fa* _Plist)
+   internal static unsafe std._Tree_const_iterator_group_map* cis(std._Tree_const_iterator_group_map* self, std._Tree_nod_group_map._Node* _Pnode, std._Tree_val_group_map* _Plist)
    {
       *(void**)self = (void*)_Pnode;
-      return (std.dq*)self;
+      return (std._Tree_const_iterator_group_map*)self;
    }
 }

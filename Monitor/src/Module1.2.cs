@@ -34,18 +34,18 @@ internal static partial class Module1
 		return 65535;
 	}
 
-	internal static unsafe std.ao* AppendChar(std.ao* str, [MarshalAs(UnmanagedType.U2)] char _Ch)
+	internal static unsafe std.wstring* AppendChar(std.wstring* str, [MarshalAs(UnmanagedType.U2)] char _Ch)
 	{
 		return drp(str, 1u, _Ch);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsEmpty(std.ao* str)
+	internal static unsafe bool IsEmpty(std.wstring* str)
 	{
 		return *(int*)((byte*)(void*)str + 16) == 0;
 	}
 
-	internal static unsafe uint FindFirstOf(std.ao* str, std.ao* _Right, uint _Off)
+	internal static unsafe uint FindFirstOf(std.wstring* str, std.wstring* _Right, uint _Off)
 	{
 		char* ptr;
 		uint num = (uint)(*(int*)((byte*)_Right + 16));
@@ -60,7 +60,7 @@ internal static partial class Module1
 	/// characters at _Ptr. It returns uint.MaxValue when _Count is 0, when _Off is at or past the
 	/// length, or when nothing matches. For example, searching "a.b" for "." from 0 gives 1.
 	/// </summary>
-	internal static unsafe uint FindFirstOf(std.ao* str, char* _Ptr, uint _Off, uint _Count)
+	internal static unsafe uint FindFirstOf(std.wstring* str, char* _Ptr, uint _Off, uint _Count)
 	{
 		if (0 < _Count)
 		{
@@ -92,7 +92,7 @@ internal static partial class Module1
 		return uint.MaxValue;
 	}
 
-	internal static unsafe void AssignChars(std.ao* str, uint _Off, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
+	internal static unsafe void AssignChars(std.wstring* str, uint _Off, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
 	{
 		// Writing a single character takes a shortcut. There is no bounds check, so _Off + _Count
 		// must stay within the buffer. A count of 0 writes nothing.
@@ -116,7 +116,7 @@ internal static partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool EqualsCString(std.ao* _Left, char* _Right)
+	internal static unsafe bool EqualsCString(std.wstring* _Left, char* _Right)
 	{
 		char* ptr = _Right;
 		if (*(ushort*)_Right != 0)
@@ -133,7 +133,7 @@ internal static partial class Module1
 		return dry(_Left, 0u, (uint)(*(int*)((byte*)_Left + 16)), _Right, num) == 0;
 	}
 
-	internal static unsafe int Compare(std.ao* str, char* _Ptr)
+	internal static unsafe int Compare(std.wstring* str, char* _Ptr)
 	{
 		char* ptr = _Ptr;
 		if (*(ushort*)_Ptr != 0)
@@ -206,7 +206,7 @@ internal static partial class Module1
 	/// base accepts '0' to '9', and base 16 also accepts 'a' to 'f' and 'A' to 'F'. For example,
 	/// 'b' gives 98 - 87 = 11 and 'B' gives 66 - 55 = 11.
 	/// </summary>
-	internal static unsafe int DigitValue(std.tr1.su* traits, [MarshalAs(UnmanagedType.U2)] char ch, int @base)
+	internal static unsafe int DigitValue(std.tr1._Regex_traits_wchar_t* traits, [MarshalAs(UnmanagedType.U2)] char ch, int @base)
 	{
 		if (@base == 8)
 		{
@@ -269,7 +269,7 @@ internal static partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsRecognizedPath(std.ao* path)
+	internal static unsafe bool IsRecognizedPath(std.wstring* path)
 	{
 		// dty is consulted only when dtx returns false. Either one being true makes the path
 		// recognized.
@@ -314,14 +314,14 @@ internal static partial class Module1
 
 	internal static unsafe RelativePath* AssignRelativePath(RelativePath* path, RelativePath* other)
 	{
-		duv((std.bi*)path, (std.bi*)other);
+		duv((std.vector_FileName*)path, (std.vector_FileName*)other);
 		return path;
 	}
 
 	[SpecialName]
 	internal static unsafe RelativePath* CopyRelativePath(RelativePath* path, RelativePath* other)
 	{
-		duu((std.bi*)path, (std.bi*)other);
+		duu((std.vector_FileName*)path, (std.vector_FileName*)other);
 		return path;
 	}
 
@@ -331,7 +331,7 @@ internal static partial class Module1
 		*(int*)((byte*)(void*)name + 20) = 7;
 		*(int*)((byte*)(void*)name + 16) = 0;
 		*(ushort*)name = 0;
-		ccm((std.ao*)name, (std.ao*)other, 0u, uint.MaxValue);
+		ccm((std.wstring*)name, (std.wstring*)other, 0u, uint.MaxValue);
 		return name;
 	}
 
@@ -345,7 +345,7 @@ internal static partial class Module1
 	/// Narrow strings keep 15 characters inline, which is why the heap test at 837 uses 16 rather
 	/// than 8.
 	/// </summary>
-	internal static unsafe std.lb* ConstructNarrowString(std.lb* str, sbyte* _Ptr)
+	internal static unsafe std.basic_string_char* ConstructNarrowString(std.basic_string_char* str, sbyte* _Ptr)
 	{
 		*(int*)((byte*)(void*)str + 20) = 15;
 		*(int*)((byte*)(void*)str + 16) = 0;
@@ -360,23 +360,23 @@ internal static partial class Module1
 			while (*ptr != 0);
 		}
 		int num = (int)((uint)ptr - (uint)_Ptr);
-		dnq((std.lb*)str, _Ptr, (uint)num);
-		return (std.lb*)str;
+		dnq((std.basic_string_char*)str, _Ptr, (uint)num);
+		return (std.basic_string_char*)str;
 	}
 
-	internal static unsafe char* CharAt(std.ao* str, uint _Off)
+	internal static unsafe char* CharAt(std.wstring* str, uint _Off)
 	{
 		char* ptr = ((8u <= (uint)(*(int*)((byte*)str + 20))) ? (*(char**)str) : ((char*)str));
 		return (char*)((uint)(_Off * 2) + (uint)ptr);
 	}
 
-	internal static unsafe std.sv* Begin(std.bi* vec, std.sv* result)
+	internal static unsafe std._Vector_iterator_FileName* Begin(std.vector_FileName* vec, std._Vector_iterator_FileName* result)
 	{
 		*(int*)result = *(int*)vec;
-		return (std.sv*)result;
+		return (std._Vector_iterator_FileName*)result;
 	}
 
-	internal static unsafe uint VectorSize(std.bi* vec)
+	internal static unsafe uint VectorSize(std.vector_FileName* vec)
 	{
 		// Elements are 28 bytes. The begin pointer is at offset 0, the end at 4 and the capacity
 		// end at 8. For example, a span of 84 bytes holds 3 elements.
@@ -384,32 +384,32 @@ internal static partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool VectorIsEmpty(std.bi* vec)
+	internal static unsafe bool VectorIsEmpty(std.vector_FileName* vec)
 	{
 		return (*(int*)vec) == *(int*)((byte*)vec + 4);
 	}
 
-	internal static unsafe FileName* VectorAt(std.bi* vec, uint _Pos)
+	internal static unsafe FileName* VectorAt(std.vector_FileName* vec, uint _Pos)
 	{
 		return (FileName*)((int)(_Pos * 28) + (*(int*)vec));
 	}
 
-	internal static unsafe FileName* VectorFront(std.bi* vec)
+	internal static unsafe FileName* VectorFront(std.vector_FileName* vec)
 	{
 		return *(FileName**)vec;
 	}
 
-	internal static unsafe boost.au* ConstructOptional(boost.au* opt)
+	internal static unsafe boost.optional_RelativePath* ConstructOptional(boost.optional_RelativePath* opt)
 	{
 		*(sbyte*)opt = 0;
-		return (boost.au*)opt;
+		return (boost.optional_RelativePath*)opt;
 	}
 
 	/// <summary>
 	/// The flag byte at offset 0 is set to 1 only after the value at offset 4 has been copied. If
 	/// the copy throws, the flag stays 0 and the optional is left empty.
 	/// </summary>
-	internal static unsafe boost.au* ConstructOptional(boost.au* opt, RelativePath* val)
+	internal static unsafe boost.optional_RelativePath* ConstructOptional(boost.optional_RelativePath* opt, RelativePath* val)
 	{
 		*(sbyte*)opt = 0;
 		void* ptr = (byte*)(void*)opt + 4;
@@ -418,7 +418,7 @@ internal static partial class Module1
 		{
 			if (ptr != null)
 			{
-				duu((std.bi*)ptr, (std.bi*)val);
+				duu((std.vector_FileName*)ptr, (std.vector_FileName*)val);
 			}
 			flag = true;
 		}
@@ -430,11 +430,11 @@ internal static partial class Module1
 			}
 		}
 		*(sbyte*)opt = 1;
-		return (boost.au*)opt;
+		return (boost.optional_RelativePath*)opt;
 	}
 
 	[SpecialName]
-	internal static unsafe boost.au* ConstructOptional(boost.au* opt, boost.au* rhs)
+	internal static unsafe boost.optional_RelativePath* ConstructOptional(boost.optional_RelativePath* opt, boost.optional_RelativePath* rhs)
 	{
 		*(sbyte*)opt = 0;
 		if (*(sbyte*)rhs != 0)
@@ -445,7 +445,7 @@ internal static partial class Module1
 			{
 				if (ptr != null)
 				{
-					duu((std.bi*)ptr, (std.bi*)((byte*)(void*)rhs + 4));
+					duu((std.vector_FileName*)ptr, (std.vector_FileName*)((byte*)(void*)rhs + 4));
 				}
 				flag = true;
 			}
@@ -458,39 +458,39 @@ internal static partial class Module1
 			}
 			*(sbyte*)opt = 1;
 		}
-		return (boost.au*)opt;
+		return (boost.optional_RelativePath*)opt;
 	}
 
-	internal static unsafe boost.au* AssignOptional(boost.au* opt, RelativePath* val)
+	internal static unsafe boost.optional_RelativePath* AssignOptional(boost.optional_RelativePath* opt, RelativePath* val)
 	{
-		AssignOptionalBase((boost.optional_detail.bb*)opt, val);
-		return (boost.au*)opt;
+		AssignOptionalBase((boost.optional_detail.optional_base_RelativePath*)opt, val);
+		return (boost.optional_RelativePath*)opt;
 	}
 
-	internal static unsafe RelativePath* OptionalGet(boost.au* opt)
+	internal static unsafe RelativePath* OptionalGet(boost.optional_RelativePath* opt)
 	{
 		// The value always lives at offset 4, whether or not the flag is set. Callers must check
 		// the flag before reading it.
 		return (RelativePath*)((byte*)(void*)opt + 4);
 	}
 
-	internal static unsafe RelativePath* OptionalGetConst(boost.au* opt)
+	internal static unsafe RelativePath* OptionalGetConst(boost.optional_RelativePath* opt)
 	{
 		return (RelativePath*)((byte*)(void*)opt + 4);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool OptionalIsEmpty(boost.au* opt)
+	internal static unsafe bool OptionalIsEmpty(boost.optional_RelativePath* opt)
 	{
 		return *(sbyte*)opt == 0;
 	}
 
-	internal static unsafe int CollateCompare(std.nm* collate, char* _First1, char* _Last1, char* _First2, char* _Last2)
+	internal static unsafe int CollateCompare(std.collate_wchar_t* collate, char* _First1, char* _Last1, char* _First2, char* _Last2)
 	{
 		return _Wcscoll(_First1, _Last1, _First2, _Last2, (_Collvec*)((byte*)(void*)collate + 8));
 	}
 
-	internal static unsafe int CollateHash(std.nm* collate, char* _First, char* _Last)
+	internal static unsafe int CollateHash(std.collate_wchar_t* collate, char* _First, char* _Last)
 	{
 		uint num = 0u;
 		if (_First != _Last)
@@ -507,16 +507,16 @@ internal static partial class Module1
 		return (int)((uint)((int)num & -1) & -1);
 	}
 
-	internal static unsafe std.tr1.su* ConstructRegexTraitsBase(std.tr1.su* traits)
+	internal static unsafe std.tr1._Regex_traits_wchar_t* ConstructRegexTraitsBase(std.tr1._Regex_traits_wchar_t* traits)
 	{
 		*(int*)traits = 0;
 		*(int*)((byte*)(void*)traits + 4) = 0;
 		*(int*)((byte*)(void*)traits + 8) = fit();
 		fho((std.locale.facet*)fis());
-		return (std.tr1.su*)traits;
+		return (std.tr1._Regex_traits_wchar_t*)traits;
 	}
 
-	internal static unsafe std.lb* AssignNarrowString(std.lb* str, sbyte* _Ptr)
+	internal static unsafe std.basic_string_char* AssignNarrowString(std.basic_string_char* str, sbyte* _Ptr)
 	{
 		sbyte* ptr = _Ptr;
 		if (*_Ptr != 0)
@@ -528,79 +528,79 @@ internal static partial class Module1
 			while (*ptr != 0);
 		}
 		int num = (int)((uint)ptr - (uint)_Ptr);
-		return dnq((std.lb*)str, _Ptr, (uint)num);
+		return dnq((std.basic_string_char*)str, _Ptr, (uint)num);
 	}
 
-	internal static unsafe std.no* ConstructAllocator(std.no* allocator)
+	internal static unsafe std.allocator_char* ConstructAllocator(std.allocator_char* allocator)
 	{
-		return (std.no*)allocator;
+		return (std.allocator_char*)allocator;
 	}
 
-	internal static unsafe std.ao* ConstructFilled(std.ao* str, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
+	internal static unsafe std.wstring* ConstructFilled(std.wstring* str, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
 	{
 		*(int*)((byte*)(void*)str + 20) = 7;
 		*(int*)((byte*)(void*)str + 16) = 0;
 		*(ushort*)str = 0;
-		ccm((std.ao*)str, _Count, _Ch);
-		return (std.ao*)str;
+		ccm((std.wstring*)str, _Count, _Ch);
+		return (std.wstring*)str;
 	}
 
-	internal static unsafe std.ns* StringBegin(std.ao* str, std.ns* result)
+	internal static unsafe std._String_iterator_wchar_t* StringBegin(std.wstring* str, std._String_iterator_wchar_t* result)
 	{
 		*(char**)result = ((8u <= (uint)(*(int*)((byte*)str + 20))) ? (*(char**)str) : ((char*)str));
-		return (std.ns*)result;
+		return (std._String_iterator_wchar_t*)result;
 	}
 
-	internal static unsafe char* CharAtConst(std.ao* str, uint _Off)
+	internal static unsafe char* CharAtConst(std.wstring* str, uint _Off)
 	{
 		char* ptr = ((8u <= (uint)(*(int*)((byte*)str + 20))) ? (*(char**)str) : ((char*)str));
 		return (char*)((uint)(_Off * 2) + (uint)ptr);
 	}
 
-	internal static unsafe uint VectorCapacity(std.bi* vec)
+	internal static unsafe uint VectorCapacity(std.vector_FileName* vec)
 	{
 		return (uint)(((*(int*)((byte*)vec + 8) - *(int*)vec) / 28) & -1);
 	}
 
-	internal static unsafe std.sg* Begin(std.bi* vec, std.sg* result)
+	internal static unsafe std._Vector_const_iterator_FileName* Begin(std.vector_FileName* vec, std._Vector_const_iterator_FileName* result)
 	{
 		*(int*)result = *(int*)vec;
-		return (std.sg*)result;
+		return (std._Vector_const_iterator_FileName*)result;
 	}
 
-	internal static unsafe std.sv* End(std.bi* vec, std.sv* result)
+	internal static unsafe std._Vector_iterator_FileName* End(std.vector_FileName* vec, std._Vector_iterator_FileName* result)
 	{
 		*(int*)result = *(int*)((byte*)(void*)vec + 4);
-		return (std.sv*)result;
+		return (std._Vector_iterator_FileName*)result;
 	}
 
-	internal static unsafe std.sg* End(std.bi* vec, std.sg* result)
+	internal static unsafe std._Vector_const_iterator_FileName* End(std.vector_FileName* vec, std._Vector_const_iterator_FileName* result)
 	{
 		*(int*)result = *(int*)((byte*)(void*)vec + 4);
-		return (std.sg*)result;
+		return (std._Vector_const_iterator_FileName*)result;
 	}
 
-	internal static unsafe std.bj* ConstructVectorValue(std.bj* vec, std.bk* _Al)
+	internal static unsafe std._Vector_val_FileName* ConstructVectorValue(std._Vector_val_FileName* vec, std.allocator_FileName* _Al)
 	{
 		*(int*)vec = 0;
 		*(int*)((byte*)(void*)vec + 4) = 0;
 		*(int*)((byte*)(void*)vec + 8) = 0;
-		return (std.bj*)vec;
+		return (std._Vector_val_FileName*)vec;
 	}
 
 	[SpecialName]
-	internal static unsafe std.bk* CopyAllocator(std.bk* allocator, std.bk* other)
+	internal static unsafe std.allocator_FileName* CopyAllocator(std.allocator_FileName* allocator, std.allocator_FileName* other)
 	{
-		return (std.bk*)allocator;
+		return (std.allocator_FileName*)allocator;
 	}
 
-	internal static unsafe boost.optional_detail.bb* ConstructOptionalBase(boost.optional_detail.bb* opt)
+	internal static unsafe boost.optional_detail.optional_base_RelativePath* ConstructOptionalBase(boost.optional_detail.optional_base_RelativePath* opt)
 	{
 		*(sbyte*)opt = 0;
-		return (boost.optional_detail.bb*)opt;
+		return (boost.optional_detail.optional_base_RelativePath*)opt;
 	}
 
-	internal static unsafe boost.optional_detail.bb* ConstructOptionalBase(boost.optional_detail.bb* opt, RelativePath* val)
+	internal static unsafe boost.optional_detail.optional_base_RelativePath* ConstructOptionalBase(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* val)
 	{
 		*(sbyte*)opt = 0;
 		void* ptr = (byte*)(void*)opt + 4;
@@ -609,7 +609,7 @@ internal static partial class Module1
 		{
 			if (ptr != null)
 			{
-				duu((std.bi*)ptr, (std.bi*)val);
+				duu((std.vector_FileName*)ptr, (std.vector_FileName*)val);
 			}
 			flag = true;
 		}
@@ -621,11 +621,11 @@ internal static partial class Module1
 			}
 		}
 		*(sbyte*)opt = 1;
-		return (boost.optional_detail.bb*)opt;
+		return (boost.optional_detail.optional_base_RelativePath*)opt;
 	}
 
 	[SpecialName]
-	internal static unsafe boost.optional_detail.bb* ConstructOptionalBase(boost.optional_detail.bb* opt, boost.optional_detail.bb* rhs)
+	internal static unsafe boost.optional_detail.optional_base_RelativePath* ConstructOptionalBase(boost.optional_detail.optional_base_RelativePath* opt, boost.optional_detail.optional_base_RelativePath* rhs)
 	{
 		*(sbyte*)opt = 0;
 		if (*(sbyte*)rhs != 0)
@@ -636,7 +636,7 @@ internal static partial class Module1
 			{
 				if (ptr != null)
 				{
-					duu((std.bi*)ptr, (std.bi*)((byte*)(void*)rhs + 4));
+					duu((std.vector_FileName*)ptr, (std.vector_FileName*)((byte*)(void*)rhs + 4));
 				}
 				flag = true;
 			}
@@ -649,16 +649,16 @@ internal static partial class Module1
 			}
 			*(sbyte*)opt = 1;
 		}
-		return (boost.optional_detail.bb*)opt;
+		return (boost.optional_detail.optional_base_RelativePath*)opt;
 	}
 
-	internal static unsafe void AssignOptionalBase(boost.optional_detail.bb* opt, RelativePath* val)
+	internal static unsafe void AssignOptionalBase(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* val)
 	{
 		// When a value is already held, it is assigned in place. Otherwise it is copied into
 		// storage first and the flag is set only afterwards, as in the constructors.
 		if (*(sbyte*)opt != 0)
 		{
-			duv((std.bi*)((byte*)(void*)opt + 4), (std.bi*)val);
+			duv((std.vector_FileName*)((byte*)(void*)opt + 4), (std.vector_FileName*)val);
 			return;
 		}
 		void* ptr = (byte*)(void*)opt + 4;
@@ -667,7 +667,7 @@ internal static partial class Module1
 		{
 			if (ptr != null)
 			{
-				duu((std.bi*)ptr, (std.bi*)val);
+				duu((std.vector_FileName*)ptr, (std.vector_FileName*)val);
 			}
 			flag = true;
 		}
@@ -682,17 +682,17 @@ internal static partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool OptionalBaseIsInitialized(boost.optional_detail.bb* opt)
+	internal static unsafe bool OptionalBaseIsInitialized(boost.optional_detail.optional_base_RelativePath* opt)
 	{
 		return *(sbyte*)opt != 0;
 	}
 
-	internal static unsafe RelativePath* OptionalBaseGet(boost.optional_detail.bb* opt)
+	internal static unsafe RelativePath* OptionalBaseGet(boost.optional_detail.optional_base_RelativePath* opt)
 	{
 		return (RelativePath*)((byte*)(void*)opt + 4);
 	}
 
-	internal static unsafe RelativePath* OptionalBaseGetConst(boost.optional_detail.bb* opt)
+	internal static unsafe RelativePath* OptionalBaseGetConst(boost.optional_detail.optional_base_RelativePath* opt)
 	{
 		return (RelativePath*)((byte*)(void*)opt + 4);
 	}
@@ -718,59 +718,59 @@ internal static partial class Module1
 		return 0u;
 	}
 
-	internal static unsafe std.tr1.sy* ConstructRegexTraits(std.tr1.sy* traits)
+	internal static unsafe std.tr1.regex_traits_wchar_t* ConstructRegexTraits(std.tr1.regex_traits_wchar_t* traits)
 	{
 		*(int*)traits = 0;
 		*(int*)((byte*)(void*)traits + 4) = 0;
 		*(int*)((byte*)(void*)traits + 8) = fit();
 		fho((std.locale.facet*)fis());
-		return (std.tr1.sy*)traits;
+		return (std.tr1.regex_traits_wchar_t*)traits;
 	}
 
-	internal static unsafe std.sv* ConstructIterator(std.sv* it, FileName* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std._Vector_iterator_FileName* ConstructIterator(std._Vector_iterator_FileName* it, FileName* _Parg, std._Container_base0* _Pvector)
 	{
 		*(FileName**)it = _Parg;
-		return (std.sv*)it;
+		return (std._Vector_iterator_FileName*)it;
 	}
 
-	internal static unsafe FileName* DereferenceIterator(std.sv* it)
+	internal static unsafe FileName* DereferenceIterator(std._Vector_iterator_FileName* it)
 	{
 		return *(FileName**)it;
 	}
 
-	internal static unsafe std.sv* AdvanceIterator(std.sv* it, int _Off)
+	internal static unsafe std._Vector_iterator_FileName* AdvanceIterator(std._Vector_iterator_FileName* it, int _Off)
 	{
 		*(int*)it = (*(int*)it) + _Off * 28;
-		return (std.sv*)it;
+		return (std._Vector_iterator_FileName*)it;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ConstIteratorNotEquals(std.sg* it, std.sg* _Right)
+	internal static unsafe bool ConstIteratorNotEquals(std._Vector_const_iterator_FileName* it, std._Vector_const_iterator_FileName* _Right)
 	{
 		return ((*(int*)it == *(int*)_Right) ? true : false) == false;
 	}
 
-	internal static unsafe char* DereferenceStringIterator(std.ns* it)
+	internal static unsafe char* DereferenceStringIterator(std._String_iterator_wchar_t* it)
 	{
 		return *(char**)it;
 	}
 
-	internal static unsafe std.ao* AppendString(std.ao* str, std.ao* _Right)
+	internal static unsafe std.wstring* AppendString(std.wstring* str, std.wstring* _Right)
 	{
 		return drp(str, _Right, 0u, uint.MaxValue);
 	}
 
-	internal static unsafe std.ns* StringEnd(std.ao* str, std.ns* result)
+	internal static unsafe std._String_iterator_wchar_t* StringEnd(std.wstring* str, std._String_iterator_wchar_t* result)
 	{
 		*(int*)result = (int)((uint)(*(int*)((byte*)str + 16) * 2) + (uint)((8u <= (uint)(*(int*)((byte*)str + 20))) ? (*(char**)str) : ((char*)str)));
-		return (std.ns*)result;
+		return (std._String_iterator_wchar_t*)result;
 	}
 
 	/// <summary>
 	/// Sizes at or below the current length go to ccw. Larger sizes append (_Newsize - length)
 	/// copies of _Ch.
 	/// </summary>
-	internal static unsafe void Resize(std.ao* str, uint _Newsize, [MarshalAs(UnmanagedType.U2)] char _Ch)
+	internal static unsafe void Resize(std.wstring* str, uint _Newsize, [MarshalAs(UnmanagedType.U2)] char _Ch)
 	{
 		uint num = (uint)(*(int*)((byte*)str + 16));
 		if (_Newsize <= num)
@@ -783,19 +783,19 @@ internal static partial class Module1
 		}
 	}
 
-	internal static unsafe uint VectorMaxSize(std.bi* vec)
+	internal static unsafe uint VectorMaxSize(std.vector_FileName* vec)
 	{
 		// 153391689 is uint.MaxValue / 28 rounded down: the most 28-byte elements a 32-bit byte
 		// count can address.
 		return 153391689u;
 	}
 
-	internal static unsafe FileName* Allocate(std.bk* allocator, uint _Count)
+	internal static unsafe FileName* Allocate(std.allocator_FileName* allocator, uint _Count)
 	{
 		return dxr(_Count, (FileName*)0);
 	}
 
-	internal static unsafe void OptionalBaseConstruct(boost.optional_detail.bb* opt, RelativePath* val)
+	internal static unsafe void OptionalBaseConstruct(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* val)
 	{
 		void* ptr = (byte*)(void*)opt + 4;
 		bool flag = false;
@@ -803,7 +803,7 @@ internal static partial class Module1
 		{
 			if (ptr != null)
 			{
-				duu((std.bi*)ptr, (std.bi*)val);
+				duu((std.vector_FileName*)ptr, (std.vector_FileName*)val);
 			}
 			flag = true;
 		}
@@ -817,75 +817,75 @@ internal static partial class Module1
 		*(sbyte*)opt = 1;
 	}
 
-	internal static unsafe void OptionalBaseAssignValue(boost.optional_detail.bb* opt, RelativePath* val, boost.mpl.ag __unnamed001)
+	internal static unsafe void OptionalBaseAssignValue(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* val, boost.mpl.false_ __unnamed001)
 	{
-		duv((std.bi*)((byte*)(void*)opt + 4), (std.bi*)val);
+		duv((std.vector_FileName*)((byte*)(void*)opt + 4), (std.vector_FileName*)val);
 	}
 
-	internal static unsafe RelativePath* OptionalBaseGetImpl(boost.optional_detail.bb* opt)
+	internal static unsafe RelativePath* OptionalBaseGetImpl(boost.optional_detail.optional_base_RelativePath* opt)
 	{
 		return (RelativePath*)((byte*)(void*)opt + 4);
 	}
 
-	internal static unsafe RelativePath* OptionalBaseCastPointer(boost.optional_detail.bb* opt, RelativePath* p, boost.mpl.ag __unnamed001)
+	internal static unsafe RelativePath* OptionalBaseCastPointer(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* p, boost.mpl.false_ __unnamed001)
 	{
 		return p;
 	}
 
-	internal static unsafe RelativePath* OptionalBaseCastPointerConst(boost.optional_detail.bb* opt, RelativePath* p, boost.mpl.ag __unnamed001)
+	internal static unsafe RelativePath* OptionalBaseCastPointerConst(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* p, boost.mpl.false_ __unnamed001)
 	{
 		return p;
 	}
 
-	internal static unsafe std.ac* ConstructCharIterator(std.ac* it)
+	internal static unsafe std._String_const_iterator_wchar_t* ConstructCharIterator(std._String_const_iterator_wchar_t* it)
 	{
 		*(int*)it = 0;
-		return (std.ac*)it;
+		return (std._String_const_iterator_wchar_t*)it;
 	}
 
-	internal static unsafe std.ac* IncrementCharIterator(std.ac* it)
+	internal static unsafe std._String_const_iterator_wchar_t* IncrementCharIterator(std._String_const_iterator_wchar_t* it)
 	{
 		*(int*)it = (*(int*)it) + 2;
-		return (std.ac*)it;
+		return (std._String_const_iterator_wchar_t*)it;
 	}
 
-	internal static unsafe std.sv* RetreatIterator(std.sv* it, int _Off)
+	internal static unsafe std._Vector_iterator_FileName* RetreatIterator(std._Vector_iterator_FileName* it, int _Off)
 	{
 		*(int*)it = (*(int*)it) + _Off * -28;
-		return (std.sv*)it;
+		return (std._Vector_iterator_FileName*)it;
 	}
 
-	internal static unsafe std.sg* ConstructConstIterator(std.sg* it, FileName* _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std._Vector_const_iterator_FileName* ConstructConstIterator(std._Vector_const_iterator_FileName* it, FileName* _Parg, std._Container_base0* _Pvector)
 	{
 		*(FileName**)it = _Parg;
-		return (std.sg*)it;
+		return (std._Vector_const_iterator_FileName*)it;
 	}
 
-	internal static unsafe FileName* DereferenceConstIterator(std.sg* it)
+	internal static unsafe FileName* DereferenceConstIterator(std._Vector_const_iterator_FileName* it)
 	{
 		return *(FileName**)it;
 	}
 
-	internal static unsafe std.sg* AdvanceConstIterator(std.sg* it, int _Off)
+	internal static unsafe std._Vector_const_iterator_FileName* AdvanceConstIterator(std._Vector_const_iterator_FileName* it, int _Off)
 	{
 		*(int*)it = (*(int*)it) + _Off * 28;
-		return (std.sg*)it;
+		return (std._Vector_const_iterator_FileName*)it;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ConstIteratorEquals(std.sg* it, std.sg* _Right)
+	internal static unsafe bool ConstIteratorEquals(std._Vector_const_iterator_FileName* it, std._Vector_const_iterator_FileName* _Right)
 	{
 		return *(int*)it == *(int*)_Right;
 	}
 
-	internal static unsafe std.ns* ConstructStringIterator(std.ns* it, char* _Parg, std._Container_base0* _Pstring)
+	internal static unsafe std._String_iterator_wchar_t* ConstructStringIterator(std._String_iterator_wchar_t* it, char* _Parg, std._Container_base0* _Pstring)
 	{
 		*(char**)it = _Parg;
-		return (std.ns*)it;
+		return (std._String_iterator_wchar_t*)it;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsInsideNarrowString(std.lb* str, sbyte* _Ptr)
+	internal static unsafe bool IsInsideNarrowString(std.basic_string_char* str, sbyte* _Ptr)
 	{
 		// True only for pointers in [begin, begin + length). The terminator slot and null both
 		// give false.
@@ -905,32 +905,32 @@ internal static partial class Module1
 		return false;
 	}
 
-	internal static unsafe uint AllocatorMaxSize(std.bk* allocator)
+	internal static unsafe uint AllocatorMaxSize(std.allocator_FileName* allocator)
 	{
 		return 153391689u;
 	}
 
-	internal static unsafe RelativePath* OptionalBaseGetImplConst(boost.optional_detail.bb* opt)
+	internal static unsafe RelativePath* OptionalBaseGetImplConst(boost.optional_detail.optional_base_RelativePath* opt)
 	{
 		return (RelativePath*)((byte*)(void*)opt + 4);
 	}
 
-	internal static unsafe void* OptionalStorageAddress(boost.optional_detail.bm* storage)
+	internal static unsafe void* OptionalStorageAddress(boost.optional_detail.aligned_storage_RelativePath* storage)
 	{
 		return (void*)storage;
 	}
 
-	internal static unsafe void CheckIteratorRange(std.sg* first, std.sg* last)
+	internal static unsafe void CheckIteratorRange(std._Vector_const_iterator_FileName* first, std._Vector_const_iterator_FileName* last)
 	{
 	}
 
-	internal static unsafe RelativePath* OptionalBaseCastPointerImpl(boost.optional_detail.bb* opt, RelativePath* p, boost.mpl.ag __unnamed001)
+	internal static unsafe RelativePath* OptionalBaseCastPointerImpl(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* p, boost.mpl.false_ __unnamed001)
 	{
 		return p;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqualsCString(std.ao* _Left, char* _Right)
+	internal static unsafe bool NotEqualsCString(std.wstring* _Left, char* _Right)
 	{
 		char* ptr = _Right;
 		if (*(ushort*)_Right != 0)
@@ -947,23 +947,23 @@ internal static partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool OptionalEquals(boost.au* x, boost.au* y)
+	internal static unsafe bool OptionalEquals(boost.optional_RelativePath* x, boost.optional_RelativePath* y)
 	{
 		return EqualPointees(x, y);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool OptionalLess(boost.au* x, boost.au* y)
+	internal static unsafe bool OptionalLess(boost.optional_RelativePath* x, boost.optional_RelativePath* y)
 	{
 		return LessPointees(x, y);
 	}
 
-	internal static unsafe FileName* UninitializedCopyRange(std.bi* vec, std.sg _First, std.sg _Last, FileName* _Ptr)
+	internal static unsafe FileName* UninitializedCopyRange(std.vector_FileName* vec, std._Vector_const_iterator_FileName _First, std._Vector_const_iterator_FileName _Last, FileName* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		std.sg first = _First;
-		std.sg last = _Last;
-		return dyr(first, last, _Ptr, (std.bk*)((byte*)(void*)vec + 12), nonscalar_ptr_iterator_tag);
+		std._Vector_const_iterator_FileName first = _First;
+		std._Vector_const_iterator_FileName last = _Last;
+		return dyr(first, last, _Ptr, (std.allocator_FileName*)((byte*)(void*)vec + 12), nonscalar_ptr_iterator_tag);
 	}
 
 	/// <summary>
@@ -978,7 +978,7 @@ internal static partial class Module1
 		{
 			do
 			{
-				ccm((std.ao*)ptr, (std.ao*)ptr2, 0u, uint.MaxValue);
+				ccm((std.wstring*)ptr, (std.wstring*)ptr2, 0u, uint.MaxValue);
 				ptr = (FileName*)((uint)ptr + 28u);
 				ptr2 = (FileName*)((int)ptr2 + 28);
 			}
@@ -988,9 +988,9 @@ internal static partial class Module1
 		return ptr;
 	}
 
-	internal static unsafe FileName* UninitializedCopyPointers(std.bi* vec, FileName* _First, FileName* _Last, FileName* _Ptr)
+	internal static unsafe FileName* UninitializedCopyPointers(std.vector_FileName* vec, FileName* _First, FileName* _Last, FileName* _Ptr)
 	{
-		return dys(_First, _Last, _Ptr, (std.bk*)((byte*)(void*)vec + 12), default(std._Nonscalar_ptr_iterator_tag));
+		return dys(_First, _Last, _Ptr, (std.allocator_FileName*)((byte*)(void*)vec + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe FileName* CopyFileNameRange(FileName* _First, FileName* _Last, FileName* _Dest)
@@ -1001,7 +1001,7 @@ internal static partial class Module1
 		{
 			do
 			{
-				ccm((std.ao*)ptr, (std.ao*)ptr2, 0u, uint.MaxValue);
+				ccm((std.wstring*)ptr, (std.wstring*)ptr2, 0u, uint.MaxValue);
 				ptr = (FileName*)((uint)ptr + 28u);
 				ptr2 = (FileName*)((int)ptr2 + 28);
 			}
@@ -1011,12 +1011,12 @@ internal static partial class Module1
 		return ptr;
 	}
 
-	internal static unsafe std.ao* InsertString(std.ao* str, uint _Off, std.ao* _Right)
+	internal static unsafe std.wstring* InsertString(std.wstring* str, uint _Off, std.wstring* _Right)
 	{
 		return dxs(str, _Off, _Right, 0u, uint.MaxValue);
 	}
 
-	internal static unsafe std.ao* InsertString(std.ao* str, uint _Off, char* _Ptr)
+	internal static unsafe std.wstring* InsertString(std.wstring* str, uint _Off, char* _Ptr)
 	{
 		char* ptr = _Ptr;
 		if (*(ushort*)_Ptr != 0)
@@ -1031,18 +1031,18 @@ internal static partial class Module1
 		return dxs(str, _Off, _Ptr, num);
 	}
 
-	internal static unsafe uint StringReserved(std.ao* str)
+	internal static unsafe uint StringReserved(std.wstring* str)
 	{
 		return (uint)(*(int*)((byte*)(void*)str + 20));
 	}
 
-	internal static unsafe std.ao* ForwardString(std.ao* _Arg)
+	internal static unsafe std.wstring* ForwardString(std.wstring* _Arg)
 	{
 		return _Arg;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool EqualPointees(boost.au* x, boost.au* y)
+	internal static unsafe bool EqualPointees(boost.optional_RelativePath* x, boost.optional_RelativePath* y)
 	{
 		byte* ptr = (byte*)x;
 		byte* ptr2 = (byte*)y;
@@ -1064,7 +1064,7 @@ internal static partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool LessPointees(boost.au* x, boost.au* y)
+	internal static unsafe bool LessPointees(boost.optional_RelativePath* x, boost.optional_RelativePath* y)
 	{
 		// An empty optional orders before any filled one. When y is empty the result is false,
 		// including when both are empty.
@@ -1081,7 +1081,7 @@ internal static partial class Module1
 		return ejf(lhs, rhs);
 	}
 
-	internal static unsafe FileName* UninitializedCopyWithAllocator(std.sg _First, std.sg _Last, FileName* _Dest, std.bk* _Al)
+	internal static unsafe FileName* UninitializedCopyWithAllocator(std._Vector_const_iterator_FileName _First, std._Vector_const_iterator_FileName _Last, FileName* _Dest, std.allocator_FileName* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 		return dyr(_First, _Last, _Dest, _Al, nonscalar_ptr_iterator_tag);
@@ -1093,7 +1093,7 @@ internal static partial class Module1
 		{
 			do
 			{
-				ccm((std.ao*)_Dest, (std.ao*)_First, 0u, uint.MaxValue);
+				ccm((std.wstring*)_Dest, (std.wstring*)_First, 0u, uint.MaxValue);
 				_Dest = (FileName*)((uint)_Dest + 28u);
 				_First = (FileName*)((int)_First + 28);
 			}
@@ -1103,7 +1103,7 @@ internal static partial class Module1
 		return _Dest;
 	}
 
-	internal static unsafe FileName* UninitializedCopyPointersWithAllocator(FileName* _First, FileName* _Last, FileName* _Dest, std.bk* _Al)
+	internal static unsafe FileName* UninitializedCopyPointersWithAllocator(FileName* _First, FileName* _Last, FileName* _Dest, std.allocator_FileName* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 		return dys(_First, _Last, _Dest, _Al, nonscalar_ptr_iterator_tag);

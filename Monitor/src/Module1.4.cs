@@ -14,72 +14,72 @@ internal static partial class Module1
     /// </summary>
     internal static unsafe WindowInfo* bwv(WindowInfo* a, WindowInfo* other)
     {
-        byg((std.ao*)a, (std.ao*)other);
+        byg((std.wstring*)a, (std.wstring*)other);
         return a;
     }
 
     internal static unsafe void bww(WindowInfo* a)
     {
-        cdq((std.ao*)a);
+        cdq((std.wstring*)a);
     }
 
     internal static unsafe DocumentInfo* bwx(DocumentInfo* a, DocumentInfo* other)
     {
-        byg((std.ao*)a, (std.ao*)other);
-        byh((boost.optional_detail.ax*)((byte*)a + 28), (boost.optional_detail.ax*)((byte*)other + 28));
+        byg((std.wstring*)a, (std.wstring*)other);
+        byh((boost.optional_detail.optional_base_ProjectInfo*)((byte*)a + 28), (boost.optional_detail.optional_base_ProjectInfo*)((byte*)other + 28));
         return a;
     }
 
     internal static unsafe void bwy(DocumentInfo* a)
     {
-        byi((boost.optional_detail.ax*)((byte*)a + 28));
-        cdq((std.ao*)a);
+        byi((boost.optional_detail.optional_base_ProjectInfo*)((byte*)a + 28));
+        cdq((std.wstring*)a);
     }
 
     internal static unsafe ProjectInfo* bwz(ProjectInfo* a, ProjectInfo* other)
     {
-        byg((std.ao*)a, (std.ao*)other);
-        byg((std.ao*)((byte*)a + 28), (std.ao*)((byte*)other + 28));
+        byg((std.wstring*)a, (std.wstring*)other);
+        byg((std.wstring*)((byte*)a + 28), (std.wstring*)((byte*)other + 28));
         return a;
     }
 
     internal static unsafe void bxa(ProjectInfo* a)
     {
-        cdq((std.ao*)((byte*)a + 28));
-        cdq((std.ao*)a);
+        cdq((std.wstring*)((byte*)a + 28));
+        cdq((std.wstring*)a);
     }
 
     internal static unsafe SolutionInfo* bxd(SolutionInfo* a, SolutionInfo* other)
     {
-        byg((std.ao*)a, (std.ao*)other);
+        byg((std.wstring*)a, (std.wstring*)other);
         return a;
     }
 
     internal static unsafe void bxe(SolutionInfo* a)
     {
-        cdq((std.ao*)a);
+        cdq((std.wstring*)a);
     }
 
     internal static unsafe EnvironmentInfo* bxi(EnvironmentInfo* a, EnvironmentInfo* other)
     {
-        byg((std.ao*)a, (std.ao*)other);
-        byg((std.ao*)((byte*)a + 28), (std.ao*)((byte*)other + 28));
+        byg((std.wstring*)a, (std.wstring*)other);
+        byg((std.wstring*)((byte*)a + 28), (std.wstring*)((byte*)other + 28));
         return a;
     }
 
     internal static unsafe void bxj(EnvironmentInfo* a)
     {
-        cdq((std.ao*)((byte*)a + 28));
-        cdq((std.ao*)a);
+        cdq((std.wstring*)((byte*)a + 28));
+        cdq((std.wstring*)a);
     }
 
-    internal static unsafe std.ao* ConstructString(std.ao* a, string value)
+    internal static unsafe std.wstring* ConstructString(std.wstring* a, string value)
     {
         fixed (char* chars = value)
             return byg(a, chars, (uint)value.Length);
     }
 
-    internal static unsafe string ToManagedString(std.ao* a)
+    internal static unsafe string ToManagedString(std.wstring* a)
     {
         return ToManagedString(StringData(a), ccj(a));
     }
@@ -87,7 +87,7 @@ internal static partial class Module1
     /// <summary>
     /// A path of the version control server ("$/Project/Folder").
     /// </summary>
-    internal static unsafe bool dtx(std.ao* path)
+    internal static unsafe bool dtx(std.wstring* path)
     {
         return ToManagedString(path).StartsWith("$/", StringComparison.Ordinal);
     }
@@ -95,7 +95,7 @@ internal static partial class Module1
     /// <summary>
     /// A rooted local path.
     /// </summary>
-    internal static unsafe bool dty(std.ao* path)
+    internal static unsafe bool dty(std.wstring* path)
     {
         return Path.IsPathRooted(ToManagedString(path));
     }
@@ -107,12 +107,12 @@ internal static partial class Module1
     {
         if (IsUnset(path) || IsUnset(rhs))
             return IsUnset(path) == IsUnset(rhs);
-        return dry((std.ao*)path, 0, uint.MaxValue, StringData((std.ao*)rhs), ccj((std.ao*)rhs)) == 0;
+        return dry((std.wstring*)path, 0, uint.MaxValue, StringData((std.wstring*)rhs), ccj((std.wstring*)rhs)) == 0;
     }
 
     internal static unsafe bool ejd(RelativePath* path, RelativePath* rhs)
     {
-        return VectorSize((std.bi*)path) == VectorSize((std.bi*)rhs) && !ejf(path, rhs) && !ejf(rhs, path);
+        return VectorSize((std.vector_FileName*)path) == VectorSize((std.vector_FileName*)rhs) && !ejf(path, rhs) && !ejf(rhs, path);
     }
 
     /// <summary>
@@ -120,15 +120,15 @@ internal static partial class Module1
     /// </summary>
     internal static unsafe bool ejf(RelativePath* path, RelativePath* rhs)
     {
-        uint count = Math.Min(VectorSize((std.bi*)path), VectorSize((std.bi*)rhs));
+        uint count = Math.Min(VectorSize((std.vector_FileName*)path), VectorSize((std.vector_FileName*)rhs));
         for (uint k = 0; k < count; k++)
         {
-            std.ao* right = (std.ao*)((byte*)*(FileName**)rhs + k * 28);
-            int answer = dry((std.ao*)((byte*)*(FileName**)path + k * 28), 0, uint.MaxValue, StringData(right), ccj(right));
+            std.wstring* right = (std.wstring*)((byte*)*(FileName**)rhs + k * 28);
+            int answer = dry((std.wstring*)((byte*)*(FileName**)path + k * 28), 0, uint.MaxValue, StringData(right), ccj(right));
             if (answer != 0)
                 return answer < 0;
         }
-        return VectorSize((std.bi*)path) < VectorSize((std.bi*)rhs);
+        return VectorSize((std.vector_FileName*)path) < VectorSize((std.vector_FileName*)rhs);
     }
 
     /// <summary>
@@ -138,7 +138,7 @@ internal static partial class Module1
     {
         for (int k = 0; k < sizeof(AppController); k++)
             ((byte*)a)[k] = 0;
-        ceg((dz*)((byte*)a + 16 + 24));
+        ceg((gcroot_ValueType*)((byte*)a + 16 + 24));
         return a;
     }
 
@@ -148,14 +148,14 @@ internal static partial class Module1
     /// </summary>
     internal static unsafe void day(AppController* a, IServiceProvider service_provider)
     {
-        bxv((ar*)a, service_provider);
-        bxy((at*)((byte*)a + 4));
+        bxv((gcroot_IServiceProvider*)a, service_provider);
+        bxy((gcroot_DTE2*)((byte*)a + 4));
         bxb((ActiveWindow*)a);
         OpenStorage((Storage*)((byte*)a + 12));
-        DTE2 dte = byc((at*)((byte*)a + 4));
+        DTE2 dte = byc((gcroot_DTE2*)((byte*)a + 4));
         EnvironmentInfo environment;
-        ConstructString((std.ao*)&environment, dte.Version);
-        ConstructString((std.ao*)((byte*)&environment + 28), dte.Edition);
+        ConstructString((std.wstring*)&environment, dte.Version);
+        ConstructString((std.wstring*)((byte*)&environment + 28), dte.Edition);
         try
         {
             *(uint*)((byte*)a + 48) = StoreEnvironmentInfo((StorageController*)((byte*)a + 8), &environment);
@@ -167,10 +167,10 @@ internal static partial class Module1
         IntPtr controller = (IntPtr)a;
         Action handler = () => HandleUserActivity((AppController*)controller);
         *(int*)((byte*)a + 16 + 8) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(handler));
-        i hook = new i((ActivityMonitor*)((byte*)a + 16));
-        cek((ea*)((byte*)a + 52), hook.EventProc);
+        ActivityHook hook = new ActivityHook((ActivityMonitor*)((byte*)a + 16));
+        cek((gcroot_EventProcDelegate*)((byte*)a + 52), hook.EventProc);
         // EVENT_MIN..EVENT_MAX of this process, WINEVENT_OUTOFCONTEXT.
-        *(IntPtr*)((byte*)a + 56) = User32.SetWinEventHook(1u, 0x7FFFFFFFu, IntPtr.Zero, cem((ea*)((byte*)a + 52)), (uint)System.Diagnostics.Process.GetCurrentProcess().Id, 0u, 0u);
+        *(IntPtr*)((byte*)a + 56) = User32.SetWinEventHook(1u, 0x7FFFFFFFu, IntPtr.Zero, cem((gcroot_EventProcDelegate*)((byte*)a + 52)), (uint)System.Diagnostics.Process.GetCurrentProcess().Id, 0u, 0u);
     }
 
     /// <summary>
@@ -179,12 +179,12 @@ internal static partial class Module1
     /// </summary>
     internal static unsafe void HandleUserActivity(AppController* a)
     {
-        DTE2 dte = byc((at*)((byte*)a + 4));
+        DTE2 dte = byc((gcroot_DTE2*)((byte*)a + 4));
         UserActivity activity;
         byte* ua = (byte*)&activity;
-        bxr((boost.am*)ua);
-        bxo((boost.aq*)(ua + 32));
-        bxt((boost.al*)(ua + 124));
+        bxr((boost.optional_SolutionInfo*)ua);
+        bxo((boost.optional_DocumentInfo*)(ua + 32));
+        bxt((boost.optional_WindowInfo*)(ua + 124));
         *(uint*)(ua + 156) = *(uint*)((byte*)a + 48);
         try
         {
@@ -192,43 +192,43 @@ internal static partial class Module1
             if (solution != null && !string.IsNullOrEmpty(solution.FullName))
             {
                 SolutionInfo info;
-                ConstructString((std.ao*)&info, solution.FullName);
-                bxr((boost.am*)ua, &info);
+                ConstructString((std.wstring*)&info, solution.FullName);
+                bxr((boost.optional_SolutionInfo*)ua, &info);
                 bxe(&info);
             }
             Document document = dte.ActiveDocument;
             if (document != null)
             {
                 DocumentInfo info;
-                ConstructString((std.ao*)&info, document.FullName);
-                byh((boost.optional_detail.ax*)((byte*)&info + 28));
+                ConstructString((std.wstring*)&info, document.FullName);
+                byh((boost.optional_detail.optional_base_ProjectInfo*)((byte*)&info + 28));
                 Project project = document.ProjectItem?.ContainingProject;
                 if (project != null)
                 {
                     ProjectInfo projectInfo;
-                    ConstructString((std.ao*)&projectInfo, project.Name);
-                    ConstructString((std.ao*)((byte*)&projectInfo + 28), project.FullName);
-                    bxn((boost.ap*)((byte*)&info + 28), &projectInfo);
+                    ConstructString((std.wstring*)&projectInfo, project.Name);
+                    ConstructString((std.wstring*)((byte*)&projectInfo + 28), project.FullName);
+                    bxn((boost.optional_ProjectInfo*)((byte*)&info + 28), &projectInfo);
                     bxa(&projectInfo);
                 }
-                bxq((boost.aq*)(ua + 32), &info);
+                bxq((boost.optional_DocumentInfo*)(ua + 32), &info);
                 bwy(&info);
             }
             Window window = dte.ActiveWindow;
             if (window != null)
             {
                 WindowInfo info;
-                ConstructString((std.ao*)&info, window.Caption);
-                bxt((boost.al*)(ua + 124), &info);
+                ConstructString((std.wstring*)&info, window.Caption);
+                bxt((boost.optional_WindowInfo*)(ua + 124), &info);
                 bww(&info);
             }
             StoreUserActivity((StorageController*)((byte*)a + 8), &activity);
         }
         finally
         {
-            bxs((boost.am*)ua);
-            bxp((boost.aq*)(ua + 32));
-            bxu((boost.al*)(ua + 124));
+            bxs((boost.optional_SolutionInfo*)ua);
+            bxp((boost.optional_DocumentInfo*)(ua + 32));
+            bxu((boost.optional_WindowInfo*)(ua + 124));
         }
     }
 
@@ -279,8 +279,8 @@ internal static partial class Module1
         SqlCeConnection connection = StorageConnection(a);
         using (SqlCeCommand command = new SqlCeCommand("INSERT INTO Environment (Version, Edition) VALUES (@version, @edition)", connection))
         {
-            AddParameter(command, "@version", SqlDbType.NVarChar, ToManagedString((std.ao*)environmentInfo));
-            AddParameter(command, "@edition", SqlDbType.NVarChar, ToManagedString((std.ao*)((byte*)environmentInfo + 28)));
+            AddParameter(command, "@version", SqlDbType.NVarChar, ToManagedString((std.wstring*)environmentInfo));
+            AddParameter(command, "@edition", SqlDbType.NVarChar, ToManagedString((std.wstring*)((byte*)environmentInfo + 28)));
             command.ExecuteNonQuery();
         }
         using (SqlCeCommand command = new SqlCeCommand("SELECT @@IDENTITY", connection))
@@ -296,12 +296,12 @@ internal static partial class Module1
         {
             AddParameter(command, "@time", SqlDbType.DateTime, DateTime.Now);
             AddParameter(command, "@environment", SqlDbType.Int, *(uint*)(ua + 156));
-            AddParameter(command, "@solution", SqlDbType.NVarChar, *ua != 0 ? ToManagedString((std.ao*)(ua + 4)) : null);
-            AddParameter(command, "@document", SqlDbType.NVarChar, *(ua + 32) != 0 ? ToManagedString((std.ao*)document) : null);
+            AddParameter(command, "@solution", SqlDbType.NVarChar, *ua != 0 ? ToManagedString((std.wstring*)(ua + 4)) : null);
+            AddParameter(command, "@document", SqlDbType.NVarChar, *(ua + 32) != 0 ? ToManagedString((std.wstring*)document) : null);
             bool has_project = *(ua + 32) != 0 && *project != 0;
-            AddParameter(command, "@project_name", SqlDbType.NVarChar, has_project ? ToManagedString((std.ao*)(project + 4)) : null);
-            AddParameter(command, "@project", SqlDbType.NVarChar, has_project ? ToManagedString((std.ao*)(project + 4 + 28)) : null);
-            AddParameter(command, "@window", SqlDbType.NVarChar, *(ua + 124) != 0 ? ToManagedString((std.ao*)(ua + 124 + 4)) : null);
+            AddParameter(command, "@project_name", SqlDbType.NVarChar, has_project ? ToManagedString((std.wstring*)(project + 4)) : null);
+            AddParameter(command, "@project", SqlDbType.NVarChar, has_project ? ToManagedString((std.wstring*)(project + 4 + 28)) : null);
+            AddParameter(command, "@window", SqlDbType.NVarChar, *(ua + 124) != 0 ? ToManagedString((std.wstring*)(ua + 124 + 4)) : null);
             command.ExecuteNonQuery();
         }
     }
@@ -316,8 +316,8 @@ internal static partial class Module1
             User32.UnhookWinEvent(*(IntPtr*)((byte*)a + 56));
         *(IntPtr*)((byte*)a + 56) = IntPtr.Zero;
         if (*(int*)((byte*)a + 52) != 0)
-            cel((ea*)((byte*)a + 52));
-        cer((boost.signals2.dx*)((byte*)a + 16));
+            cel((gcroot_EventProcDelegate*)((byte*)a + 52));
+        cer((boost.signals2.signal_void*)((byte*)a + 16));
         *(int*)((byte*)a + 16 + 8) = 0;
         if (*(int*)((byte*)a + 12) != 0)
         {
@@ -326,22 +326,22 @@ internal static partial class Module1
             *(int*)((byte*)a + 12) = 0;
         }
         if (*(int*)((byte*)a + 16 + 24) != 0)
-            ceh((dz*)((byte*)a + 16 + 24));
+            ceh((gcroot_ValueType*)((byte*)a + 16 + 24));
         if (*(int*)((byte*)a + 4) != 0)
-            bxz((at*)((byte*)a + 4));
+            bxz((gcroot_DTE2*)((byte*)a + 4));
         if (*(int*)a != 0)
-            bxw((ar*)a);
+            bxw((gcroot_IServiceProvider*)a);
     }
 }
 
 /// <summary>
 /// Owns the native AppController: made with the interop object, deleted when it is disposed.
 /// </summary>
-internal unsafe class kf : IDisposable
+internal unsafe class AppControllerOwner : IDisposable
 {
     private AppController* p;
 
-    internal kf()
+    internal AppControllerOwner()
     {
         p = Module1.ConstructAppController((AppController*)Module1.fhp((uint)sizeof(AppController)));
     }
@@ -362,13 +362,13 @@ internal unsafe class kf : IDisposable
 /// <summary>
 /// The activity hook: each WinEvent reaches the activity monitor's throttled notice (ceb).
 /// </summary>
-internal unsafe class i
+internal unsafe class ActivityHook
 {
     internal delegate void EventProcDelegate(IntPtr hWinEventHook, uint eventType, IntPtr hwnd, int idObject, int idChild, uint dwEventThread, uint dwmsEventTime);
 
     private readonly ActivityMonitor* activity_monitor;
 
-    internal i(ActivityMonitor* activity_monitor)
+    internal ActivityHook(ActivityMonitor* activity_monitor)
     {
         this.activity_monitor = activity_monitor;
     }

@@ -25,7 +25,7 @@ using std.tr1;
 partial class Module1
 {
     // Helper functions
-    internal unsafe static boost.fc* AssignOptionalInt(boost.fc* self, boost.fc* rhs)
+    internal unsafe static boost.optional_int* AssignOptionalInt(boost.optional_int* self, boost.optional_int* rhs)
     {
         // The first byte is the "has value" flag and the int payload sits at offset 4. All four
         // combinations of engaged and empty are handled, so assigning an empty value clears self
@@ -58,14 +58,14 @@ partial class Module1
     /// All three words (first, last, end) are zero, which is the empty state. Size and capacity
     /// both read as 0 and no memory is owned.
     /// </summary>
-    internal unsafe static std.fg* ConstructEmptyVector(std.fg* self, std.ie* _Al)
+    internal unsafe static std._Vector_val_void_weak_ptr_variant* ConstructEmptyVector(std._Vector_val_void_weak_ptr_variant* self, std.allocator_void_weak_ptr_variant* _Al)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 8) = 0;
         return self;
     }
-    internal unsafe static std.ie* CopyAllocator(std.ie* self, std.ie* other)
+    internal unsafe static std.allocator_void_weak_ptr_variant* CopyAllocator(std.allocator_void_weak_ptr_variant* self, std.allocator_void_weak_ptr_variant* other)
     {
         return self;
     }
@@ -73,18 +73,18 @@ partial class Module1
     /// The functor word is cleared first, so the assignment sees an empty target and never manages
     /// garbage.
     /// </summary>
-    internal unsafe static boost.ex* CopyConstructFunction(boost.ex* self, boost.ex* other)
+    internal unsafe static boost.function0_void* CopyConstructFunction(boost.function0_void* self, boost.function0_void* other)
     {
         *(int*)self = 0;
         den(self, other);
         return self;
     }
-    internal unsafe static boost.optional_detail.fq* ConstructEmptyOptional(boost.optional_detail.fq* self)
+    internal unsafe static boost.optional_detail.optional_base_int* ConstructEmptyOptional(boost.optional_detail.optional_base_int* self)
     {
         *(byte*)self = 0;
         return self;
     }
-    internal unsafe static void AssignOptional(boost.optional_detail.fq* self, boost.optional_detail.fq* rhs)
+    internal unsafe static void AssignOptional(boost.optional_detail.optional_base_int* self, boost.optional_detail.optional_base_int* rhs)
     {
         // The rules are the same as for the int optional above: flag at byte 0, payload at offset
         // 4, and an empty rhs disengages self.
@@ -115,28 +115,28 @@ partial class Module1
     /// Only the payload is written and the flag is left alone. The caller must already know the
     /// optional is engaged.
     /// </summary>
-    internal unsafe static void AssignOptionalValue(boost.optional_detail.fq* self, int* val, boost.mpl.ag tag)
+    internal unsafe static void AssignOptionalValue(boost.optional_detail.optional_base_int* self, int* val, boost.mpl.false_ tag)
     {
         *(int*)((byte*)self + 4) = *val;
     }
-    internal unsafe static int* GetOptionalValuePointer(boost.optional_detail.fq* self)
+    internal unsafe static int* GetOptionalValuePointer(boost.optional_detail.optional_base_int* self)
     {
         return (int*)((byte*)self + 4);
     }
-    internal unsafe static int* CastOptionalPointer(boost.optional_detail.fq* self, int* p, boost.mpl.ag tag)
+    internal unsafe static int* CastOptionalPointer(boost.optional_detail.optional_base_int* self, int* p, boost.mpl.false_ tag)
     {
         return p;
     }
-    internal unsafe static std.ga* InsertValue(std.em* self, std.ga* result, std.fr* _Val)
+    internal unsafe static std.pair_group_map_iterator_bool* InsertValue(std._Tree_group_map* self, std.pair_group_map_iterator_bool* result, std.pair_const_group_key_list_iterator* _Val)
     {
-        cmr(self, result, coa((std.fa*)self, _Val), false);
+        cmr(self, result, coa((std._Tree_val_group_map*)self, _Val), false);
         return result;
     }
-    internal unsafe static boost.ah* UninitializedCopyRange(std.ew* self, std.ik _First, std.ik _Last, boost.ah* _Ptr)
+    internal unsafe static boost.void_weak_ptr_variant* UninitializedCopyRange(std.vector_void_weak_ptr_variant* self, std._Vector_const_iterator_void_weak_ptr_variant _First, std._Vector_const_iterator_void_weak_ptr_variant _Last, boost.void_weak_ptr_variant* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
         // The allocator lives at byte offset 12, just after the three vector pointers.
-        return dgd(_First, _Last, _Ptr, (std.ie*)((byte*)self + 12), category);
+        return dgd(_First, _Last, _Ptr, (std.allocator_void_weak_ptr_variant*)((byte*)self + 12), category);
     }
     internal unsafe static boost.signals2.slot_base* ConstructSlotBase(boost.signals2.slot_base* self)
     {
@@ -149,19 +149,19 @@ partial class Module1
     /// This is the same empty three-pointer state as the plain vector: there is nothing to destroy
     /// or free.
     /// </summary>
-    internal unsafe static std.ew* ConstructVariantVector(std.ew* self)
+    internal unsafe static std.vector_void_weak_ptr_variant* ConstructVariantVector(std.vector_void_weak_ptr_variant* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 8) = 0;
         return self;
     }
-    internal unsafe static boost.eu* ConstructNullHandle(boost.eu* self)
+    internal unsafe static boost.function_void* ConstructNullHandle(boost.function_void* self)
     {
         *(int*)self = 0;
         return self;
     }
-    internal unsafe static void SwapActiveWindowPointer(std.tr1.ji* self, std.tr1.ji* _Other)
+    internal unsafe static void SwapActiveWindowPointer(std.tr1.shared_ptr_ActiveWindow* self, std.tr1.shared_ptr_ActiveWindow* _Other)
     {
         // The reference-count pointer (offset 4) and the object pointer (offset 0) are swapped
         // separately. No counts change, so neither object is released or re-owned.
@@ -172,30 +172,30 @@ partial class Module1
         *(ActiveWindow**)self = *(ActiveWindow**)_Other;
         *(ActiveWindow**)_Other = window;
     }
-    internal unsafe static boost._bi.ja* ConstructAppControllerValue(boost._bi.ja* self, AppController** t)
+    internal unsafe static boost._bi.value_AppController_ptr* ConstructAppControllerValue(boost._bi.value_AppController_ptr* self, AppController** t)
     {
         *(AppController**)self = *t;
         return self;
     }
-    internal unsafe static boost.dp.output_proxy* GetOutputProxy(boost.dp* iterator, boost.dp.output_proxy* proxy)
+    internal unsafe static boost.function_output_iterator_does_nothing.output_proxy* GetOutputProxy(boost.function_output_iterator_does_nothing* iterator, boost.function_output_iterator_does_nothing.output_proxy* proxy)
     {
-        *(boost.dp**)proxy = iterator;
+        *(boost.function_output_iterator_does_nothing**)proxy = iterator;
         return proxy;
     }
-    internal unsafe static boost.dp* PostIncrementOutputIterator(boost.dp* iterator, int unused)
+    internal unsafe static boost.function_output_iterator_does_nothing* PostIncrementOutputIterator(boost.function_output_iterator_does_nothing* iterator, int unused)
     {
         return iterator;
     }
-    internal unsafe static std.ie* ConstructAllocator(std.ie* self)
+    internal unsafe static std.allocator_void_weak_ptr_variant* ConstructAllocator(std.allocator_void_weak_ptr_variant* self)
     {
         return self;
     }
-    internal unsafe static boost.ex* ConstructEmptyFunction(boost.ex* self)
+    internal unsafe static boost.function0_void* ConstructEmptyFunction(boost.function0_void* self)
     {
         *(int*)self = 0;
         return self;
     }
-    internal unsafe static void SwapSharedPointer(std.tr1.jn* self, std.tr1.jn* _Right)
+    internal unsafe static void SwapSharedPointer(std.tr1._Ptr_base_ActiveWindow* self, std.tr1._Ptr_base_ActiveWindow* _Right)
     {
         // The layout is the same as the active-window pointer: offset 0 holds the object and
         // offset 4 holds its control block. Swapping both keeps each pair matched.
@@ -206,39 +206,39 @@ partial class Module1
         *(ActiveWindow**)self = *(ActiveWindow**)_Right;
         *(ActiveWindow**)_Right = window;
     }
-    internal unsafe static boost.dp.output_proxy* ConstructOutputProxy(boost.dp.output_proxy* self, boost.signals2.detail.does_nothing* function)
+    internal unsafe static boost.function_output_iterator_does_nothing.output_proxy* ConstructOutputProxy(boost.function_output_iterator_does_nothing.output_proxy* self, boost.signals2.detail.does_nothing* function)
     {
         *(boost.signals2.detail.does_nothing**)self = function;
         return self;
     }
-    internal unsafe static void AssignSlotFunction(boost.signals2.es* slot, boost._bi.jc* function)
+    internal unsafe static void AssignSlotFunction(boost.signals2.slot_void* slot, boost._bi.bind_t_mf0_AppController* function)
     {
-        dfx((boost.eu*)((byte*)slot + 24), *function);
+        dfx((boost.function_void*)((byte*)slot + 24), *function);
     }
     /// <summary>
     /// Both words are zeroed before the reset call, so that call starts from an empty pointer with
     /// no control block to release.
     /// </summary>
-    internal unsafe static std.tr1.ji* ConstructActiveWindowPointer(std.tr1.ji* self, ActiveWindow* _Px)
+    internal unsafe static std.tr1.shared_ptr_ActiveWindow* ConstructActiveWindowPointer(std.tr1.shared_ptr_ActiveWindow* self, ActiveWindow* _Px)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         dfz(self, _Px);
         return self;
     }
-    internal unsafe static boost.detail.sp_any_pointer* ConstructAnyPointer(boost.detail.sp_any_pointer* self, boost.en* pointer)
+    internal unsafe static boost.detail.sp_any_pointer* ConstructAnyPointer(boost.detail.sp_any_pointer* self, boost.shared_ptr_connection_body* pointer)
     {
         return self;
     }
-    internal unsafe static boost.detail.sp_any_pointer* ConstructAnyPointer(boost.detail.sp_any_pointer* self, boost.signals2.detail.er* pointer)
+    internal unsafe static boost.detail.sp_any_pointer* ConstructAnyPointer(boost.detail.sp_any_pointer* self, boost.signals2.detail.connection_body_void* pointer)
     {
         return self;
     }
-    internal unsafe static boost.dp.output_proxy* AssignOutputProxy(boost.dp.output_proxy* self, boost.ai* value)
+    internal unsafe static boost.function_output_iterator_does_nothing.output_proxy* AssignOutputProxy(boost.function_output_iterator_does_nothing.output_proxy* self, boost.void_shared_ptr_variant* value)
     {
         return self;
     }
-    internal unsafe static boost.ah* UninitializedCopy(std.ik _First, std.ik _Last, boost.ah* _Dest, std.ie* _Al)
+    internal unsafe static boost.void_weak_ptr_variant* UninitializedCopy(std._Vector_const_iterator_void_weak_ptr_variant _First, std._Vector_const_iterator_void_weak_ptr_variant _Last, boost.void_weak_ptr_variant* _Dest, std.allocator_void_weak_ptr_variant* _Al)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
         return dgd(_First, _Last, _Dest, _Al, category);
@@ -255,25 +255,25 @@ partial class Module1
         *_Left = *_Right;
         *_Right = temp;
     }
-    internal unsafe static void* GetDeleter(boost.detail.js* self, type_info* type)
+    internal unsafe static void* GetDeleter(boost.detail.sp_counted_impl_p_connection_body* self, type_info* type)
     {
         return null;
     }
-    internal unsafe static boost.signals2.detail.value_tag GetValueTag(boost._bi.jc* function)
+    internal unsafe static boost.signals2.detail.value_tag GetValueTag(boost._bi.bind_t_mf0_AppController* function)
     {
         return default(boost.signals2.detail.value_tag);
     }
-    internal unsafe static boost._bi.jc* UnwrapBoundFunction(boost._bi.jc* f, boost.signals2.detail.value_tag tag)
+    internal unsafe static boost._bi.bind_t_mf0_AppController* UnwrapBoundFunction(boost._bi.bind_t_mf0_AppController* f, boost.signals2.detail.value_tag tag)
     {
         return f;
     }
-    internal unsafe static void VisitBoundFunction(boost.signals2.detail.tracked_objects_visitor* visitor, boost._bi.jc* t)
+    internal unsafe static void VisitBoundFunction(boost.signals2.detail.tracked_objects_visitor* visitor, boost._bi.bind_t_mf0_AppController* t)
     {
     }
-    internal unsafe static void IgnoreSlotResult(boost.signals2.detail.does_nothing* self, boost.ai* result)
+    internal unsafe static void IgnoreSlotResult(boost.signals2.detail.does_nothing* self, boost.void_shared_ptr_variant* result)
     {
     }
-    internal unsafe static std._Nonscalar_ptr_iterator_tag GetIteratorCategory(std.ik* iterator, boost.ah** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag GetIteratorCategory(std._Vector_const_iterator_void_weak_ptr_variant* iterator, boost.void_weak_ptr_variant** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
@@ -285,120 +285,120 @@ partial class Module1
     {
         return _Arg;
     }
-    internal unsafe static void VisitBoundFunctionTracked(boost.signals2.detail.tracked_objects_visitor* v, boost._bi.jc* t, int tag)
+    internal unsafe static void VisitBoundFunctionTracked(boost.signals2.detail.tracked_objects_visitor* v, boost._bi.bind_t_mf0_AppController* t, int tag)
     {
     }
-    internal unsafe static void ResetActiveWindowPointer(std.tr1.ji* self, ActiveWindow* _Px, std.tr1._Ref_count_base* _Rx)
+    internal unsafe static void ResetActiveWindowPointer(std.tr1.shared_ptr_ActiveWindow* self, ActiveWindow* _Px, std.tr1._Ref_count_base* _Rx)
     {
-        dgs((std.tr1.jn*)self, _Px, _Rx);
+        dgs((std.tr1._Ptr_base_ActiveWindow*)self, _Px, _Rx);
     }
-    internal unsafe static void AcceptVisitorBoundFunction(boost._bi.jc* self, boost.signals2.detail.tracked_objects_visitor* v)
-    {
-    }
-    internal unsafe static void VisitMemberFunctionTracked(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.jb* t, int tag)
+    internal unsafe static void AcceptVisitorBoundFunction(boost._bi.bind_t_mf0_AppController* self, boost.signals2.detail.tracked_objects_visitor* v)
     {
     }
-    internal unsafe static void AcceptVisitorBoundList(boost._bi.jq* self, boost.signals2.detail.tracked_objects_visitor* v)
+    internal unsafe static void VisitMemberFunctionTracked(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.mf0_AppController* t, int tag)
+    {
+    }
+    internal unsafe static void AcceptVisitorBoundList(boost._bi.list1_value_AppController_ptr* self, boost.signals2.detail.tracked_objects_visitor* v)
     {
     }
     internal unsafe static void ManageFunctor(boost.detail.function.function_buffer* in_buffer, boost.detail.function.function_buffer* out_buffer, boost.detail.function.functor_manager_operation_type op, boost.detail.function.function_obj_tag tag)
     {
         dhc(in_buffer, out_buffer, op);
     }
-    internal unsafe static void ManageFunctor(boost.detail.function.function_buffer* in_buffer, boost.detail.function.function_buffer* out_buffer, boost.detail.function.functor_manager_operation_type op, boost.mpl.aj tag)
+    internal unsafe static void ManageFunctor(boost.detail.function.function_buffer* in_buffer, boost.detail.function.function_buffer* out_buffer, boost.detail.function.functor_manager_operation_type op, boost.mpl.true_ tag)
     {
         dhc(in_buffer, out_buffer, op);
     }
-    internal unsafe static void VisitMemberFunction(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.jb* t)
+    internal unsafe static void VisitMemberFunction(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.mf0_AppController* t)
     {
     }
-    internal unsafe static void AcceptVisitorArgumentList(boost._bi.jr* self, boost.signals2.detail.tracked_objects_visitor* v)
+    internal unsafe static void AcceptVisitorArgumentList(boost._bi.storage1_value_AppController_ptr* self, boost.signals2.detail.tracked_objects_visitor* v)
     {
     }
-    internal unsafe static boost._mfi.jb* UnwrapMemberFunction(boost._mfi.jb* f, int tag)
+    internal unsafe static boost._mfi.mf0_AppController* UnwrapMemberFunction(boost._mfi.mf0_AppController* f, int tag)
     {
         return f;
     }
-    internal unsafe static void VisitMemberFunctionReference(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.jb* t, boost.mpl.ag* tag)
+    internal unsafe static void VisitMemberFunctionReference(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.mf0_AppController* t, boost.mpl.false_* tag)
     {
     }
-    internal unsafe static void VisitAppControllerValue(boost.signals2.detail.tracked_objects_visitor* v, boost._bi.ja* t, int tag)
+    internal unsafe static void VisitAppControllerValue(boost.signals2.detail.tracked_objects_visitor* v, boost._bi.value_AppController_ptr* t, int tag)
     {
     }
-    internal unsafe static AppController** GetBoundAppController(boost._bi.list0* arguments, boost._bi.ja* v)
+    internal unsafe static AppController** GetBoundAppController(boost._bi.list0* arguments, boost._bi.value_AppController_ptr* v)
     {
         return (AppController**)v;
     }
-    internal unsafe static AppController** GetAppController(boost._bi.ja* self)
+    internal unsafe static AppController** GetAppController(boost._bi.value_AppController_ptr* self)
     {
         return (AppController**)self;
     }
-    internal unsafe static AppController** GetAppControllerConst(boost._bi.ja* self)
+    internal unsafe static AppController** GetAppControllerConst(boost._bi.value_AppController_ptr* self)
     {
         return (AppController**)self;
     }
-    internal unsafe static boost._bi.jc* UnwrapBoundFunctionReference(boost._bi.jc* v)
+    internal unsafe static boost._bi.bind_t_mf0_AppController* UnwrapBoundFunctionReference(boost._bi.bind_t_mf0_AppController* v)
     {
         return v;
     }
-    internal unsafe static void VisitMemberFunctionValue(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.jb* t, boost.mpl.ag* tag)
+    internal unsafe static void VisitMemberFunctionValue(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.mf0_AppController* t, boost.mpl.false_* tag)
     {
     }
     internal unsafe static void VisitAppControllerPointer(boost.signals2.detail.tracked_objects_visitor* visitor, AppController** t, int tag)
     {
     }
-    internal unsafe static boost._bi.jc* GetBoundFunctionTarget(boost._bi.jc* v, int tag)
+    internal unsafe static boost._bi.bind_t_mf0_AppController* GetBoundFunctionTarget(boost._bi.bind_t_mf0_AppController* v, int tag)
     {
         return v;
     }
-    internal unsafe static boost.detail.jz* ConstructBoundFunctionReference(boost.detail.jz* self, boost._bi.jc* v)
+    internal unsafe static boost.detail.addr_impl_ref_bind_t* ConstructBoundFunctionReference(boost.detail.addr_impl_ref_bind_t* self, boost._bi.bind_t_mf0_AppController* v)
     {
-        *(boost._bi.jc**)self = v;
+        *(boost._bi.bind_t_mf0_AppController**)self = v;
         return self;
     }
-    internal unsafe static boost._bi.jc* GetBoundFunctionReference(boost.detail.jz* self)
+    internal unsafe static boost._bi.bind_t_mf0_AppController* GetBoundFunctionReference(boost.detail.addr_impl_ref_bind_t* self)
     {
-        return *(boost._bi.jc**)self;
+        return *(boost._bi.bind_t_mf0_AppController**)self;
     }
-    internal unsafe static boost._mfi.jb* UnwrapMemberFunctionReference(boost._mfi.jb* v)
+    internal unsafe static boost._mfi.mf0_AppController* UnwrapMemberFunctionReference(boost._mfi.mf0_AppController* v)
     {
         return v;
     }
-    internal unsafe static void VisitMemberFunctionPointer(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.jb** t, boost.mpl.aj* tag)
+    internal unsafe static void VisitMemberFunctionPointer(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.mf0_AppController** t, boost.mpl.true_* tag)
     {
     }
     internal unsafe static void VisitAppController(boost.signals2.detail.tracked_objects_visitor* visitor, AppController** t)
     {
     }
-    internal unsafe static boost._mfi.jb* GetMemberFunctionTarget(boost._mfi.jb* v, int tag)
+    internal unsafe static boost._mfi.mf0_AppController* GetMemberFunctionTarget(boost._mfi.mf0_AppController* v, int tag)
     {
         return v;
     }
-    internal unsafe static boost.detail.kb* ConstructMemberFunctionReference(boost.detail.kb* self, boost._mfi.jb* v)
+    internal unsafe static boost.detail.addr_impl_ref_mf0* ConstructMemberFunctionReference(boost.detail.addr_impl_ref_mf0* self, boost._mfi.mf0_AppController* v)
     {
-        *(boost._mfi.jb**)self = v;
+        *(boost._mfi.mf0_AppController**)self = v;
         return self;
     }
-    internal unsafe static boost._mfi.jb* GetMemberFunctionReference(boost.detail.kb* self)
+    internal unsafe static boost._mfi.mf0_AppController* GetMemberFunctionReference(boost.detail.addr_impl_ref_mf0* self)
     {
-        return *(boost._mfi.jb**)self;
+        return *(boost._mfi.mf0_AppController**)self;
     }
-    internal unsafe static void VisitMemberFunctionNonReference(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.jb* t, boost.mpl.aj* tag)
-    {
-    }
-    internal unsafe static void VisitAppControllerReference(boost.signals2.detail.tracked_objects_visitor* visitor, AppController** t, boost.mpl.ag* tag)
+    internal unsafe static void VisitMemberFunctionNonReference(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.mf0_AppController* t, boost.mpl.true_* tag)
     {
     }
-    internal unsafe static void VisitMemberFunctionPointerReference(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.jb** t, boost.mpl.ag* tag)
+    internal unsafe static void VisitAppControllerReference(boost.signals2.detail.tracked_objects_visitor* visitor, AppController** t, boost.mpl.false_* tag)
     {
     }
-    internal unsafe static void VisitAppControllerNonReference(boost.signals2.detail.tracked_objects_visitor* visitor, AppController** t, boost.mpl.aj* tag)
+    internal unsafe static void VisitMemberFunctionPointerReference(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.mf0_AppController** t, boost.mpl.false_* tag)
     {
     }
-    internal unsafe static void VisitAppControllerObject(boost.signals2.detail.tracked_objects_visitor* visitor, AppController* t, boost.mpl.aj* tag)
+    internal unsafe static void VisitAppControllerNonReference(boost.signals2.detail.tracked_objects_visitor* visitor, AppController** t, boost.mpl.true_* tag)
     {
     }
-    internal unsafe static void VisitAppControllerPointerReference(boost.signals2.detail.tracked_objects_visitor* visitor, AppController** t, boost.mpl.ag* tag)
+    internal unsafe static void VisitAppControllerObject(boost.signals2.detail.tracked_objects_visitor* visitor, AppController* t, boost.mpl.true_* tag)
+    {
+    }
+    internal unsafe static void VisitAppControllerPointerReference(boost.signals2.detail.tracked_objects_visitor* visitor, AppController** t, boost.mpl.false_* tag)
     {
     }
     internal unsafe static void VisitUntrackedObject(boost.signals2.detail.tracked_objects_visitor* visitor, void* pointer)
@@ -415,35 +415,35 @@ partial class Module1
     {
         return null;
     }
-    internal unsafe static boost.ij* ConstructForeignWeakPointer(boost.ij* self, boost.signals2.detail.foreign_weak_ptr_impl_base* p)
+    internal unsafe static boost.scoped_ptr_foreign_weak_ptr_impl_base* ConstructForeignWeakPointer(boost.scoped_ptr_foreign_weak_ptr_impl_base* self, boost.signals2.detail.foreign_weak_ptr_impl_base* p)
     {
         *(boost.signals2.detail.foreign_weak_ptr_impl_base**)self = p;
         return self;
     }
-    internal unsafe static void VisitCopyIntoUnrolled(int internalWhich, boost.detail.variant.copy_into* visitor, void* storage, boost.detail.variant.apply_visitor_unrolled* step, boost.ah.has_fallback_type_ fallback, int tag)
+    internal unsafe static void VisitCopyIntoUnrolled(int internalWhich, boost.detail.variant.copy_into* visitor, void* storage, boost.detail.variant.apply_visitor_unrolled* step, boost.void_weak_ptr_variant.has_fallback_type_ fallback, int tag)
     {
         cxv();
     }
-    internal unsafe static void VisitCopyIntoStep(int internalWhich, int logicalWhich, boost.detail.variant.copy_into* visitor, void* storage, boost.mpl.aj isLast, boost.ah.has_fallback_type_ fallback, boost.mpl.gm* which, boost.detail.variant.gn* step)
+    internal unsafe static void VisitCopyIntoStep(int internalWhich, int logicalWhich, boost.detail.variant.copy_into* visitor, void* storage, boost.mpl.true_ isLast, boost.void_weak_ptr_variant.has_fallback_type_ fallback, boost.mpl.int_20* which, boost.detail.variant.visitation_impl_step_end* step)
     {
         cxv();
     }
     /// <summary>
     /// The discriminator index is stored in the first word of the variant.
     /// </summary>
-    internal unsafe static void SetVariantIndex(boost.ah* self, int which)
+    internal unsafe static void SetVariantIndex(boost.void_weak_ptr_variant* self, int which)
     {
         *(int*)self = which;
     }
-    internal unsafe static void ConstructVariant(std.ie* allocator, boost.ah* _Ptr, boost.ah* _Val)
+    internal unsafe static void ConstructVariant(std.allocator_void_weak_ptr_variant* allocator, boost.void_weak_ptr_variant* _Ptr, boost.void_weak_ptr_variant* _Val)
     {
         djd(_Ptr, _Val);
     }
-    internal unsafe static boost.ah* ForwardVariant(boost.ah* _Arg)
+    internal unsafe static boost.void_weak_ptr_variant* ForwardVariant(boost.void_weak_ptr_variant* _Arg)
     {
         return _Arg;
     }
-    internal unsafe static void ConstructVariantValue(std.ie* _Alval, boost.ah* _Pdest, boost.ah* _Src)
+    internal unsafe static void ConstructVariantValue(std.allocator_void_weak_ptr_variant* _Alval, boost.void_weak_ptr_variant* _Pdest, boost.void_weak_ptr_variant* _Src)
     {
         djd(_Pdest, _Src);
     }
@@ -457,24 +457,24 @@ partial class Module1
         *(int*)self = 0;
         return self;
     }
-    internal unsafe static boost.ah* AllocateVariants(std.ie* allocator, uint _Count)
+    internal unsafe static boost.void_weak_ptr_variant* AllocateVariants(std.allocator_void_weak_ptr_variant* allocator, uint _Count)
     {
         // The count is in elements, not bytes.
         return djk(_Count, 0);
     }
-    internal unsafe static uint GetMaxAllocatorSize(std.ie* allocator)
+    internal unsafe static uint GetMaxAllocatorSize(std.allocator_void_weak_ptr_variant* allocator)
     {
         // This is uint.MaxValue divided by the 12-byte element size (4294967295 / 12 = 357913941),
         // so a request for this many elements still fits a 32-bit byte count.
         return 357913941u;
     }
-    internal unsafe static uint GetMaxVectorSize(std.ew* vector)
+    internal unsafe static uint GetMaxVectorSize(std.vector_void_weak_ptr_variant* vector)
     {
         // This is the same limit as the allocator's maximum, because the vector cannot hold more
         // elements than its allocator can supply.
         return 357913941u;
     }
-    internal unsafe static uint GetVectorSize(std.ew* vector)
+    internal unsafe static uint GetVectorSize(std.vector_void_weak_ptr_variant* vector)
     {
         // The element count is the byte distance between the first and end pointers divided by the
         // 12-byte element size; for example, pointers 36 bytes apart give a size of 3.
@@ -485,7 +485,7 @@ partial class Module1
         *(int*)self = 0;
         return self;
     }
-    internal unsafe static boost.hx* ConstructWeakPointer(boost.hx* self)
+    internal unsafe static boost.weak_ptr_void* ConstructWeakPointer(boost.weak_ptr_void* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -502,19 +502,19 @@ partial class Module1
     /// <summary>
     /// The count is not needed, because the whole block is freed with a single delete.
     /// </summary>
-    internal unsafe static void DeallocateVariants(std.ie* allocator, boost.ah* _Ptr, uint count)
+    internal unsafe static void DeallocateVariants(std.allocator_void_weak_ptr_variant* allocator, boost.void_weak_ptr_variant* _Ptr, uint count)
     {
         delete(_Ptr);
     }
-    internal unsafe static boost.hx* CastWeakPointerStorage(void* storage)
+    internal unsafe static boost.weak_ptr_void* CastWeakPointerStorage(void* storage)
     {
-        return (boost.hx*)storage;
+        return (boost.weak_ptr_void*)storage;
     }
     /// <summary>
     /// The destructor always runs, but the memory is freed only when bit 0 of flags is set. This
     /// lets the same routine serve both a plain destruct and a scalar delete.
     /// </summary>
-    internal unsafe static void* DeleteVariantHolder(boost.detail.variant.hy* self, uint flags)
+    internal unsafe static void* DeleteVariantHolder(boost.detail.variant.backup_holder_weak_ptr_void* self, uint flags)
     {
         dkd(self);
         if ((flags & 1u) != 0u)
@@ -523,45 +523,45 @@ partial class Module1
         }
         return self;
     }
-    internal unsafe static void DestroyVariantHolder(boost.detail.variant.destroyer* destroyer, boost.detail.variant.hy* operand, int tag)
+    internal unsafe static void DestroyVariantHolder(boost.detail.variant.destroyer* destroyer, boost.detail.variant.backup_holder_weak_ptr_void* operand, int tag)
     {
         dkd(operand);
     }
-    internal unsafe static boost.detail.variant.hy* CastVariantHolderStorage(void* storage)
+    internal unsafe static boost.detail.variant.backup_holder_weak_ptr_void* CastVariantHolderStorage(void* storage)
     {
-        return (boost.detail.variant.hy*)storage;
+        return (boost.detail.variant.backup_holder_weak_ptr_void*)storage;
     }
     internal unsafe static boost.signals2.detail.foreign_void_weak_ptr* CastForeignWeakPointerStorage(void* storage)
     {
         return (boost.signals2.detail.foreign_void_weak_ptr*)storage;
     }
-    internal unsafe static boost.detail.variant.ia* CastVariantStorage(void* storage)
+    internal unsafe static boost.detail.variant.backup_holder_foreign_void_weak_ptr* CastVariantStorage(void* storage)
     {
-        return (boost.detail.variant.ia*)storage;
+        return (boost.detail.variant.backup_holder_foreign_void_weak_ptr*)storage;
     }
-    internal unsafe static void VisitDestroyerUnrolled(int internalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.detail.variant.apply_visitor_unrolled* step, boost.ah.has_fallback_type_ fallback, int tag)
-    {
-        cxv();
-    }
-    internal unsafe static void VisitDestroyerStep(int internalWhich, int logicalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.mpl.aj isLast, boost.ah.has_fallback_type_ fallback, boost.mpl.gm* which, boost.detail.variant.gn* step)
+    internal unsafe static void VisitDestroyerUnrolled(int internalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.detail.variant.apply_visitor_unrolled* step, boost.void_weak_ptr_variant.has_fallback_type_ fallback, int tag)
     {
         cxv();
     }
-    internal unsafe static std._Nonscalar_ptr_iterator_tag GetPointerCategory(boost.ah* first, boost.ah* second)
+    internal unsafe static void VisitDestroyerStep(int internalWhich, int logicalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.mpl.true_ isLast, boost.void_weak_ptr_variant.has_fallback_type_ fallback, boost.mpl.int_20* which, boost.detail.variant.visitation_impl_step_end* step)
+    {
+        cxv();
+    }
+    internal unsafe static std._Nonscalar_ptr_iterator_tag GetPointerCategory(boost.void_weak_ptr_variant* first, boost.void_weak_ptr_variant* second)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
-    internal unsafe static void DestroyVariants(boost.ah* _First, boost.ah* _Last, std.ie* _Al)
+    internal unsafe static void DestroyVariants(boost.void_weak_ptr_variant* _First, boost.void_weak_ptr_variant* _Last, std.allocator_void_weak_ptr_variant* _Al)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
         dld(_First, _Last, _Al, category);
     }
-    internal unsafe static void DestroyVectorRange(std.ew* vector, boost.ah* _First, boost.ah* _Last)
+    internal unsafe static void DestroyVectorRange(std.vector_void_weak_ptr_variant* vector, boost.void_weak_ptr_variant* _First, boost.void_weak_ptr_variant* _Last)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
         // The elements in the range are destroyed through the allocator at offset 12; the vector's
         // pointers are not updated here.
-        dld(_First, _Last, (std.ie*)((byte*)vector + 12), category);
+        dld(_First, _Last, (std.allocator_void_weak_ptr_variant*)((byte*)vector + 12), category);
     }
     internal unsafe static void ConstructBoolStruct(std._Bool_struct* self)
     {
@@ -679,7 +679,7 @@ partial class Module1
     {
         fhk((std.exception*)error);
     }
-    internal unsafe static void ReleaseString(std.lb* self)
+    internal unsafe static void ReleaseString(std.basic_string_char* self)
     {
         // A capacity of 16 or more means the characters sit in a separately allocated buffer whose
         // pointer is stored in the first word. A smaller capacity means they sit inline in the
@@ -692,7 +692,7 @@ partial class Module1
         *(int*)((byte*)self + 16) = 0;
         *(byte*)self = 0;
     }
-    internal unsafe static uint GetStringLength(std.lb* self)
+    internal unsafe static uint GetStringLength(std.basic_string_char* self)
     {
         // The length is stored at byte offset 16. The capacity is at offset 20, and the inline
         // buffer or heap pointer starts at offset 0.
@@ -701,16 +701,16 @@ partial class Module1
     /// <summary>
     /// The buffer holds _size bytes and is owned by this object until it is destroyed or released.
     /// </summary>
-    internal unsafe static msclr.interop.details.mj* ConstructCharBuffer(msclr.interop.details.mj* self, uint _size)
+    internal unsafe static msclr.interop.details.char_buffer_char* ConstructCharBuffer(msclr.interop.details.char_buffer_char* self, uint _size)
     {
         *(sbyte**)self = (sbyte*)fhp(_size);
         return self;
     }
-    internal unsafe static void DestroyCharBuffer(msclr.interop.details.mj* self)
+    internal unsafe static void DestroyCharBuffer(msclr.interop.details.char_buffer_char* self)
     {
         fhl(*(sbyte**)self);
     }
-    internal unsafe static sbyte* GetCharBuffer(msclr.interop.details.mj* self)
+    internal unsafe static sbyte* GetCharBuffer(msclr.interop.details.char_buffer_char* self)
     {
         return *(sbyte**)self;
     }
@@ -718,45 +718,45 @@ partial class Module1
     /// Ownership of the buffer passes to the caller. The stored pointer is cleared so that a later
     /// destroy does not free it a second time.
     /// </summary>
-    internal unsafe static sbyte* ReleaseCharBuffer(msclr.interop.details.mj* self)
+    internal unsafe static sbyte* ReleaseCharBuffer(msclr.interop.details.char_buffer_char* self)
     {
         sbyte* buffer = *(sbyte**)self;
         *(sbyte**)self = null;
         return buffer;
     }
-    internal unsafe static boost.ml* ConstructPlaceholder(boost.ml* self)
+    internal unsafe static boost.arg_1* ConstructPlaceholder(boost.arg_1* self)
     {
         return self;
     }
-    internal unsafe static boost.mm* ConstructPlaceholder(boost.mm* self)
+    internal unsafe static boost.arg_2* ConstructPlaceholder(boost.arg_2* self)
     {
         return self;
     }
-    internal unsafe static boost.mn* ConstructPlaceholder(boost.mn* self)
+    internal unsafe static boost.arg_3* ConstructPlaceholder(boost.arg_3* self)
     {
         return self;
     }
-    internal unsafe static boost.mo* ConstructPlaceholder(boost.mo* self)
+    internal unsafe static boost.arg_4* ConstructPlaceholder(boost.arg_4* self)
     {
         return self;
     }
-    internal unsafe static boost.mp* ConstructPlaceholder(boost.mp* self)
+    internal unsafe static boost.arg_5* ConstructPlaceholder(boost.arg_5* self)
     {
         return self;
     }
-    internal unsafe static boost.mq* ConstructPlaceholder(boost.mq* self)
+    internal unsafe static boost.arg_6* ConstructPlaceholder(boost.arg_6* self)
     {
         return self;
     }
-    internal unsafe static boost.mr* ConstructPlaceholder(boost.mr* self)
+    internal unsafe static boost.arg_7* ConstructPlaceholder(boost.arg_7* self)
     {
         return self;
     }
-    internal unsafe static boost.ms* ConstructPlaceholder(boost.ms* self)
+    internal unsafe static boost.arg_8* ConstructPlaceholder(boost.arg_8* self)
     {
         return self;
     }
-    internal unsafe static boost.mt* ConstructPlaceholder(boost.mt* self)
+    internal unsafe static boost.arg_9* ConstructPlaceholder(boost.arg_9* self)
     {
         return self;
     }
@@ -765,7 +765,7 @@ partial class Module1
     /// the first byte). This lets the assign call treat it as a valid empty string before copying;
     /// a count of uint.MaxValue means "to the end of the source".
     /// </summary>
-    internal unsafe static std.lb* CopyString(std.lb* self, std.lb* _Right)
+    internal unsafe static std.basic_string_char* CopyString(std.basic_string_char* self, std.basic_string_char* _Right)
     {
         *(int*)((byte*)self + 20) = 15;
         *(int*)((byte*)self + 16) = 0;
@@ -773,36 +773,36 @@ partial class Module1
         dnq(self, _Right, 0u, uint.MaxValue);
         return self;
     }
-    internal unsafe static std.nr* ConstructStringValue(std.nr* self, std.no* _Al)
+    internal unsafe static std._String_val_char* ConstructStringValue(std._String_val_char* self, std.allocator_char* _Al)
     {
         return self;
     }
-    internal unsafe static void DestroyStringValue(std.nr* self)
+    internal unsafe static void DestroyStringValue(std._String_val_char* self)
     {
     }
-    internal unsafe static std.no* CopyCharAllocator(std.no* self, std.no* other)
-    {
-        return self;
-    }
-    internal unsafe static std.fh* CopyEmptyValue(std.fh* self, std.fh* other)
+    internal unsafe static std.allocator_char* CopyCharAllocator(std.allocator_char* self, std.allocator_char* other)
     {
         return self;
     }
-    internal unsafe static void DeallocateChars(std.no* allocator, sbyte* _Ptr, uint count)
+    internal unsafe static std.allocator_void_shared_ptr_variant* CopyEmptyValue(std.allocator_void_shared_ptr_variant* self, std.allocator_void_shared_ptr_variant* other)
+    {
+        return self;
+    }
+    internal unsafe static void DeallocateChars(std.allocator_char* allocator, sbyte* _Ptr, uint count)
     {
         delete(_Ptr);
     }
-    internal unsafe static uint GetMaxStringSize(std.lb* self)
+    internal unsafe static uint GetMaxStringSize(std.basic_string_char* self)
     {
         // This is one less than uint.MaxValue, leaving room for the terminating character in a
         // 32-bit size.
         return 4294967294u;
     }
-    internal unsafe static uint GetMaxCharAllocatorSize(std.no* allocator)
+    internal unsafe static uint GetMaxCharAllocatorSize(std.allocator_char* allocator)
     {
         return uint.MaxValue;
     }
-    internal unsafe static boost.detail.sp_any_pointer* ConstructAnyPointer(boost.detail.sp_any_pointer* self, boost.dy* pointer)
+    internal unsafe static boost.detail.sp_any_pointer* ConstructAnyPointer(boost.detail.sp_any_pointer* self, boost.shared_ptr_int* pointer)
     {
         return self;
     }
@@ -810,12 +810,12 @@ partial class Module1
     {
         return self;
     }
-    internal unsafe static void DisposeOwnedPointer(boost.detail.ob* self)
+    internal unsafe static void DisposeOwnedPointer(boost.detail.sp_counted_impl_p_int* self)
     {
         // The owned pointer is stored at byte offset 12, after the control block's counts.
         delete(*(void**)((byte*)self + 12));
     }
-    internal unsafe static void* GetDeleter(boost.detail.ob* self, type_info* type)
+    internal unsafe static void* GetDeleter(boost.detail.sp_counted_impl_p_int* self, type_info* type)
     {
         return null;
     }
@@ -866,16 +866,16 @@ partial class Module1
     /// </summary>
     internal unsafe static bool WorkItemIDsEqual(WorkItemIDs* self, WorkItemIDs* other)
     {
-        return OptionalEqualPointees((boost.je*)self, (boost.je*)other)
-            && OptionalEqualPointees((boost.je*)((byte*)self + 8), (boost.je*)((byte*)other + 8))
-            && OptionalEqualPointees((boost.je*)((byte*)self + 16), (boost.je*)((byte*)other + 16))
-            && OptionalEqualPointees((boost.je*)((byte*)self + 24), (boost.je*)((byte*)other + 24));
+        return OptionalEqualPointees((boost.optional_uint*)self, (boost.optional_uint*)other)
+            && OptionalEqualPointees((boost.optional_uint*)((byte*)self + 8), (boost.optional_uint*)((byte*)other + 8))
+            && OptionalEqualPointees((boost.optional_uint*)((byte*)self + 16), (boost.optional_uint*)((byte*)other + 16))
+            && OptionalEqualPointees((boost.optional_uint*)((byte*)self + 24), (boost.optional_uint*)((byte*)other + 24));
     }
     internal unsafe static bool WorkItemIDsNotEqual(WorkItemIDs* self, WorkItemIDs* other)
     {
         return !WorkItemIDsEqual(self, other);
     }
-    internal unsafe static dz* ConstructGcRoot(dz* self, System.ValueType value)
+    internal unsafe static gcroot_ValueType* ConstructGcRoot(gcroot_ValueType* self, System.ValueType value)
     {
         // The handle keeps the boxed value alive and reachable from native memory until the handle
         // is freed. Only the raw handle value is kept in self.
@@ -887,7 +887,7 @@ partial class Module1
     /// Self starts empty and becomes engaged only if rhs is. An empty source therefore yields an
     /// empty copy and its payload is never read.
     /// </summary>
-    internal unsafe static boost.je* CopyOptionalUInt(boost.je* self, boost.je* rhs)
+    internal unsafe static boost.optional_uint* CopyOptionalUInt(boost.optional_uint* self, boost.optional_uint* rhs)
     {
         *(byte*)self = 0;
         if (*(byte*)rhs != 0)
@@ -901,7 +901,7 @@ partial class Module1
         }
         return self;
     }
-    internal unsafe static boost.optional_detail.jk* CopyOptionalBase(boost.optional_detail.jk* self, boost.optional_detail.jk* rhs)
+    internal unsafe static boost.optional_detail.optional_base_uint* CopyOptionalBase(boost.optional_detail.optional_base_uint* self, boost.optional_detail.optional_base_uint* rhs)
     {
         *(byte*)self = 0;
         if (*(byte*)rhs != 0)
@@ -915,23 +915,23 @@ partial class Module1
         }
         return self;
     }
-    internal unsafe static uint* GetOptionalBaseValue(boost.optional_detail.jk* self)
+    internal unsafe static uint* GetOptionalBaseValue(boost.optional_detail.optional_base_uint* self)
     {
         return (uint*)((byte*)self + 4);
     }
-    internal unsafe static uint* GetOptionalBaseValueConst(boost.optional_detail.jk* self)
+    internal unsafe static uint* GetOptionalBaseValueConst(boost.optional_detail.optional_base_uint* self)
     {
         return (uint*)((byte*)self + 4);
     }
-    internal unsafe static uint* CastOptionalBasePointer(boost.optional_detail.jk* self, uint* p, boost.mpl.ag tag)
+    internal unsafe static uint* CastOptionalBasePointer(boost.optional_detail.optional_base_uint* self, uint* p, boost.mpl.false_ tag)
     {
         return p;
     }
-    internal unsafe static void* GetOptionalStorageAddress(boost.optional_detail.jo* self)
+    internal unsafe static void* GetOptionalStorageAddress(boost.optional_detail.aligned_storage_uint* self)
     {
         return self;
     }
-    internal unsafe static bool OptionalEquals(boost.je* x, boost.je* y)
+    internal unsafe static bool OptionalEquals(boost.optional_uint* x, boost.optional_uint* y)
     {
         return OptionalEqualPointees(x, y);
     }
@@ -939,7 +939,7 @@ partial class Module1
     /// Two empty optionals compare equal, an empty and an engaged one never do, and two engaged
     /// ones compare their uint payloads. The payloads of empty optionals are never read.
     /// </summary>
-    internal unsafe static bool OptionalEqualPointees(boost.je* x, boost.je* y)
+    internal unsafe static bool OptionalEqualPointees(boost.optional_uint* x, boost.optional_uint* y)
     {
         bool xEmpty = *(byte*)x == 0;
         bool yEmpty = *(byte*)y == 0;
@@ -953,15 +953,15 @@ partial class Module1
         }
         return *(uint*)((byte*)x + 4) == *(uint*)((byte*)y + 4);
     }
-    internal unsafe static uint* GetOptionalUIntValue(boost.je* self)
+    internal unsafe static uint* GetOptionalUIntValue(boost.optional_uint* self)
     {
         return (uint*)((byte*)self + 4);
     }
-    internal unsafe static bool IsOptionalEmpty(boost.je* self)
+    internal unsafe static bool IsOptionalEmpty(boost.optional_uint* self)
     {
         return *(byte*)self == 0;
     }
-    internal unsafe static uint* GetOptionalUIntValueConst(boost.je* self)
+    internal unsafe static uint* GetOptionalUIntValueConst(boost.optional_uint* self)
     {
         return (uint*)((byte*)self + 4);
     }

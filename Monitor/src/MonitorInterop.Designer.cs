@@ -2,10 +2,10 @@ using System;
 
 public class MonitorInterop : System.IDisposable
 {
-    private readonly kf app_controller;
+    private readonly AppControllerOwner app_controller;
     public MonitorInterop()
     {
-        app_controller = new kf();
+        app_controller = new AppControllerOwner();
     }
     public unsafe void Initialize(System.IServiceProvider service_provider)
     {

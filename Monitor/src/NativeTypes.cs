@@ -2,10 +2,11 @@ using System.Runtime.InteropServices;
 
 // The monitor's native types, reached by offsets (sized for a 64-bit process).
 // AppController: ActiveWindow at 0, StorageController at 8, ActivityMonitor at 16, environment id
-// at 48, activity hook delegate (ea) at 52, hook handle at 56.
+// at 48, activity hook delegate (gcroot_EventProcDelegate) at 52, hook handle at 56.
 [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct AppController { }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ActiveWindow { }
-// Signal (dx) at 0, last-raised time (dz) at 24, busy flag at 28, failed flag at 29.
+// Signal (signal_void) at 0, last-raised time (gcroot_ValueType) at 24, busy flag at 28, failed
+// flag at 29.
 [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct ActivityMonitor { }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StorageController { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct Storage { }
@@ -22,7 +23,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct RelativePath { }
 [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct FileName { }
 [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct ServerName { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ar { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct at { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct dz { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ea { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct gcroot_IServiceProvider { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct gcroot_DTE2 { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct gcroot_ValueType { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct gcroot_EventProcDelegate { }

@@ -23,7 +23,7 @@ public unsafe class RulesTests
         byte* monitor = stackalloc byte[sizeof(ActivityMonitor)];
         for (int k = 0; k < sizeof(ActivityMonitor); k++)
             monitor[k] = 0;
-        Module1.ceg((dz*)(monitor + 24));
+        Module1.ceg((gcroot_ValueType*)(monitor + 24));
         *(int*)(monitor + 8) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(handler));
         try
         {
@@ -32,7 +32,7 @@ public unsafe class RulesTests
         finally
         {
             Module1.cez(*(int*)(monitor + 8));
-            Module1.ceh((dz*)(monitor + 24));
+            Module1.ceh((gcroot_ValueType*)(monitor + 24));
         }
     }
 
@@ -47,10 +47,10 @@ public unsafe class RulesTests
             Module1.ceb(monitor);
             Module1.ceb(monitor);
             Assert.Equal(1, raised);
-            Module1.cei((dz*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-0.9));
+            Module1.cei((gcroot_ValueType*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-0.9));
             Module1.ceb(monitor);
             Assert.Equal(1, raised);
-            Module1.cei((dz*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-1.1));
+            Module1.cei((gcroot_ValueType*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-1.1));
             Module1.ceb(monitor);
             Assert.Equal(2, raised);
         });
@@ -101,7 +101,7 @@ public unsafe class RulesTests
                 Module1.ceb(monitor);
                 Assert.Contains("[Visual Time Spent] Unhandled exception.", listener.reported);
                 Assert.Contains("handler failed", listener.reported);
-                Module1.cei((dz*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-5));
+                Module1.cei((gcroot_ValueType*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-5));
                 Module1.ceb(monitor);
                 Assert.Equal(1, raised);
                 Assert.Equal(0, *((byte*)monitor + 28));
@@ -113,29 +113,29 @@ public unsafe class RulesTests
         }
     }
 
-    private static void SetProject(boost.optional_detail.ax* optional, string name, string fullName)
+    private static void SetProject(boost.optional_detail.optional_base_ProjectInfo* optional, string name, string fullName)
     {
         ProjectInfo project;
-        Module1.ConstructString((std.ao*)&project, name);
-        Module1.ConstructString((std.ao*)((byte*)&project + 28), fullName);
+        Module1.ConstructString((std.wstring*)&project, name);
+        Module1.ConstructString((std.wstring*)((byte*)&project + 28), fullName);
         Module1.byj(optional, &project);
         Module1.bxa(&project);
     }
 
-    private static string Project(boost.optional_detail.ax* optional)
+    private static string Project(boost.optional_detail.optional_base_ProjectInfo* optional)
     {
         if (*(byte*)optional == 0)
             return null;
-        return Module1.ToManagedString((std.ao*)((byte*)optional + 4)) + "|" + Module1.ToManagedString((std.ao*)((byte*)optional + 4 + 28));
+        return Module1.ToManagedString((std.wstring*)((byte*)optional + 4)) + "|" + Module1.ToManagedString((std.wstring*)((byte*)optional + 4 + 28));
     }
 
     [Fact]
     public void OptionalProjectAssignmentCoversAllFourCases()
     {
-        byte* target = stackalloc byte[sizeof(boost.optional_detail.ax)];
-        byte* source = stackalloc byte[sizeof(boost.optional_detail.ax)];
-        boost.optional_detail.ax* a = Module1.byh((boost.optional_detail.ax*)target);
-        boost.optional_detail.ax* b = Module1.byh((boost.optional_detail.ax*)source);
+        byte* target = stackalloc byte[sizeof(boost.optional_detail.optional_base_ProjectInfo)];
+        byte* source = stackalloc byte[sizeof(boost.optional_detail.optional_base_ProjectInfo)];
+        boost.optional_detail.optional_base_ProjectInfo* a = Module1.byh((boost.optional_detail.optional_base_ProjectInfo*)target);
+        boost.optional_detail.optional_base_ProjectInfo* b = Module1.byh((boost.optional_detail.optional_base_ProjectInfo*)source);
 
         Module1.byj(a, b);
         Assert.Null(Project(a));

@@ -3,7 +3,7 @@ using Xunit;
 // The wstring assignment (ccm) that every info copy rests on, through the byg constructors.
 public unsafe class WideStringTests
 {
-    private static string Text(std.ao* s)
+    private static string Text(std.wstring* s)
     {
         return Module1.ToManagedString(s);
     }
@@ -16,7 +16,7 @@ public unsafe class WideStringTests
     [InlineData("a path long enough to need a heap buffer")]
     public void ConstructsFromCharPointer(string value)
     {
-        std.ao s;
+        std.wstring s;
         fixed (char* chars = value + "\0")
             Module1.byg(&s, chars);
         Assert.Equal(value, Text(&s));
@@ -32,7 +32,7 @@ public unsafe class WideStringTests
     [InlineData("tail", 4u, 2u, "")]
     public void ConstructsFromOffsetAndCount(string value, uint offset, uint count, string expected)
     {
-        std.ao source, copy;
+        std.wstring source, copy;
         Module1.ConstructString(&source, value);
         Module1.byg(&copy, &source, offset, count, null);
         Assert.Equal(expected, Text(&copy));
@@ -44,7 +44,7 @@ public unsafe class WideStringTests
     [Fact]
     public void AssignsOverHeldText()
     {
-        std.ao s, shorter, longer;
+        std.wstring s, shorter, longer;
         Module1.ConstructString(&s, "a text that lives on the heap");
         Module1.ConstructString(&shorter, "tiny");
         Module1.ConstructString(&longer, "another text, longer than the first one was");
@@ -62,7 +62,7 @@ public unsafe class WideStringTests
     [Fact]
     public void RejectsOffsetPastTheEnd()
     {
-        std.ao source, copy;
+        std.wstring source, copy;
         Module1.ConstructString(&source, "abc");
         try
         {

@@ -19,10 +19,10 @@ using System.Runtime.InteropServices;
             ActiveWindow* dteHandle = (ActiveWindow*)((byte*)a + 4);
             // The cast to object forces a reference comparison, so the null test does not go
             // through any COM equality.
-            if ((object)byb((at*)dteHandle) == null)
+            if ((object)byb((gcroot_DTE2*)dteHandle) == null)
                 bya(
-                    (at*)dteHandle,
-                    (DTE2)bxx((ar*)a).GetService(typeof(SDTE))
+                    (gcroot_DTE2*)dteHandle,
+                    (DTE2)bxx((gcroot_IServiceProvider*)a).GetService(typeof(SDTE))
                 );
         }
 
@@ -47,8 +47,8 @@ using System.Runtime.InteropServices;
         /// Default construction of an optional: the flag is 0 and the payload bytes are left
         /// untouched.
         /// </summary>
-        internal static unsafe boost.ap* bxl(
-          boost.ap* a
+        internal static unsafe boost.optional_ProjectInfo* bxl(
+          boost.optional_ProjectInfo* a
         )
         {
             *(byte*)a = 0;
@@ -60,7 +60,7 @@ using System.Runtime.InteropServices;
         /// flag byte is non-zero.
         /// </summary>
         internal static unsafe void bxm(
-          boost.ap* a
+          boost.optional_ProjectInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -76,16 +76,16 @@ using System.Runtime.InteropServices;
         /// Delegates to the ProjectInfo assignment rule in byj, so an already engaged optional
         /// reuses its storage.
         /// </summary>
-        internal static unsafe boost.ap* bxn(
-                     boost.ap* a, ProjectInfo* val)
+        internal static unsafe boost.optional_ProjectInfo* bxn(
+                     boost.optional_ProjectInfo* a, ProjectInfo* val)
         {
-            byj(((boost.optional_detail.ax*)a), val);
+            byj(((boost.optional_detail.optional_base_ProjectInfo*)a), val);
 
             return a;
         }
 
-        internal static unsafe boost.aq* bxo(
-          boost.aq* a
+        internal static unsafe boost.optional_DocumentInfo* bxo(
+          boost.optional_DocumentInfo* a
         )
         {
             *(byte*)a = 0;
@@ -93,7 +93,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void bxp(
-          boost.aq* a
+          boost.optional_DocumentInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -108,16 +108,16 @@ using System.Runtime.InteropServices;
         /// Delegates to bym, which assigns the string and nested project in place when the optional
         /// is already engaged.
         /// </summary>
-        internal static unsafe boost.aq* bxq(
-                     boost.aq* a, DocumentInfo* val)
+        internal static unsafe boost.optional_DocumentInfo* bxq(
+                     boost.optional_DocumentInfo* a, DocumentInfo* val)
         {
-            bym(((boost.optional_detail.ay*)a), val);
+            bym(((boost.optional_detail.optional_base_DocumentInfo*)a), val);
 
             return a;
         }
 
-        internal static unsafe boost.am* bxr(
-          boost.am* a
+        internal static unsafe boost.optional_SolutionInfo* bxr(
+          boost.optional_SolutionInfo* a
         )
         {
             *(byte*)a = 0;
@@ -128,8 +128,8 @@ using System.Runtime.InteropServices;
         /// Construction from a value. The flag is cleared first and set to 1 only after bxd
         /// returns. An exception therefore leaves the optional reading as empty.
         /// </summary>
-        internal static unsafe boost.am* bxr(
-          boost.am* a, SolutionInfo* val
+        internal static unsafe boost.optional_SolutionInfo* bxr(
+          boost.optional_SolutionInfo* a, SolutionInfo* val
         )
         {
             *(byte*)a = 0;
@@ -155,7 +155,7 @@ using System.Runtime.InteropServices;
         /// second call is harmless.
         /// </summary>
         internal static unsafe void bxs(
-          boost.am* a
+          boost.optional_SolutionInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -166,16 +166,16 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe boost.al* bxt(
-          boost.al* a
+        internal static unsafe boost.optional_WindowInfo* bxt(
+          boost.optional_WindowInfo* a
         )
         {
             *(byte*)a = 0;
             return a;
         }
 
-        internal static unsafe boost.al* bxt(
-          boost.al* a, WindowInfo* val
+        internal static unsafe boost.optional_WindowInfo* bxt(
+          boost.optional_WindowInfo* a, WindowInfo* val
         )
         {
             *(byte*)a = 0;
@@ -197,7 +197,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void bxu(
-          boost.al* a
+          boost.optional_WindowInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -213,7 +213,7 @@ using System.Runtime.InteropServices;
         /// memory. This keeps the managed object reachable from unmanaged layout. bxw must free it
         /// exactly once, or the object is never collected.
         /// </summary>
-        internal unsafe static ar* bxv(ar* a, IServiceProvider t)
+        internal unsafe static gcroot_IServiceProvider* bxv(gcroot_IServiceProvider* a, IServiceProvider t)
         {
             IntPtr handle = (IntPtr)GCHandle.Alloc((object)t);
             *(int*)a = (int)handle;
@@ -227,7 +227,7 @@ using System.Runtime.InteropServices;
         [DebuggerStepThrough]
         [System.Security.SecurityCritical]
         internal unsafe static void bxw(
-          ar* a
+          gcroot_IServiceProvider* a
         )
         {
             IntPtr address = (new IntPtr(*(int*)a));
@@ -242,7 +242,7 @@ using System.Runtime.InteropServices;
         /// </summary>
         [System.Security.SecuritySafeCritical]
         internal unsafe static IServiceProvider bxx(
-          ar* a)
+          gcroot_IServiceProvider* a)
         {
             IntPtr address = (new IntPtr(*(int*)a));
             GCHandle handle = ((GCHandle)address);
@@ -255,7 +255,7 @@ using System.Runtime.InteropServices;
         /// </summary>
         [DebuggerStepThrough]
         [System.Security.SecuritySafeCritical]
-        internal unsafe static at* bxy(at* a)
+        internal unsafe static gcroot_DTE2* bxy(gcroot_DTE2* a)
         {
             IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
             *(int*)a = (int)handle;
@@ -265,7 +265,7 @@ using System.Runtime.InteropServices;
         [DebuggerStepThrough]
         [System.Security.SecurityCritical]
         internal unsafe static void bxz(
-          at* a
+          gcroot_DTE2* a
         )
         {
             IntPtr address = (new IntPtr(*(int*)a));
@@ -280,8 +280,8 @@ using System.Runtime.InteropServices;
         /// </summary>
         [System.Security.SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static at* bya(
-          at* a,
+        internal unsafe static gcroot_DTE2* bya(
+          gcroot_DTE2* a,
           DTE2 t
         )
         {
@@ -296,7 +296,7 @@ using System.Runtime.InteropServices;
         /// </summary>
         [System.Security.SecuritySafeCritical]
         internal unsafe static DTE2 byb(
-          at* a)
+          gcroot_DTE2* a)
         {
             IntPtr address = (new IntPtr(*(int*)a));
             GCHandle handle = ((GCHandle)address);
@@ -305,7 +305,7 @@ using System.Runtime.InteropServices;
 
         [System.Security.SecuritySafeCritical]
         internal unsafe static DTE2 byc(
-          at* a)
+          gcroot_DTE2* a)
         {
             IntPtr address = (new IntPtr(*(int*)a));
             GCHandle handle = ((GCHandle)address);
@@ -316,27 +316,27 @@ using System.Runtime.InteropServices;
         /// The path-list optional is torn down through bzv, which also clears the flag.
         /// </summary>
         internal static unsafe void byd(
-          boost.au* a
+          boost.optional_RelativePath* a
         )
         {
             if (*(byte*)a != 0)
             {
-                boost.mpl.ag t = new boost.mpl.ag();
+                boost.mpl.false_ t = new boost.mpl.false_();
                 bzv(
-                   ((boost.optional_detail.bb*)a), t);
+                   ((boost.optional_detail.optional_base_RelativePath*)a), t);
             }
         }
 
-        internal static unsafe boost.an* bye(
-          boost.an* a
+        internal static unsafe boost.optional_EnvironmentInfo* bye(
+          boost.optional_EnvironmentInfo* a
         )
         {
             *(byte*)a = 0;
             return a;
         }
 
-        internal static unsafe boost.an* bye(
-          boost.an* a, EnvironmentInfo* val
+        internal static unsafe boost.optional_EnvironmentInfo* bye(
+          boost.optional_EnvironmentInfo* a, EnvironmentInfo* val
         )
         {
             *(byte*)a = 0;
@@ -358,7 +358,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void byf(
-          boost.an* a
+          boost.optional_EnvironmentInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -374,7 +374,7 @@ using System.Runtime.InteropServices;
         /// copying. ccm may then treat it as a valid, empty, inline string. Copying into
         /// uninitialised memory would read garbage capacity and length values.
         /// </summary>
-        internal static unsafe std.ao* byg(std.ao* a, std.ao* _Right, uint _Roff, uint _Count, std.av* _Al)
+        internal static unsafe std.wstring* byg(std.wstring* a, std.wstring* _Right, uint _Roff, uint _Count, std.allocator_wchar_t* _Al)
         {
             *(int*)((byte*)a + 20) = 7;
             *(int*)((byte*)a + 16) = 0;
@@ -385,8 +385,8 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe boost.optional_detail.ax* byh(
-                     boost.optional_detail.ax* a
+        internal static unsafe boost.optional_detail.optional_base_ProjectInfo* byh(
+                     boost.optional_detail.optional_base_ProjectInfo* a
         )
         {
             *(byte*)a = 0;
@@ -394,7 +394,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void byi(
-                     boost.optional_detail.ax* a
+                     boost.optional_detail.optional_base_ProjectInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -411,7 +411,7 @@ using System.Runtime.InteropServices;
         /// offsets 0 and 28 are copied over in place, which keeps their buffers.
         /// </summary>
         internal static unsafe void byj(
-          boost.optional_detail.ax* a
+          boost.optional_detail.optional_base_ProjectInfo* a
         ,
           ProjectInfo* p
         )
@@ -440,13 +440,13 @@ using System.Runtime.InteropServices;
             {
                 // uint.MaxValue as the count means "to the end of the source", so each whole
                 // string is copied.
-                ccm(((std.ao*)((byte*)a + 4)), ((std.ao*)p), 0, uint.MaxValue);
-                ccm(((std.ao*)((byte*)a + 4 + 28)), ((std.ao*)((byte*)p + 28)), 0, uint.MaxValue);
+                ccm(((std.wstring*)((byte*)a + 4)), ((std.wstring*)p), 0, uint.MaxValue);
+                ccm(((std.wstring*)((byte*)a + 4 + 28)), ((std.wstring*)((byte*)p + 28)), 0, uint.MaxValue);
             }
         }
 
-        internal static unsafe boost.optional_detail.ay* byk(
-          boost.optional_detail.ay* a
+        internal static unsafe boost.optional_detail.optional_base_DocumentInfo* byk(
+          boost.optional_detail.optional_base_DocumentInfo* a
         )
         {
             *(byte*)a = 0;
@@ -454,7 +454,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void byl(
-          boost.optional_detail.ay* a
+          boost.optional_detail.optional_base_DocumentInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -471,7 +471,7 @@ using System.Runtime.InteropServices;
         /// combination of engaged and empty in the nested project.
         /// </summary>
         internal static unsafe void bym(
-          boost.optional_detail.ay* a
+          boost.optional_detail.optional_base_DocumentInfo* a
         ,
           DocumentInfo* p
         )
@@ -496,23 +496,23 @@ using System.Runtime.InteropServices;
             }
             else
             {
-                ccm(((std.ao*)((byte*)a + 4)), ((std.ao*)p), 0, uint.MaxValue);
+                ccm(((std.wstring*)((byte*)a + 4)), ((std.wstring*)p), 0, uint.MaxValue);
                 byj(
-                   (((boost.optional_detail.ax*)((byte*)a + 4 + 28))), (((boost.optional_detail.ax*)((byte*)p + 28)))
+                   (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)a + 4 + 28))), (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)p + 28)))
                 );
             }
         }
 
-        internal static unsafe boost.optional_detail.az* byn(
-          boost.optional_detail.az* a
+        internal static unsafe boost.optional_detail.optional_base_SolutionInfo* byn(
+          boost.optional_detail.optional_base_SolutionInfo* a
         )
         {
             *(byte*)a = 0;
             return a;
         }
 
-        internal static unsafe boost.optional_detail.az* byn(
-          boost.optional_detail.az* a, SolutionInfo* val
+        internal static unsafe boost.optional_detail.optional_base_SolutionInfo* byn(
+          boost.optional_detail.optional_base_SolutionInfo* a, SolutionInfo* val
         )
         {
             *(byte*)a = 0;
@@ -534,7 +534,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void byo(
-          boost.optional_detail.az* a
+          boost.optional_detail.optional_base_SolutionInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -545,16 +545,16 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe boost.optional_detail.ba* byp(
-          boost.optional_detail.ba* a
+        internal static unsafe boost.optional_detail.optional_base_WindowInfo* byp(
+          boost.optional_detail.optional_base_WindowInfo* a
         )
         {
             *(byte*)a = 0;
             return a;
         }
 
-        internal static unsafe boost.optional_detail.ba* byp(
-          boost.optional_detail.ba* a
+        internal static unsafe boost.optional_detail.optional_base_WindowInfo* byp(
+          boost.optional_detail.optional_base_WindowInfo* a
         ,
           WindowInfo* val
         )
@@ -578,7 +578,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void byq(
-          boost.optional_detail.ba* a
+          boost.optional_detail.optional_base_WindowInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -590,26 +590,26 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void byr(
-          boost.optional_detail.bb* a
+          boost.optional_detail.optional_base_RelativePath* a
         )
         {
             if (*(byte*)a != 0)
             {
-                boost.mpl.ag t = new boost.mpl.ag();
+                boost.mpl.false_ t = new boost.mpl.false_();
                 bzv(a, t);
             }
         }
 
-        internal static unsafe boost.optional_detail.bc* bys(
-          boost.optional_detail.bc* a
+        internal static unsafe boost.optional_detail.optional_base_EnvironmentInfo* bys(
+          boost.optional_detail.optional_base_EnvironmentInfo* a
         )
         {
             *(byte*)a = 0;
             return a;
         }
 
-        internal static unsafe boost.optional_detail.bc* bys(
-          boost.optional_detail.bc* a, EnvironmentInfo* val
+        internal static unsafe boost.optional_detail.optional_base_EnvironmentInfo* bys(
+          boost.optional_detail.optional_base_EnvironmentInfo* a, EnvironmentInfo* val
         )
         {
             *(byte*)a = 0;
@@ -631,7 +631,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void byt(
-          boost.optional_detail.bc* a
+          boost.optional_detail.optional_base_EnvironmentInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -645,7 +645,7 @@ using System.Runtime.InteropServices;
         /// True exactly when the flag byte is non-zero, meaning a ProjectInfo is present at +4.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool byu(boost.optional_detail.ax* a)
+        internal static unsafe bool byu(boost.optional_detail.optional_base_ProjectInfo* a)
         {
             return *(byte*)a != 0;
         }
@@ -655,7 +655,7 @@ using System.Runtime.InteropServices;
         /// empty, or the old strings' buffers are overwritten without being freed.
         /// </summary>
         internal static unsafe void byv(
-          boost.optional_detail.ax* a
+          boost.optional_detail.optional_base_ProjectInfo* a
         ,
           ProjectInfo* input
         )
@@ -681,19 +681,19 @@ using System.Runtime.InteropServices;
         /// value.
         /// </summary>
         internal static unsafe void byw(
-          boost.optional_detail.ax* p
+          boost.optional_detail.optional_base_ProjectInfo* p
         ,
           ProjectInfo* cp
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
-            ccm(((std.ao*)((byte*)p + 4)), ((std.ao*)cp), 0, uint.MaxValue);
-            ccm(((std.ao*)((byte*)p + 4 + 28)), ((std.ao*)((byte*)cp + 28)), 0, uint.MaxValue);
+            ccm(((std.wstring*)((byte*)p + 4)), ((std.wstring*)cp), 0, uint.MaxValue);
+            ccm(((std.wstring*)((byte*)p + 4 + 28)), ((std.wstring*)((byte*)cp + 28)), 0, uint.MaxValue);
         }
 
         internal static unsafe void byx(
-          boost.optional_detail.ax* a
+          boost.optional_detail.optional_base_ProjectInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -704,7 +704,7 @@ using System.Runtime.InteropServices;
             }
         }
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool byy(boost.optional_detail.ay* a)
+        internal static unsafe bool byy(boost.optional_detail.optional_base_DocumentInfo* a)
         {
             return *(byte*)a != 0;
         }
@@ -713,7 +713,7 @@ using System.Runtime.InteropServices;
         /// Like byv. The optional must be empty before this is called.
         /// </summary>
         internal static unsafe void byz(
-          boost.optional_detail.ay* a
+          boost.optional_detail.optional_base_DocumentInfo* a
         ,
           DocumentInfo* input
         )
@@ -739,21 +739,21 @@ using System.Runtime.InteropServices;
         /// project at offset 28.
         /// </summary>
         internal static unsafe void bza(
-          boost.optional_detail.ay* p
+          boost.optional_detail.optional_base_DocumentInfo* p
         ,
           DocumentInfo* cp
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
-            ccm(((std.ao*)((byte*)p + 4)), ((std.ao*)cp), 0, uint.MaxValue);
+            ccm(((std.wstring*)((byte*)p + 4)), ((std.wstring*)cp), 0, uint.MaxValue);
             byj(
-               (((boost.optional_detail.ax*)((byte*)p + 4 + 28))), (((boost.optional_detail.ax*)((byte*)cp + 28)))
+               (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)p + 4 + 28))), (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)cp + 28)))
             );
         }
 
         internal static unsafe void bzb(
-          boost.optional_detail.ay* a
+          boost.optional_detail.optional_base_DocumentInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -765,7 +765,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void bzc(
-          boost.optional_detail.az* a
+          boost.optional_detail.optional_base_SolutionInfo* a
         ,
           SolutionInfo* input
         )
@@ -787,7 +787,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void bzd(
-          boost.optional_detail.az* a
+          boost.optional_detail.optional_base_SolutionInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -799,7 +799,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void bze(
-          boost.optional_detail.ba* a
+          boost.optional_detail.optional_base_WindowInfo* a
         ,
           WindowInfo* input
         )
@@ -821,7 +821,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void bzf(
-          boost.optional_detail.ba* a
+          boost.optional_detail.optional_base_WindowInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -833,18 +833,18 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void bzg(
-          boost.optional_detail.bb* a
+          boost.optional_detail.optional_base_RelativePath* a
         )
         {
             if (*(byte*)a != 0)
             {
-                boost.mpl.ag t = new boost.mpl.ag();
+                boost.mpl.false_ t = new boost.mpl.false_();
                 bzv(a, t);
             }
         }
 
         internal static unsafe void bzh(
-          boost.optional_detail.bc* a
+          boost.optional_detail.optional_base_EnvironmentInfo* a
         ,
           EnvironmentInfo* input
         )
@@ -866,7 +866,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void bzi(
-          boost.optional_detail.bc* a
+          boost.optional_detail.optional_base_EnvironmentInfo* a
         )
         {
             if (*(byte*)a != 0)
@@ -887,8 +887,8 @@ using System.Runtime.InteropServices;
           ProjectInfo* y
         )
         {
-            ccm(((std.ao*)x), ((std.ao*)y), 0, uint.MaxValue);
-            ccm(((std.ao*)((byte*)x + 28)), ((std.ao*)((byte*)y + 28)), 0, uint.MaxValue);
+            ccm(((std.wstring*)x), ((std.wstring*)y), 0, uint.MaxValue);
+            ccm(((std.wstring*)((byte*)x + 28)), ((std.wstring*)((byte*)y + 28)), 0, uint.MaxValue);
             return x;
         }
 
@@ -902,9 +902,9 @@ using System.Runtime.InteropServices;
           DocumentInfo* y
         )
         {
-            ccm(((std.ao*)x), ((std.ao*)y), 0, uint.MaxValue);
+            ccm(((std.wstring*)x), ((std.wstring*)y), 0, uint.MaxValue);
             byj(
-               (((boost.optional_detail.ax*)((byte*)x + 28))), (((boost.optional_detail.ax*)((byte*)y + 28)))
+               (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)x + 28))), (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)y + 28)))
             );
             return x;
         }
@@ -914,10 +914,10 @@ using System.Runtime.InteropServices;
         /// and the copy finished.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe boost.ap* bxl(
-          boost.ap* a
+        internal static unsafe boost.optional_ProjectInfo* bxl(
+          boost.optional_ProjectInfo* a
         ,
-          boost.ap* rhs
+          boost.optional_ProjectInfo* rhs
         )
         {
             *(byte*)a = 0;
@@ -941,13 +941,13 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe boost.ap* bxn(
-          boost.ap* a
+        internal static unsafe boost.optional_ProjectInfo* bxn(
+          boost.optional_ProjectInfo* a
         ,
-          boost.ap* rhs
+          boost.optional_ProjectInfo* rhs
         )
         {
-            byj(((boost.optional_detail.ax*)a), ((boost.optional_detail.ax*)rhs));
+            byj(((boost.optional_detail.optional_base_ProjectInfo*)a), ((boost.optional_detail.optional_base_ProjectInfo*)rhs));
             return a;
         }
 
@@ -956,7 +956,7 @@ using System.Runtime.InteropServices;
         /// optional is engaged before using the value.
         /// </summary>
         internal static unsafe ProjectInfo* bzl(
-          boost.optional_detail.ax* a
+          boost.optional_detail.optional_base_ProjectInfo* a
         )
         {
             return (((ProjectInfo*)((byte*)a + 4)));
@@ -966,9 +966,9 @@ using System.Runtime.InteropServices;
         /// Destroys the payload without checking the flag. Only call it on an engaged optional.
         /// </summary>
         internal static unsafe void bzm(
-          boost.optional_detail.ax* a
+          boost.optional_detail.optional_base_ProjectInfo* a
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             bxa(
@@ -977,7 +977,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void* bzn(
-          boost.optional_detail.bd* p
+          boost.optional_detail.aligned_storage_ProjectInfo* p
         )
         {
             return (((void*)((byte*)p)));
@@ -987,10 +987,10 @@ using System.Runtime.InteropServices;
         /// Copy-constructs an optional DocumentInfo. An empty rhs gives an empty result.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe boost.aq* bxo(
-          boost.aq* a
+        internal static unsafe boost.optional_DocumentInfo* bxo(
+          boost.optional_DocumentInfo* a
         ,
-          boost.aq* rhs
+          boost.optional_DocumentInfo* rhs
         )
         {
             *(byte*)a = 0;
@@ -1015,14 +1015,14 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe DocumentInfo* bzo(
-          boost.optional_detail.ay* a
+          boost.optional_detail.optional_base_DocumentInfo* a
         )
         {
             return (((DocumentInfo*)((byte*)a + 4)));
         }
 
         internal static unsafe void bzp(
-                     boost.optional_detail.ay* a, boost.mpl.ag __unnamed001
+                     boost.optional_detail.optional_base_DocumentInfo* a, boost.mpl.false_ __unnamed001
         )
         {
             bwy(
@@ -1031,16 +1031,16 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void* bzq(
-          boost.optional_detail.be* p
+          boost.optional_detail.aligned_storage_DocumentInfo* p
         )
         {
             return (((void*)((byte*)p)));
         }
 
         internal static unsafe void bzr(
-          boost.optional_detail.az* a
+          boost.optional_detail.optional_base_SolutionInfo* a
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             bxe(
@@ -1049,16 +1049,16 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void* bzs(
-          boost.optional_detail.bf* p
+          boost.optional_detail.aligned_storage_SolutionInfo* p
         )
         {
             return (((void*)((byte*)p)));
         }
 
         internal static unsafe void bzt(
-          boost.optional_detail.ba* a
+          boost.optional_detail.optional_base_WindowInfo* a
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             bww(
@@ -1067,7 +1067,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void* bzu(
-          boost.optional_detail.bg* p
+          boost.optional_detail.aligned_storage_WindowInfo* p
         )
         {
             return (((void*)((byte*)p)));
@@ -1077,9 +1077,9 @@ using System.Runtime.InteropServices;
         /// The parameter t is a tag that only selects this overload. Its value is never read.
         /// </summary>
         internal static unsafe void bzv(
-          boost.optional_detail.bb* a
+          boost.optional_detail.optional_base_RelativePath* a
         ,
-          boost.mpl.ag t
+          boost.mpl.false_ t
         )
         {
             // The path list sits at +4, after the one-byte engaged flag. Its three ints are begin,
@@ -1091,7 +1091,7 @@ using System.Runtime.InteropServices;
                 // storage is freed through begin. All three pointers are zeroed only after that,
                 // because each earlier step still needs them.
                 fhg((std._Container_base0*)s);
-                cba(*(FileName**)s, *(FileName**)((byte*)s + 4), ((std.bk*)((byte*)s + 12)));
+                cba(*(FileName**)s, *(FileName**)((byte*)s + 4), ((std.allocator_FileName*)((byte*)s + 12)));
                 delete(*(void**)s);
             }
             *(int*)s = 0;
@@ -1101,9 +1101,9 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void bzw(
-          boost.optional_detail.bc* a
+          boost.optional_detail.optional_base_EnvironmentInfo* a
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             bxj(
@@ -1112,7 +1112,7 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe void* bzx(
-          boost.optional_detail.bh* p
+          boost.optional_detail.aligned_storage_EnvironmentInfo* p
         )
         {
             return (((void*)((byte*)p)));
@@ -1128,7 +1128,7 @@ using System.Runtime.InteropServices;
             if (*(int*)a != 0)
             {
                 fhg((std._Container_base0*)a);
-                cba(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.bk*)((byte*)a + 12)));
+                cba(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.allocator_FileName*)((byte*)a + 12)));
                 delete(*(void**)a);
             }
             *(int*)a = 0;
@@ -1141,10 +1141,10 @@ using System.Runtime.InteropServices;
         /// an empty optional with no payload touched.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe boost.optional_detail.ax* byh(
-          boost.optional_detail.ax* a
+        internal static unsafe boost.optional_detail.optional_base_ProjectInfo* byh(
+          boost.optional_detail.optional_base_ProjectInfo* a
         ,
-          boost.optional_detail.ax* rhs
+          boost.optional_detail.optional_base_ProjectInfo* rhs
         )
         {
             *(byte*)a = 0;
@@ -1176,9 +1176,9 @@ using System.Runtime.InteropServices;
         /// is copy-constructed. If both are empty, nothing happens.
         /// </summary>
         internal static unsafe void byj(
-          boost.optional_detail.ax* a
+          boost.optional_detail.optional_base_ProjectInfo* a
         ,
-          boost.optional_detail.ax* rhs
+          boost.optional_detail.optional_base_ProjectInfo* rhs
         )
         {
             byte initialized = *(byte*)a;
@@ -1187,8 +1187,8 @@ using System.Runtime.InteropServices;
                 // The source payload is read at rhs+4, past its flag byte, not at rhs itself.
                 if (*(byte*)rhs != 0)
                 {
-                    ccm(((std.ao*)((byte*)a + 4)), ((std.ao*)((byte*)rhs + 4)), 0, uint.MaxValue);
-                    ccm(((std.ao*)((byte*)a + 4 + 28)), ((std.ao*)((byte*)rhs + 4 + 28)), 0, uint.MaxValue);
+                    ccm(((std.wstring*)((byte*)a + 4)), ((std.wstring*)((byte*)rhs + 4)), 0, uint.MaxValue);
+                    ccm(((std.wstring*)((byte*)a + 4 + 28)), ((std.wstring*)((byte*)rhs + 4 + 28)), 0, uint.MaxValue);
                 }
                 else
                 {
@@ -1221,13 +1221,13 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe ProjectInfo* bzz(
-          boost.optional_detail.ax* a)
+          boost.optional_detail.optional_base_ProjectInfo* a)
         {
             return (((ProjectInfo*)((byte*)a + 4)));
         }
 
         internal static unsafe ProjectInfo* caa(
-          boost.optional_detail.ax* a)
+          boost.optional_detail.optional_base_ProjectInfo* a)
         {
             return (((ProjectInfo*)((byte*)a + 4)));
         }
@@ -1236,21 +1236,21 @@ using System.Runtime.InteropServices;
         /// Returns p as given. The optional f and the tag are not consulted.
         /// </summary>
         internal static unsafe ProjectInfo* cab(
-          boost.optional_detail.ax* f
+          boost.optional_detail.optional_base_ProjectInfo* f
         ,
           ProjectInfo* p
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             return p;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe boost.optional_detail.ay* byk(
-          boost.optional_detail.ay* a
+        internal static unsafe boost.optional_detail.optional_base_DocumentInfo* byk(
+          boost.optional_detail.optional_base_DocumentInfo* a
         ,
-          boost.optional_detail.ay* rhs
+          boost.optional_detail.optional_base_DocumentInfo* rhs
         )
         {
             *(byte*)a = 0;
@@ -1275,52 +1275,52 @@ using System.Runtime.InteropServices;
         }
 
         internal static unsafe DocumentInfo* cac(
-          boost.optional_detail.ay* a)
+          boost.optional_detail.optional_base_DocumentInfo* a)
         {
             return (((DocumentInfo*)((byte*)a + 4)));
         }
 
         internal static unsafe DocumentInfo* cad(
-          boost.optional_detail.ay* a)
+          boost.optional_detail.optional_base_DocumentInfo* a)
         {
             return (((DocumentInfo*)((byte*)a + 4)));
         }
 
         internal static unsafe DocumentInfo* cae(
-          boost.optional_detail.ay* f
+          boost.optional_detail.optional_base_DocumentInfo* f
         ,
           DocumentInfo* p
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             return p;
         }
 
         internal static unsafe SolutionInfo* caf(
-          boost.optional_detail.az* a)
+          boost.optional_detail.optional_base_SolutionInfo* a)
         {
             return (((SolutionInfo*)((byte*)a + 4)));
         }
 
         internal static unsafe WindowInfo* cag(
-          boost.optional_detail.ba* a)
+          boost.optional_detail.optional_base_WindowInfo* a)
         {
             return (((WindowInfo*)((byte*)a + 4)));
         }
 
         /// <summary>
-        /// Destroys a std.bi list of FileName values. The steps are the same as for RelativePath:
+        /// Destroys a std.vector_FileName list of FileName values. The steps are the same as for RelativePath:
         /// destroy the elements, free the block, then zero begin, end and capacity. A list whose
         /// begin is already zero is only re-zeroed.
         /// </summary>
         internal static unsafe void cah(
-          std.bi* a)
+          std.vector_FileName* a)
         {
             if (*(int*)a != 0)
             {
                 fhg((std._Container_base0*)a);
-                cba(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.bk*)((byte*)a + 12)));
+                cba(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.allocator_FileName*)((byte*)a + 12)));
                 delete(*(void**)a);
             }
             *(int*)a = 0;
@@ -1333,80 +1333,80 @@ using System.Runtime.InteropServices;
         /// set.
         /// </summary>
         internal static unsafe RelativePath* cai(
-          boost.optional_detail.bb* a)
+          boost.optional_detail.optional_base_RelativePath* a)
         {
             return (((RelativePath*)((byte*)a + 4)));
         }
 
         internal static unsafe EnvironmentInfo* caj(
-                     boost.optional_detail.bc* a)
+                     boost.optional_detail.optional_base_EnvironmentInfo* a)
         {
             return (((EnvironmentInfo*)((byte*)a + 4)));
         }
 
         internal static unsafe ProjectInfo* fkk(
-          boost.optional_detail.ax* a)
+          boost.optional_detail.optional_base_ProjectInfo* a)
         {
             return (((ProjectInfo*)((byte*)a + 4)));
         }
 
         internal static unsafe ProjectInfo* cak(
-          boost.optional_detail.ax* f
+          boost.optional_detail.optional_base_ProjectInfo* f
         ,
           ProjectInfo* p
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             return p;
         }
 
         internal static unsafe DocumentInfo* fkm(
-          boost.optional_detail.ay* a)
+          boost.optional_detail.optional_base_DocumentInfo* a)
         {
             return (((DocumentInfo*)((byte*)a + 4)));
         }
 
         internal static unsafe DocumentInfo* cal(
-          boost.optional_detail.ay* f
+          boost.optional_detail.optional_base_DocumentInfo* f
         ,
           DocumentInfo* p
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             return p;
         }
 
         internal static unsafe SolutionInfo* cam(
-          boost.optional_detail.az* a)
+          boost.optional_detail.optional_base_SolutionInfo* a)
         {
             return (((SolutionInfo*)((byte*)a + 4)));
         }
 
         internal static unsafe SolutionInfo* can(
-          boost.optional_detail.az* f
+          boost.optional_detail.optional_base_SolutionInfo* f
         ,
           SolutionInfo* p
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             return p;
         }
 
         internal static unsafe WindowInfo* cao(
-          boost.optional_detail.ba* a)
+          boost.optional_detail.optional_base_WindowInfo* a)
         {
             return (((WindowInfo*)((byte*)a + 4)));
         }
 
         internal static unsafe WindowInfo* cap(
-          boost.optional_detail.ba* f
+          boost.optional_detail.optional_base_WindowInfo* f
         ,
           WindowInfo* p
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             return p;
@@ -1417,12 +1417,12 @@ using System.Runtime.InteropServices;
         /// pointers.
         /// </summary>
         internal static unsafe void caq(
-          std.bi* a)
+          std.vector_FileName* a)
         {
             if (*(int*)a != 0)
             {
                 fhg((std._Container_base0*)a);
-                cba(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.bk*)((byte*)a + 12)));
+                cba(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.allocator_FileName*)((byte*)a + 12)));
                 delete(*(void**)a);
             }
             *(int*)a = 0;
@@ -1430,73 +1430,73 @@ using System.Runtime.InteropServices;
             *(int*)((byte*)a + 8) = 0;
         }
 
-        internal unsafe static void car(std.bj* a)
+        internal unsafe static void car(std._Vector_val_FileName* a)
         {
         }
 
         internal static unsafe RelativePath* cas(
-          boost.optional_detail.bb* a)
+          boost.optional_detail.optional_base_RelativePath* a)
         {
             return (((RelativePath*)((byte*)a + 4)));
         }
 
         internal static unsafe RelativePath* cat(
-          boost.optional_detail.bb* f
+          boost.optional_detail.optional_base_RelativePath* f
         ,
           RelativePath* p
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             return p;
         }
 
         internal static unsafe EnvironmentInfo* cau(
-          boost.optional_detail.bc* a)
+          boost.optional_detail.optional_base_EnvironmentInfo* a)
         {
             return (((EnvironmentInfo*)((byte*)a + 4)));
         }
 
         internal static unsafe EnvironmentInfo* cav(
-          boost.optional_detail.bc* f
+          boost.optional_detail.optional_base_EnvironmentInfo* f
         ,
           EnvironmentInfo* p
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             return p;
         }
 
         internal static unsafe ProjectInfo* fkq(
-          boost.optional_detail.ax* a)
+          boost.optional_detail.optional_base_ProjectInfo* a)
         {
             return (((ProjectInfo*)((byte*)a + 4)));
         }
 
         internal static unsafe ProjectInfo* fkr(
-          boost.optional_detail.ax* f
+          boost.optional_detail.optional_base_ProjectInfo* f
         ,
           ProjectInfo* p
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             return p;
         }
 
         internal static unsafe DocumentInfo* fkt(
-          boost.optional_detail.ay* a)
+          boost.optional_detail.optional_base_DocumentInfo* a)
         {
             return (((DocumentInfo*)((byte*)a + 4)));
         }
 
         internal static unsafe DocumentInfo* fku(
-          boost.optional_detail.ay* f
+          boost.optional_detail.optional_base_DocumentInfo* f
         ,
           DocumentInfo* p
         ,
-          boost.mpl.ag __unnamed001
+          boost.mpl.false_ __unnamed001
         )
         {
             return p;
@@ -1507,14 +1507,14 @@ using System.Runtime.InteropServices;
         /// storage block and the list's pointers are left as they are.
         /// </summary>
         internal unsafe static void caw(
-          std.bi* a
+          std.vector_FileName* a
         ,
           FileName* _First
         ,
           FileName* _Last
         )
         {
-            cba(_First, _Last, ((std.bk*)((byte*)a + 12)));
+            cba(_First, _Last, ((std.allocator_FileName*)((byte*)a + 12)));
         }
 
         /// <summary>
@@ -1522,7 +1522,7 @@ using System.Runtime.InteropServices;
         /// pointer.
         /// </summary>
         internal unsafe static void cax(
-          std.bk* a
+          std.allocator_FileName* a
         ,
           FileName* _Ptr
         ,
@@ -1533,21 +1533,21 @@ using System.Runtime.InteropServices;
         }
 
         internal unsafe static void* cay(
-          boost.optional_detail.bm* p
+          boost.optional_detail.aligned_storage_RelativePath* p
         )
         {
             return (((void*)((byte*)p)));
         }
 
         internal unsafe static void* fkl(
-          boost.optional_detail.bd* p
+          boost.optional_detail.aligned_storage_ProjectInfo* p
         )
         {
             return (((void*)((byte*)p)));
         }
 
         internal unsafe static void* fkn(
-          boost.optional_detail.be* p
+          boost.optional_detail.aligned_storage_DocumentInfo* p
         )
         {
             return (((void*)((byte*)p)));
@@ -1560,7 +1560,7 @@ using System.Runtime.InteropServices;
         /// misses the end.
         /// </summary>
         internal static unsafe void cba(FileName* _First,
-                     FileName* _Last, std.bk* _Al)
+                     FileName* _Last, std.allocator_FileName* _Al)
         {
             for (FileName* _Ptr = _First; _Ptr != _Last; _Ptr = (
                   ((FileName*)((byte*)_Ptr + 28))))
