@@ -6,7 +6,7 @@ using System.Threading;
 
 internal static partial class Module1
 {
-    internal static unsafe DBC.IAssertHandler* bib;
+    internal static unsafe DBC.IAssertHandler* AssertHandler;
 
     private static unsafe std.locale.facet* classic_facet;
 
@@ -24,7 +24,7 @@ internal static partial class Module1
     /// <summary>
     /// operator new: throws instead of returning null.
     /// </summary>
-    internal static unsafe void* fhp(uint _Size)
+    internal static unsafe void* OperatorNew(uint _Size)
     {
         void* p = malloc((UIntPtr)_Size);
         if (p == null)
@@ -32,29 +32,29 @@ internal static partial class Module1
         return p;
     }
 
-    internal static unsafe void fhl(sbyte* _Ptr)
+    internal static unsafe void OperatorDeleteArray(sbyte* _Ptr)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe char* cdd(uint _Count, char* _Hint)
+    internal static unsafe char* AllocateCharArray(uint _Count, char* _Hint)
     {
-        return (char*)fhp(checked(_Count * 2));
+        return (char*)OperatorNew(checked(_Count * 2));
     }
 
-    internal static unsafe FileName* dxr(uint _Count, FileName* _Hint)
+    internal static unsafe FileName* AllocateFileNameArray(uint _Count, FileName* _Hint)
     {
-        return (FileName*)fhp(checked(_Count * 28));
+        return (FileName*)OperatorNew(checked(_Count * 28));
     }
 
-    internal static unsafe std._List_nod_shared_ptr_connection_body._Node* cmc(uint _Count, void* _Hint)
+    internal static unsafe std._List_nod_shared_ptr_connection_body._Node* AllocateListNodeArray(uint _Count, void* _Hint)
     {
-        return (std._List_nod_shared_ptr_connection_body._Node*)fhp(checked(_Count * 16));
+        return (std._List_nod_shared_ptr_connection_body._Node*)OperatorNew(checked(_Count * 16));
     }
 
-    internal static unsafe boost.void_weak_ptr_variant* djk(uint _Count, int _Hint)
+    internal static unsafe boost.void_weak_ptr_variant* AllocateVariantArray(uint _Count, int _Hint)
     {
-        return (boost.void_weak_ptr_variant*)fhp(checked(_Count * 12));
+        return (boost.void_weak_ptr_variant*)OperatorNew(checked(_Count * 12));
     }
 
     internal static unsafe void __ExceptionPtrCopy(std._Exception_ptr* _Dest, std._Exception_ptr* _Src)
@@ -95,7 +95,7 @@ internal static partial class Module1
     /// <summary>
     /// std::exception's destructor: the message at +4 is freed when the flag at +8 says it is owned.
     /// </summary>
-    internal static unsafe void fhk(std.exception* _Exception)
+    internal static unsafe void DestroyException(std.exception* _Exception)
     {
         if (*((byte*)_Exception + 8) != 0)
             delete(*(void**)((byte*)_Exception + 4));
@@ -105,28 +105,28 @@ internal static partial class Module1
     /// <summary>
     /// A facet owns nothing besides its reference count, so there is nothing to release.
     /// </summary>
-    internal static unsafe void fhd(std.locale.facet* _Facet)
+    internal static unsafe void DestroyFacetBase(std.locale.facet* _Facet)
     {
     }
 
-    internal static unsafe void fho(std.locale.facet* _Facet)
+    internal static unsafe void IncrementFacetReference(std.locale.facet* _Facet)
     {
         Interlocked.Increment(ref *(int*)((byte*)_Facet + 4));
     }
 
-    internal static unsafe void fho(int _Facet)
+    internal static unsafe void IncrementFacetReference(int _Facet)
     {
-        fho((std.locale.facet*)_Facet);
+        IncrementFacetReference((std.locale.facet*)_Facet);
     }
 
     /// <summary>
     /// The classic locale's facet, made once: a zeroed block whose word at +4 is the count.
     /// </summary>
-    internal static unsafe std.locale.facet* fis()
+    internal static unsafe std.locale.facet* GetClassicLocaleFacet()
     {
         if (classic_facet == null)
         {
-            std.locale.facet* facet = (std.locale.facet*)fhp(8);
+            std.locale.facet* facet = (std.locale.facet*)OperatorNew(8);
             *(long*)facet = 0;
             classic_facet = facet;
         }
@@ -136,17 +136,17 @@ internal static partial class Module1
     /// <summary>
     /// The global locale is the classic one, kept as a 32-bit word like every locale here.
     /// </summary>
-    internal static unsafe int fit()
+    internal static unsafe int GetGlobalLocale()
     {
-        return (int)fis();
+        return (int)GetClassicLocaleFacet();
     }
 
-    internal static void fir(std.tr1.regex_constants.error_type _Code)
+    internal static void ThrowRegexError(std.tr1.regex_constants.error_type _Code)
     {
         throw new ArgumentException("regex_error: " + _Code);
     }
 
-    internal static void cxv()
+    internal static void VariantForcedReturn()
     {
         throw new InvalidOperationException("boost::variant: forced_return reached.");
     }
@@ -154,7 +154,7 @@ internal static partial class Module1
     /// <summary>
     /// This build keeps no debug iterators, so there is nothing to orphan.
     /// </summary>
-    internal static unsafe void fhg(std._Container_base0* _Container)
+    internal static unsafe void OrphanAllIterators(std._Container_base0* _Container)
     {
     }
 }

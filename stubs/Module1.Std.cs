@@ -27,7 +27,7 @@ internal static partial class Module1
         if (_Size <= capacity)
             return;
         uint newCapacity = Math.Max(_Size | 7, capacity + capacity / 2);
-        char* buffer = cdd(newCapacity + 1, null);
+        char* buffer = AllocateCharArray(newCapacity + 1, null);
         char* data = StringData(_Str);
         cdi(buffer, data, ccj(_Str) + 1);
         if (8 <= capacity)
@@ -72,10 +72,10 @@ internal static partial class Module1
     internal static unsafe std.wstring* ccm(std.wstring* self, uint _Count, char _Ch)
     {
         cdo(self, 0);
-        return drp(self, _Count, _Ch);
+        return AppendChars(self, _Count, _Ch);
     }
 
-    internal static unsafe std.wstring* ccw(std.wstring* self, uint _Off, uint _Count)
+    internal static unsafe std.wstring* EraseChars(std.wstring* self, uint _Off, uint _Count)
     {
         uint size = ccj(self);
         CheckPosition(size, _Off);
@@ -86,25 +86,25 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe std.wstring* drp(std.wstring* self, uint _Count, char _Ch)
+    internal static unsafe std.wstring* AppendChars(std.wstring* self, uint _Count, char _Ch)
     {
         fixed (char* source = new string(_Ch, (int)_Count))
             return InsertChars(self, ccj(self), source, _Count);
     }
 
-    internal static unsafe std.wstring* drp(std.wstring* self, std.wstring* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.wstring* AppendChars(std.wstring* self, std.wstring* _Right, uint _Roff, uint _Count)
     {
-        return dxs(self, ccj(self), _Right, _Roff, _Count);
+        return InsertSubstring(self, ccj(self), _Right, _Roff, _Count);
     }
 
-    internal static unsafe std.wstring* dxs(std.wstring* self, uint _Off, std.wstring* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.wstring* InsertSubstring(std.wstring* self, uint _Off, std.wstring* _Right, uint _Roff, uint _Count)
     {
         uint size = ccj(_Right);
         CheckPosition(size, _Roff);
-        return dxs(self, _Off, StringData(_Right) + _Roff, Math.Min(_Count, size - _Roff));
+        return InsertSubstring(self, _Off, StringData(_Right) + _Roff, Math.Min(_Count, size - _Roff));
     }
 
-    internal static unsafe std.wstring* dxs(std.wstring* self, uint _Off, char* _Ptr, uint _Count)
+    internal static unsafe std.wstring* InsertSubstring(std.wstring* self, uint _Off, char* _Ptr, uint _Count)
     {
         CheckPosition(ccj(self), _Off);
         return InsertChars(self, _Off, _Ptr, _Count);
@@ -113,7 +113,7 @@ internal static partial class Module1
     /// <summary>
     /// Compares [_Off, _Off + _N0) of the string with _Count characters at _Ptr: -1, 0 or +1.
     /// </summary>
-    internal static unsafe int dry(std.wstring* self, uint _Off, uint _N0, char* _Ptr, uint _Count)
+    internal static unsafe int CompareSubstring(std.wstring* self, uint _Off, uint _N0, char* _Ptr, uint _Count)
     {
         uint size = ccj(self);
         CheckPosition(size, _Off);
@@ -122,25 +122,25 @@ internal static partial class Module1
         return answer != 0 ? answer : _N0 < _Count ? -1 : _N0 == _Count ? 0 : 1;
     }
 
-    internal static unsafe std.basic_string_char* dnq(std.basic_string_char* self, std.basic_string_char* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.basic_string_char* AssignNarrowChars(std.basic_string_char* self, std.basic_string_char* _Right, uint _Roff, uint _Count)
     {
         uint size = GetStringLength(_Right);
         CheckPosition(size, _Roff);
         sbyte* data = 16u <= *(uint*)((byte*)_Right + 20) ? *(sbyte**)_Right : (sbyte*)_Right;
-        return dnq(self, data + _Roff, Math.Min(_Count, size - _Roff));
+        return AssignNarrowChars(self, data + _Roff, Math.Min(_Count, size - _Roff));
     }
 
     /// <summary>
     /// Narrow strings keep 15 characters inline; a longer text gets a heap buffer.
     /// </summary>
-    internal static unsafe std.basic_string_char* dnq(std.basic_string_char* self, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.basic_string_char* AssignNarrowChars(std.basic_string_char* self, sbyte* _Ptr, uint _Count)
     {
         byte[] text = new byte[_Count + 1];
         Marshal.Copy((IntPtr)_Ptr, text, 0, (int)_Count);
         if (*(uint*)((byte*)self + 20) < _Count)
         {
             ReleaseString(self);
-            *(sbyte**)self = (sbyte*)fhp((_Count | 15) + 1);
+            *(sbyte**)self = (sbyte*)OperatorNew((_Count | 15) + 1);
             *(uint*)((byte*)self + 20) = _Count | 15;
         }
         sbyte* data = 16u <= *(uint*)((byte*)self + 20) ? *(sbyte**)self : (sbyte*)self;
@@ -149,7 +149,7 @@ internal static partial class Module1
         return self;
     }
 
-    internal static unsafe std.vector_FileName* duu(std.vector_FileName* self, std.vector_FileName* _Right)
+    internal static unsafe std.vector_FileName* CopyFileNameVector(std.vector_FileName* self, std.vector_FileName* _Right)
     {
         uint count = VectorSize(_Right);
         *(int*)self = 0;
@@ -157,37 +157,37 @@ internal static partial class Module1
         *(int*)((byte*)self + 8) = 0;
         if (count != 0)
         {
-            FileName* buffer = dxr(count, null);
+            FileName* buffer = AllocateFileNameArray(count, null);
             *(FileName**)self = buffer;
-            *(FileName**)((byte*)self + 4) = dys(*(FileName**)_Right, *(FileName**)((byte*)_Right + 4), buffer, (std.allocator_FileName*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
+            *(FileName**)((byte*)self + 4) = UninitializedCopyFileNames(*(FileName**)_Right, *(FileName**)((byte*)_Right + 4), buffer, (std.allocator_FileName*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
             *(FileName**)((byte*)self + 8) = (FileName*)((byte*)buffer + count * 28);
         }
         return self;
     }
 
-    internal static unsafe std.vector_FileName* duv(std.vector_FileName* self, std.vector_FileName* _Right)
+    internal static unsafe std.vector_FileName* AssignFileNameVector(std.vector_FileName* self, std.vector_FileName* _Right)
     {
         if (self != _Right)
         {
             cah(self);
-            duu(self, _Right);
+            CopyFileNameVector(self, _Right);
         }
         return self;
     }
 
-    internal static unsafe FileName* dys(FileName* _First, FileName* _Last, FileName* _Dest, std.allocator_FileName* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
+    internal static unsafe FileName* UninitializedCopyFileNames(FileName* _First, FileName* _Last, FileName* _Dest, std.allocator_FileName* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
     {
         for (; _First != _Last; _First = (FileName*)((byte*)_First + 28), _Dest = (FileName*)((byte*)_Dest + 28))
             CopyFileName(_Dest, _First);
         return _Dest;
     }
 
-    internal static unsafe FileName* dyr(std._Vector_const_iterator_FileName _First, std._Vector_const_iterator_FileName _Last, FileName* _Dest, std.allocator_FileName* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
+    internal static unsafe FileName* UninitializedCopyFileNamesFromIterators(std._Vector_const_iterator_FileName _First, std._Vector_const_iterator_FileName _Last, FileName* _Dest, std.allocator_FileName* _Al, std._Nonscalar_ptr_iterator_tag _Cat)
     {
-        return dys(DereferenceConstIterator(&_First), DereferenceConstIterator(&_Last), _Dest, _Al, _Cat);
+        return UninitializedCopyFileNames(DereferenceConstIterator(&_First), DereferenceConstIterator(&_Last), _Dest, _Al, _Cat);
     }
 
-    internal static unsafe std._Tree_nod_group_map._Node* cjh(std._Tree_group_map* self, std.pair_slot_meta_group_optional_int* _Keyval)
+    internal static unsafe std._Tree_nod_group_map._Node* TreeLowerBound(std._Tree_group_map* self, std.pair_slot_meta_group_optional_int* _Keyval)
     {
         std._Tree_nod_group_map._Node* result = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
         for (std._Tree_nod_group_map._Node* node = *cjl(self); *cjp(node) == 0; )
@@ -203,7 +203,7 @@ internal static partial class Module1
         return result;
     }
 
-    internal static unsafe std._Tree_nod_group_map._Node* ckm(std._Tree_group_map* self, std.pair_slot_meta_group_optional_int* _Keyval)
+    internal static unsafe std._Tree_nod_group_map._Node* TreeUpperBound(std._Tree_group_map* self, std.pair_slot_meta_group_optional_int* _Keyval)
     {
         std._Tree_nod_group_map._Node* result = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
         for (std._Tree_nod_group_map._Node* node = *cjl(self); *cjp(node) == 0; )
@@ -222,7 +222,7 @@ internal static partial class Module1
     /// <summary>
     /// In-order successor; the end (the head node) stays where it is.
     /// </summary>
-    internal static unsafe void cke(std._Tree_unchecked_const_iterator_group_map* self)
+    internal static unsafe void IncrementTreeIterator(std._Tree_unchecked_const_iterator_group_map* self)
     {
         std._Tree_nod_group_map._Node* node = *(std._Tree_nod_group_map._Node**)self;
         if (*cjp(node) != 0)
@@ -243,10 +243,10 @@ internal static partial class Module1
         *(std._Tree_nod_group_map._Node**)self = node;
     }
 
-    internal static unsafe std._Tree_nod_group_map._Node* coa(std._Tree_val_group_map* self, std.pair_const_group_key_list_iterator* _Val)
+    internal static unsafe std._Tree_nod_group_map._Node* BuyTreeNode(std._Tree_val_group_map* self, std.pair_const_group_key_list_iterator* _Val)
     {
         std._Tree_nod_group_map._Node* head = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
-        std._Tree_nod_group_map._Node* node = (std._Tree_nod_group_map._Node*)fhp(32);
+        std._Tree_nod_group_map._Node* node = (std._Tree_nod_group_map._Node*)OperatorNew(32);
         *cjr(node) = head;
         *cjs(node) = head;
         *cjt(node) = head;
@@ -260,10 +260,10 @@ internal static partial class Module1
     /// Links a bought node in key order, or frees it when the key is already there. The tree is
     /// kept as a plain binary search tree: it is not rebalanced.
     /// </summary>
-    internal static unsafe std.pair_group_map_iterator_bool* cmr(std._Tree_group_map* self, std.pair_group_map_iterator_bool* result, std._Tree_nod_group_map._Node* _Node, bool _Leftish)
+    internal static unsafe std.pair_group_map_iterator_bool* InsertTreeNode(std._Tree_group_map* self, std.pair_group_map_iterator_bool* result, std._Tree_nod_group_map._Node* _Node, bool _Leftish)
     {
         std._Tree_nod_group_map._Node* head = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
-        std._Tree_nod_group_map._Node* match = cjh(self, cjq(_Node));
+        std._Tree_nod_group_map._Node* match = TreeLowerBound(self, cjq(_Node));
         bool inserted = match == head || cjx(null, cjq(_Node), cjq(match));
         if (!inserted)
         {
@@ -317,7 +317,7 @@ internal static partial class Module1
         }
     }
 
-    internal static unsafe void cgf(std._Tree_group_map* self)
+    internal static unsafe void DestroyTree(std._Tree_group_map* self)
     {
         EraseTree(*cjl(self));
         delete(*(void**)((byte*)self + 4));
@@ -325,7 +325,7 @@ internal static partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal static unsafe void cij(std._Tree_group_map* self, std._Tree_group_map* _Right)
+    internal static unsafe void AssignTree(std._Tree_group_map* self, std._Tree_group_map* _Right)
     {
         if (self == _Right)
             return;
@@ -337,14 +337,14 @@ internal static partial class Module1
         *(uint*)((byte*)self + 8) = 0;
         std._Tree_nod_group_map._Node* rightHead = *(std._Tree_nod_group_map._Node**)((byte*)_Right + 4);
         std.pair_group_map_iterator_bool inserted;
-        for (std._Tree_nod_group_map._Node* node = *cji(_Right); node != rightHead; cke((std._Tree_unchecked_const_iterator_group_map*)&node))
-            cmr(self, &inserted, coa((std._Tree_val_group_map*)self, cju(node)), false);
+        for (std._Tree_nod_group_map._Node* node = *cji(_Right); node != rightHead; IncrementTreeIterator((std._Tree_unchecked_const_iterator_group_map*)&node))
+            InsertTreeNode(self, &inserted, BuyTreeNode((std._Tree_val_group_map*)self, cju(node)), false);
     }
 
     /// <summary>
     /// The list's destructor: every node, then the head node, is freed.
     /// </summary>
-    internal static unsafe void cid(std.list_shared_ptr_connection_body* self)
+    internal static unsafe void FreeListNodes(std.list_shared_ptr_connection_body* self)
     {
         std._List_nod_shared_ptr_connection_body._Node* head = *(std._List_nod_shared_ptr_connection_body._Node**)((byte*)self + 4);
         if (head == null)
@@ -360,7 +360,7 @@ internal static partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal static unsafe void dlq(std._Iterator_base12* self, std._Iterator_base12* _Right)
+    internal static unsafe void AssignIteratorBase(std._Iterator_base12* self, std._Iterator_base12* _Right)
     {
         *(int*)self = *(int*)_Right;
     }

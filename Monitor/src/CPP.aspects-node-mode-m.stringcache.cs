@@ -451,7 +451,7 @@ internal partial class Module1
    
    internal static unsafe char* cde(std.allocator_wchar_t* self, uint _Count)
    {
-      return cdd(_Count, null);
+      return AllocateCharArray(_Count, null);
    }
 
    
@@ -603,10 +603,10 @@ internal partial class Module1
             gcroot_ValueType* lastRaised = (gcroot_ValueType*)((byte*)self + 24);
             if (cej(lastRaised) == null || (now - (DateTime) cej(lastRaised)).TotalSeconds >= 1.0)
             {
-               // The timestamp is stored before ces runs, so a notice that throws still counts
+               // The timestamp is stored before InvokeSignalImpl runs, so a notice that throws still counts
                // toward the one-second window.
                cei(lastRaised, (ValueType) now);
-               ces(*(int*)((byte*)self + 8));
+               InvokeSignalImpl(*(int*)((byte*)self + 8));
             }
          }
          catch (Exception ex)
@@ -623,7 +623,7 @@ internal partial class Module1
    
    internal static unsafe void cee(boost.signals2.signal_void* self)
    {
-      ces(*(int*)((byte*)self + 8));
+      InvokeSignalImpl(*(int*)((byte*)self + 8));
    }
 
    /// <summary>
@@ -696,7 +696,7 @@ internal partial class Module1
    
    internal static unsafe void cer(boost.signals2.signal_void* self)
    {
-      cez(*(int*)((byte*)self + 8));
+      ReleaseSignalImpl(*(int*)((byte*)self + 8));
    }
    
    internal static unsafe boost.signals2.detail.signal_impl_void* cet(boost.shared_ptr_signal_impl* self)
@@ -788,7 +788,7 @@ internal partial class Module1
    
    internal static unsafe void cfu(std.map_group_key_list_iterator* self)
    {
-      cgf((std._Tree_group_map*)self);
+      DestroyTree((std._Tree_group_map*)self);
    }
 
    
@@ -801,7 +801,7 @@ internal partial class Module1
    {
       uint size = *(uint*)((byte*)self + 128);
       if (size != 0U)
-        cgz(self, size, x);
+        DestroyAutoBufferElements(self, size, x);
       if (*(uint*)((byte*)self + 120) <= 10U)
         return;
       Module1.delete(*(void**)((byte*)self + 124));
@@ -948,7 +948,7 @@ internal partial class Module1
    
    internal static unsafe void chf(std.list_shared_ptr_connection_body* self)
    {
-      cid(self);
+      FreeListNodes(self);
    }
    
    internal static unsafe void chg(std._List_val_shared_ptr_connection_body* self)
@@ -1017,14 +1017,14 @@ internal partial class Module1
 
    
    /// <summary>
-   /// When czl reports true for the slot at offset 16, the flag byte at offset 4 is cleared. The
-   /// czl result is returned either way.
+   /// When IsSlotExpired reports true for the slot at offset 16, the flag byte at offset 4 is cleared. The
+   /// IsSlotExpired result is returned either way.
    /// </summary>
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool cht(boost.signals2.detail.connection_body_void* self)
    {
       bool flag1 = true;
-      bool flag2 = czl((boost.signals2.slot_base*)((byte*)self + 16));
+      bool flag2 = IsSlotExpired((boost.signals2.slot_base*)((byte*)self + 16));
       if (flag2 == flag1)
         *(sbyte*)((byte*)self + 4) = (sbyte)0;
       return flag2;
@@ -1079,7 +1079,7 @@ internal partial class Module1
    [SpecialName]
    internal static unsafe std.map_group_key_list_iterator* chi(std.map_group_key_list_iterator* self, std.map_group_key_list_iterator* _Right)
    {
-      cij((std._Tree_group_map*)self, (std._Tree_group_map*)_Right);
+      AssignTree((std._Tree_group_map*)self, (std._Tree_group_map*)_Right);
       return self;
    }
 
@@ -1099,7 +1099,7 @@ internal partial class Module1
    
    internal static unsafe std._Tree_iterator_group_map* cin(std._Tree_group_map* self, std._Tree_iterator_group_map* result, std.pair_slot_meta_group_optional_int* _Keyval)
    {
-      *(void**)result = cjh(self, _Keyval);
+      *(void**)result = TreeLowerBound(self, _Keyval);
       return (std._Tree_iterator_group_map*)result;
    }
    
@@ -1149,7 +1149,7 @@ internal partial class Module1
    
    internal static unsafe std._Tree_const_iterator_group_map* cit(std._Tree_const_iterator_group_map* self)
    {
-      cke((std._Tree_unchecked_const_iterator_group_map*)self);
+      IncrementTreeIterator((std._Tree_unchecked_const_iterator_group_map*)self);
       return (std._Tree_const_iterator_group_map*)self;
    }
 
@@ -1167,7 +1167,7 @@ internal partial class Module1
    
    internal static unsafe std._Tree_iterator_group_map* ciw(std._Tree_iterator_group_map* self)
    {
-      cke((std._Tree_unchecked_const_iterator_group_map*)self);
+      IncrementTreeIterator((std._Tree_unchecked_const_iterator_group_map*)self);
       return (std._Tree_iterator_group_map*)self;
    }
 
@@ -1221,12 +1221,12 @@ internal partial class Module1
    
    internal static unsafe std._List_nod_shared_ptr_connection_body._Node* cje(std.allocator_list_node_shared_ptr_connection_body* self, uint _Count)
    {
-      return cmc(_Count, null);
+      return AllocateListNodeArray(_Count, null);
    }
    
    internal static unsafe std._Tree_iterator_group_map* cjg(std._Tree_group_map* self, std._Tree_iterator_group_map* result, std.pair_slot_meta_group_optional_int* _Keyval)
    {
-      *(void**)result = ckm(self, _Keyval);
+      *(void**)result = TreeUpperBound(self, _Keyval);
       return (std._Tree_iterator_group_map*)result;
    }
    

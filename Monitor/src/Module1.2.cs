@@ -36,7 +36,7 @@ internal static partial class Module1
 
 	internal static unsafe std.wstring* AppendChar(std.wstring* str, [MarshalAs(UnmanagedType.U2)] char _Ch)
 	{
-		return drp(str, 1u, _Ch);
+		return AppendChars(str, 1u, _Ch);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -130,7 +130,7 @@ internal static partial class Module1
 		// Length in characters, without the terminator. For example, "ab" spans 4 bytes and gives
 		// 2.
 		uint num = (uint)((int)((uint)((int)((uint)ptr - (uint)_Right) >> 1) & -1));
-		return dry(_Left, 0u, (uint)(*(int*)((byte*)_Left + 16)), _Right, num) == 0;
+		return CompareSubstring(_Left, 0u, (uint)(*(int*)((byte*)_Left + 16)), _Right, num) == 0;
 	}
 
 	internal static unsafe int Compare(std.wstring* str, char* _Ptr)
@@ -145,7 +145,7 @@ internal static partial class Module1
 			while (*(ushort*)ptr != 0);
 		}
 		uint num = (uint)((int)((uint)((int)((uint)ptr - (uint)_Ptr) >> 1) & -1));
-		return dry(str, 0u, (uint)(*(int*)((byte*)str + 16)), _Ptr, num);
+		return CompareSubstring(str, 0u, (uint)(*(int*)((byte*)str + 16)), _Ptr, num);
 	}
 
 	/// <summary>
@@ -171,18 +171,18 @@ internal static partial class Module1
 
 	internal static unsafe void DestroyLogicError(std.logic_error* error)
 	{
-		fhk((std.exception*)error);
+		DestroyException((std.exception*)error);
 	}
 
 	internal static unsafe void DestroyFacet(std.locale.facet* facet)
 	{
-		fhd(facet);
+		DestroyFacetBase(facet);
 	}
 
 	internal static unsafe std.locale* ConstructLocale(std.locale* locale)
 	{
-		*(int*)locale = fit();
-		fho((std.locale.facet*)fis());
+		*(int*)locale = GetGlobalLocale();
+		IncrementFacetReference((std.locale.facet*)GetClassicLocaleFacet());
 		return locale;
 	}
 
@@ -271,12 +271,12 @@ internal static partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsRecognizedPath(std.wstring* path)
 	{
-		// dty is consulted only when dtx returns false. Either one being true makes the path
+		// IsRootedLocalPath is consulted only when IsServerPath returns false. Either one being true makes the path
 		// recognized.
-		if (!dtx(path))
+		if (!IsServerPath(path))
 		{
 			int result;
-			if (dty(path))
+			if (IsRootedLocalPath(path))
 			{
 				result = 1;
 			}
@@ -314,14 +314,14 @@ internal static partial class Module1
 
 	internal static unsafe RelativePath* AssignRelativePath(RelativePath* path, RelativePath* other)
 	{
-		duv((std.vector_FileName*)path, (std.vector_FileName*)other);
+		AssignFileNameVector((std.vector_FileName*)path, (std.vector_FileName*)other);
 		return path;
 	}
 
 	[SpecialName]
 	internal static unsafe RelativePath* CopyRelativePath(RelativePath* path, RelativePath* other)
 	{
-		duu((std.vector_FileName*)path, (std.vector_FileName*)other);
+		CopyFileNameVector((std.vector_FileName*)path, (std.vector_FileName*)other);
 		return path;
 	}
 
@@ -338,7 +338,7 @@ internal static partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool AbsolutePathNotEquals(AbsolutePath* path, AbsolutePath* rhs)
 	{
-		return !dun(path, rhs);
+		return !AbsolutePathEquals(path, rhs);
 	}
 
 	/// <summary>
@@ -360,7 +360,7 @@ internal static partial class Module1
 			while (*ptr != 0);
 		}
 		int num = (int)((uint)ptr - (uint)_Ptr);
-		dnq((std.basic_string_char*)str, _Ptr, (uint)num);
+		AssignNarrowChars((std.basic_string_char*)str, _Ptr, (uint)num);
 		return (std.basic_string_char*)str;
 	}
 
@@ -418,7 +418,7 @@ internal static partial class Module1
 		{
 			if (ptr != null)
 			{
-				duu((std.vector_FileName*)ptr, (std.vector_FileName*)val);
+				CopyFileNameVector((std.vector_FileName*)ptr, (std.vector_FileName*)val);
 			}
 			flag = true;
 		}
@@ -445,7 +445,7 @@ internal static partial class Module1
 			{
 				if (ptr != null)
 				{
-					duu((std.vector_FileName*)ptr, (std.vector_FileName*)((byte*)(void*)rhs + 4));
+					CopyFileNameVector((std.vector_FileName*)ptr, (std.vector_FileName*)((byte*)(void*)rhs + 4));
 				}
 				flag = true;
 			}
@@ -511,8 +511,8 @@ internal static partial class Module1
 	{
 		*(int*)traits = 0;
 		*(int*)((byte*)(void*)traits + 4) = 0;
-		*(int*)((byte*)(void*)traits + 8) = fit();
-		fho((std.locale.facet*)fis());
+		*(int*)((byte*)(void*)traits + 8) = GetGlobalLocale();
+		IncrementFacetReference((std.locale.facet*)GetClassicLocaleFacet());
 		return (std.tr1._Regex_traits_wchar_t*)traits;
 	}
 
@@ -528,7 +528,7 @@ internal static partial class Module1
 			while (*ptr != 0);
 		}
 		int num = (int)((uint)ptr - (uint)_Ptr);
-		return dnq((std.basic_string_char*)str, _Ptr, (uint)num);
+		return AssignNarrowChars((std.basic_string_char*)str, _Ptr, (uint)num);
 	}
 
 	internal static unsafe std.allocator_char* ConstructAllocator(std.allocator_char* allocator)
@@ -609,7 +609,7 @@ internal static partial class Module1
 		{
 			if (ptr != null)
 			{
-				duu((std.vector_FileName*)ptr, (std.vector_FileName*)val);
+				CopyFileNameVector((std.vector_FileName*)ptr, (std.vector_FileName*)val);
 			}
 			flag = true;
 		}
@@ -636,7 +636,7 @@ internal static partial class Module1
 			{
 				if (ptr != null)
 				{
-					duu((std.vector_FileName*)ptr, (std.vector_FileName*)((byte*)(void*)rhs + 4));
+					CopyFileNameVector((std.vector_FileName*)ptr, (std.vector_FileName*)((byte*)(void*)rhs + 4));
 				}
 				flag = true;
 			}
@@ -658,7 +658,7 @@ internal static partial class Module1
 		// storage first and the flag is set only afterwards, as in the constructors.
 		if (*(sbyte*)opt != 0)
 		{
-			duv((std.vector_FileName*)((byte*)(void*)opt + 4), (std.vector_FileName*)val);
+			AssignFileNameVector((std.vector_FileName*)((byte*)(void*)opt + 4), (std.vector_FileName*)val);
 			return;
 		}
 		void* ptr = (byte*)(void*)opt + 4;
@@ -667,7 +667,7 @@ internal static partial class Module1
 		{
 			if (ptr != null)
 			{
-				duu((std.vector_FileName*)ptr, (std.vector_FileName*)val);
+				CopyFileNameVector((std.vector_FileName*)ptr, (std.vector_FileName*)val);
 			}
 			flag = true;
 		}
@@ -699,7 +699,7 @@ internal static partial class Module1
 
 	internal static unsafe uint RegexTraitsLength(char* _Str)
 	{
-		// A null pointer is sent to fir with error_parse instead of being measured. Zero is
+		// A null pointer is sent to ThrowRegexError with error_parse instead of being measured. Zero is
 		// returned only if that call comes back.
 		if (_Str != null)
 		{
@@ -714,7 +714,7 @@ internal static partial class Module1
 			}
 			return (uint)((int)((uint)((int)((uint)ptr - (uint)_Str) >> 1) & -1));
 		}
-		fir(std.tr1.regex_constants.error_type.error_parse);
+		ThrowRegexError(std.tr1.regex_constants.error_type.error_parse);
 		return 0u;
 	}
 
@@ -722,8 +722,8 @@ internal static partial class Module1
 	{
 		*(int*)traits = 0;
 		*(int*)((byte*)(void*)traits + 4) = 0;
-		*(int*)((byte*)(void*)traits + 8) = fit();
-		fho((std.locale.facet*)fis());
+		*(int*)((byte*)(void*)traits + 8) = GetGlobalLocale();
+		IncrementFacetReference((std.locale.facet*)GetClassicLocaleFacet());
 		return (std.tr1.regex_traits_wchar_t*)traits;
 	}
 
@@ -757,7 +757,7 @@ internal static partial class Module1
 
 	internal static unsafe std.wstring* AppendString(std.wstring* str, std.wstring* _Right)
 	{
-		return drp(str, _Right, 0u, uint.MaxValue);
+		return AppendChars(str, _Right, 0u, uint.MaxValue);
 	}
 
 	internal static unsafe std._String_iterator_wchar_t* StringEnd(std.wstring* str, std._String_iterator_wchar_t* result)
@@ -767,7 +767,7 @@ internal static partial class Module1
 	}
 
 	/// <summary>
-	/// Sizes at or below the current length go to ccw. Larger sizes append (_Newsize - length)
+	/// Sizes at or below the current length go to EraseChars. Larger sizes append (_Newsize - length)
 	/// copies of _Ch.
 	/// </summary>
 	internal static unsafe void Resize(std.wstring* str, uint _Newsize, [MarshalAs(UnmanagedType.U2)] char _Ch)
@@ -775,11 +775,11 @@ internal static partial class Module1
 		uint num = (uint)(*(int*)((byte*)str + 16));
 		if (_Newsize <= num)
 		{
-			ccw(str, _Newsize, uint.MaxValue);
+			EraseChars(str, _Newsize, uint.MaxValue);
 		}
 		else
 		{
-			drp(str, _Newsize - num, _Ch);
+			AppendChars(str, _Newsize - num, _Ch);
 		}
 	}
 
@@ -792,7 +792,7 @@ internal static partial class Module1
 
 	internal static unsafe FileName* Allocate(std.allocator_FileName* allocator, uint _Count)
 	{
-		return dxr(_Count, (FileName*)0);
+		return AllocateFileNameArray(_Count, (FileName*)0);
 	}
 
 	internal static unsafe void OptionalBaseConstruct(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* val)
@@ -803,7 +803,7 @@ internal static partial class Module1
 		{
 			if (ptr != null)
 			{
-				duu((std.vector_FileName*)ptr, (std.vector_FileName*)val);
+				CopyFileNameVector((std.vector_FileName*)ptr, (std.vector_FileName*)val);
 			}
 			flag = true;
 		}
@@ -819,7 +819,7 @@ internal static partial class Module1
 
 	internal static unsafe void OptionalBaseAssignValue(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* val, boost.mpl.false_ __unnamed001)
 	{
-		duv((std.vector_FileName*)((byte*)(void*)opt + 4), (std.vector_FileName*)val);
+		AssignFileNameVector((std.vector_FileName*)((byte*)(void*)opt + 4), (std.vector_FileName*)val);
 	}
 
 	internal static unsafe RelativePath* OptionalBaseGetImpl(boost.optional_detail.optional_base_RelativePath* opt)
@@ -942,7 +942,7 @@ internal static partial class Module1
 			while (*(ushort*)ptr != 0);
 		}
 		uint num = (uint)((int)((uint)((int)((uint)ptr - (uint)_Right) >> 1) & -1));
-		int num2 = dry(_Left, 0u, (uint)(*(int*)((byte*)_Left + 16)), _Right, num);
+		int num2 = CompareSubstring(_Left, 0u, (uint)(*(int*)((byte*)_Left + 16)), _Right, num);
 		return ((num2 == 0) ? true : false) == false;
 	}
 
@@ -963,7 +963,7 @@ internal static partial class Module1
 		std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 		std._Vector_const_iterator_FileName first = _First;
 		std._Vector_const_iterator_FileName last = _Last;
-		return dyr(first, last, _Ptr, (std.allocator_FileName*)((byte*)(void*)vec + 12), nonscalar_ptr_iterator_tag);
+		return UninitializedCopyFileNamesFromIterators(first, last, _Ptr, (std.allocator_FileName*)((byte*)(void*)vec + 12), nonscalar_ptr_iterator_tag);
 	}
 
 	/// <summary>
@@ -990,7 +990,7 @@ internal static partial class Module1
 
 	internal static unsafe FileName* UninitializedCopyPointers(std.vector_FileName* vec, FileName* _First, FileName* _Last, FileName* _Ptr)
 	{
-		return dys(_First, _Last, _Ptr, (std.allocator_FileName*)((byte*)(void*)vec + 12), default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopyFileNames(_First, _Last, _Ptr, (std.allocator_FileName*)((byte*)(void*)vec + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe FileName* CopyFileNameRange(FileName* _First, FileName* _Last, FileName* _Dest)
@@ -1013,7 +1013,7 @@ internal static partial class Module1
 
 	internal static unsafe std.wstring* InsertString(std.wstring* str, uint _Off, std.wstring* _Right)
 	{
-		return dxs(str, _Off, _Right, 0u, uint.MaxValue);
+		return InsertSubstring(str, _Off, _Right, 0u, uint.MaxValue);
 	}
 
 	internal static unsafe std.wstring* InsertString(std.wstring* str, uint _Off, char* _Ptr)
@@ -1028,7 +1028,7 @@ internal static partial class Module1
 			while (*(ushort*)ptr != 0);
 		}
 		uint num = (uint)((int)((uint)((int)((uint)ptr - (uint)_Ptr) >> 1) & -1));
-		return dxs(str, _Off, _Ptr, num);
+		return InsertSubstring(str, _Off, _Ptr, num);
 	}
 
 	internal static unsafe uint StringReserved(std.wstring* str)
@@ -1060,7 +1060,7 @@ internal static partial class Module1
 		}
 		RelativePath* lhs = (RelativePath*)((byte*)(void*)x + 4);
 		RelativePath* rhs = (RelativePath*)((byte*)(void*)y + 4);
-		return ejd(lhs, rhs);
+		return RelativePathEquals(lhs, rhs);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1078,13 +1078,13 @@ internal static partial class Module1
 		}
 		RelativePath* lhs = (RelativePath*)((byte*)(void*)x + 4);
 		RelativePath* rhs = (RelativePath*)((byte*)(void*)y + 4);
-		return ejf(lhs, rhs);
+		return RelativePathLess(lhs, rhs);
 	}
 
 	internal static unsafe FileName* UninitializedCopyWithAllocator(std._Vector_const_iterator_FileName _First, std._Vector_const_iterator_FileName _Last, FileName* _Dest, std.allocator_FileName* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return dyr(_First, _Last, _Dest, _Al, nonscalar_ptr_iterator_tag);
+		return UninitializedCopyFileNamesFromIterators(_First, _Last, _Dest, _Al, nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe FileName* CopyFileNames(FileName* _First, FileName* _Last, FileName* _Dest, std._Nonscalar_ptr_iterator_tag _Unused)
@@ -1106,6 +1106,6 @@ internal static partial class Module1
 	internal static unsafe FileName* UninitializedCopyPointersWithAllocator(FileName* _First, FileName* _Last, FileName* _Dest, std.allocator_FileName* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-		return dys(_First, _Last, _Dest, _Al, nonscalar_ptr_iterator_tag);
+		return UninitializedCopyFileNames(_First, _Last, _Dest, _Al, nonscalar_ptr_iterator_tag);
 	}
 }

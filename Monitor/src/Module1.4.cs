@@ -12,62 +12,62 @@ internal static partial class Module1
     /// Copies of the info records: each is one or two wide strings, DocumentInfo also an optional
     /// ProjectInfo at 28.
     /// </summary>
-    internal static unsafe WindowInfo* bwv(WindowInfo* a, WindowInfo* other)
+    internal static unsafe WindowInfo* CopyWindowInfo(WindowInfo* a, WindowInfo* other)
     {
         byg((std.wstring*)a, (std.wstring*)other);
         return a;
     }
 
-    internal static unsafe void bww(WindowInfo* a)
+    internal static unsafe void DestroyWindowInfo(WindowInfo* a)
     {
         cdq((std.wstring*)a);
     }
 
-    internal static unsafe DocumentInfo* bwx(DocumentInfo* a, DocumentInfo* other)
+    internal static unsafe DocumentInfo* CopyDocumentInfo(DocumentInfo* a, DocumentInfo* other)
     {
         byg((std.wstring*)a, (std.wstring*)other);
         byh((boost.optional_detail.optional_base_ProjectInfo*)((byte*)a + 28), (boost.optional_detail.optional_base_ProjectInfo*)((byte*)other + 28));
         return a;
     }
 
-    internal static unsafe void bwy(DocumentInfo* a)
+    internal static unsafe void DestroyDocumentInfo(DocumentInfo* a)
     {
         byi((boost.optional_detail.optional_base_ProjectInfo*)((byte*)a + 28));
         cdq((std.wstring*)a);
     }
 
-    internal static unsafe ProjectInfo* bwz(ProjectInfo* a, ProjectInfo* other)
+    internal static unsafe ProjectInfo* CopyProjectInfo(ProjectInfo* a, ProjectInfo* other)
     {
         byg((std.wstring*)a, (std.wstring*)other);
         byg((std.wstring*)((byte*)a + 28), (std.wstring*)((byte*)other + 28));
         return a;
     }
 
-    internal static unsafe void bxa(ProjectInfo* a)
+    internal static unsafe void DestroyProjectInfo(ProjectInfo* a)
     {
         cdq((std.wstring*)((byte*)a + 28));
         cdq((std.wstring*)a);
     }
 
-    internal static unsafe SolutionInfo* bxd(SolutionInfo* a, SolutionInfo* other)
+    internal static unsafe SolutionInfo* CopySolutionInfo(SolutionInfo* a, SolutionInfo* other)
     {
         byg((std.wstring*)a, (std.wstring*)other);
         return a;
     }
 
-    internal static unsafe void bxe(SolutionInfo* a)
+    internal static unsafe void DestroySolutionInfo(SolutionInfo* a)
     {
         cdq((std.wstring*)a);
     }
 
-    internal static unsafe EnvironmentInfo* bxi(EnvironmentInfo* a, EnvironmentInfo* other)
+    internal static unsafe EnvironmentInfo* CopyEnvironmentInfo(EnvironmentInfo* a, EnvironmentInfo* other)
     {
         byg((std.wstring*)a, (std.wstring*)other);
         byg((std.wstring*)((byte*)a + 28), (std.wstring*)((byte*)other + 28));
         return a;
     }
 
-    internal static unsafe void bxj(EnvironmentInfo* a)
+    internal static unsafe void DestroyEnvironmentInfo(EnvironmentInfo* a)
     {
         cdq((std.wstring*)((byte*)a + 28));
         cdq((std.wstring*)a);
@@ -87,7 +87,7 @@ internal static partial class Module1
     /// <summary>
     /// A path of the version control server ("$/Project/Folder").
     /// </summary>
-    internal static unsafe bool dtx(std.wstring* path)
+    internal static unsafe bool IsServerPath(std.wstring* path)
     {
         return ToManagedString(path).StartsWith("$/", StringComparison.Ordinal);
     }
@@ -95,7 +95,7 @@ internal static partial class Module1
     /// <summary>
     /// A rooted local path.
     /// </summary>
-    internal static unsafe bool dty(std.wstring* path)
+    internal static unsafe bool IsRootedLocalPath(std.wstring* path)
     {
         return Path.IsPathRooted(ToManagedString(path));
     }
@@ -103,28 +103,28 @@ internal static partial class Module1
     /// <summary>
     /// Two unset paths are equal; set ones compare their text.
     /// </summary>
-    internal static unsafe bool dun(AbsolutePath* path, AbsolutePath* rhs)
+    internal static unsafe bool AbsolutePathEquals(AbsolutePath* path, AbsolutePath* rhs)
     {
         if (IsUnset(path) || IsUnset(rhs))
             return IsUnset(path) == IsUnset(rhs);
-        return dry((std.wstring*)path, 0, uint.MaxValue, StringData((std.wstring*)rhs), ccj((std.wstring*)rhs)) == 0;
+        return CompareSubstring((std.wstring*)path, 0, uint.MaxValue, StringData((std.wstring*)rhs), ccj((std.wstring*)rhs)) == 0;
     }
 
-    internal static unsafe bool ejd(RelativePath* path, RelativePath* rhs)
+    internal static unsafe bool RelativePathEquals(RelativePath* path, RelativePath* rhs)
     {
-        return VectorSize((std.vector_FileName*)path) == VectorSize((std.vector_FileName*)rhs) && !ejf(path, rhs) && !ejf(rhs, path);
+        return VectorSize((std.vector_FileName*)path) == VectorSize((std.vector_FileName*)rhs) && !RelativePathLess(path, rhs) && !RelativePathLess(rhs, path);
     }
 
     /// <summary>
     /// Lexicographic order of the file names; a path orders before the longer ones it begins.
     /// </summary>
-    internal static unsafe bool ejf(RelativePath* path, RelativePath* rhs)
+    internal static unsafe bool RelativePathLess(RelativePath* path, RelativePath* rhs)
     {
         uint count = Math.Min(VectorSize((std.vector_FileName*)path), VectorSize((std.vector_FileName*)rhs));
         for (uint k = 0; k < count; k++)
         {
             std.wstring* right = (std.wstring*)((byte*)*(FileName**)rhs + k * 28);
-            int answer = dry((std.wstring*)((byte*)*(FileName**)path + k * 28), 0, uint.MaxValue, StringData(right), ccj(right));
+            int answer = CompareSubstring((std.wstring*)((byte*)*(FileName**)path + k * 28), 0, uint.MaxValue, StringData(right), ccj(right));
             if (answer != 0)
                 return answer < 0;
         }
@@ -146,7 +146,7 @@ internal static partial class Module1
     /// Starts the monitor: keeps the provider, fetches the DTE, opens the storage, stores the
     /// environment, connects the activity signal to the handler and installs the activity hook.
     /// </summary>
-    internal static unsafe void day(AppController* a, IServiceProvider service_provider)
+    internal static unsafe void InitializeAppController(AppController* a, IServiceProvider service_provider)
     {
         bxv((gcroot_IServiceProvider*)a, service_provider);
         bxy((gcroot_DTE2*)((byte*)a + 4));
@@ -162,7 +162,7 @@ internal static partial class Module1
         }
         finally
         {
-            bxj(&environment);
+            DestroyEnvironmentInfo(&environment);
         }
         IntPtr controller = (IntPtr)a;
         Action handler = () => HandleUserActivity((AppController*)controller);
@@ -194,7 +194,7 @@ internal static partial class Module1
                 SolutionInfo info;
                 ConstructString((std.wstring*)&info, solution.FullName);
                 bxr((boost.optional_SolutionInfo*)ua, &info);
-                bxe(&info);
+                DestroySolutionInfo(&info);
             }
             Document document = dte.ActiveDocument;
             if (document != null)
@@ -209,10 +209,10 @@ internal static partial class Module1
                     ConstructString((std.wstring*)&projectInfo, project.Name);
                     ConstructString((std.wstring*)((byte*)&projectInfo + 28), project.FullName);
                     bxn((boost.optional_ProjectInfo*)((byte*)&info + 28), &projectInfo);
-                    bxa(&projectInfo);
+                    DestroyProjectInfo(&projectInfo);
                 }
                 bxq((boost.optional_DocumentInfo*)(ua + 32), &info);
-                bwy(&info);
+                DestroyDocumentInfo(&info);
             }
             Window window = dte.ActiveWindow;
             if (window != null)
@@ -220,7 +220,7 @@ internal static partial class Module1
                 WindowInfo info;
                 ConstructString((std.wstring*)&info, window.Caption);
                 bxt((boost.optional_WindowInfo*)(ua + 124), &info);
-                bww(&info);
+                DestroyWindowInfo(&info);
             }
             StoreUserActivity((StorageController*)((byte*)a + 8), &activity);
         }
@@ -274,7 +274,7 @@ internal static partial class Module1
         command.Parameters.Add(parameter);
     }
 
-    internal static unsafe uint eud(Storage* a, EnvironmentInfo* environmentInfo)
+    internal static unsafe uint InsertEnvironmentInfo(Storage* a, EnvironmentInfo* environmentInfo)
     {
         SqlCeConnection connection = StorageConnection(a);
         using (SqlCeCommand command = new SqlCeCommand("INSERT INTO Environment (Version, Edition) VALUES (@version, @edition)", connection))
@@ -287,7 +287,7 @@ internal static partial class Module1
             return Convert.ToUInt32(command.ExecuteScalar());
     }
 
-    internal static unsafe void ets(Storage* a, UserActivity* activity)
+    internal static unsafe void InsertUserActivity(Storage* a, UserActivity* activity)
     {
         byte* ua = (byte*)activity;
         byte* document = ua + 32 + 4;
@@ -310,7 +310,7 @@ internal static partial class Module1
     /// Stops the monitor: unhooks, disconnects the signal, closes the connection and frees every
     /// handle the controller made. Slots that were never filled are skipped.
     /// </summary>
-    internal static unsafe void dax(AppController* a)
+    internal static unsafe void DestroyAppController(AppController* a)
     {
         if (*(IntPtr*)((byte*)a + 56) != IntPtr.Zero)
             User32.UnhookWinEvent(*(IntPtr*)((byte*)a + 56));
@@ -343,7 +343,7 @@ internal unsafe class AppControllerOwner : IDisposable
 
     internal AppControllerOwner()
     {
-        p = Module1.ConstructAppController((AppController*)Module1.fhp((uint)sizeof(AppController)));
+        p = Module1.ConstructAppController((AppController*)Module1.OperatorNew((uint)sizeof(AppController)));
     }
 
     internal AppController* op_MemberSelection()

@@ -76,7 +76,7 @@ partial class Module1
     internal unsafe static boost.function0_void* CopyConstructFunction(boost.function0_void* self, boost.function0_void* other)
     {
         *(int*)self = 0;
-        den(self, other);
+        AssignFunction(self, other);
         return self;
     }
     internal unsafe static boost.optional_detail.optional_base_int* ConstructEmptyOptional(boost.optional_detail.optional_base_int* self)
@@ -129,14 +129,14 @@ partial class Module1
     }
     internal unsafe static std.pair_group_map_iterator_bool* InsertValue(std._Tree_group_map* self, std.pair_group_map_iterator_bool* result, std.pair_const_group_key_list_iterator* _Val)
     {
-        cmr(self, result, coa((std._Tree_val_group_map*)self, _Val), false);
+        InsertTreeNode(self, result, BuyTreeNode((std._Tree_val_group_map*)self, _Val), false);
         return result;
     }
     internal unsafe static boost.void_weak_ptr_variant* UninitializedCopyRange(std.vector_void_weak_ptr_variant* self, std._Vector_const_iterator_void_weak_ptr_variant _First, std._Vector_const_iterator_void_weak_ptr_variant _Last, boost.void_weak_ptr_variant* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
         // The allocator lives at byte offset 12, just after the three vector pointers.
-        return dgd(_First, _Last, _Ptr, (std.allocator_void_weak_ptr_variant*)((byte*)self + 12), category);
+        return UninitializedCopyVariants(_First, _Last, _Ptr, (std.allocator_void_weak_ptr_variant*)((byte*)self + 12), category);
     }
     internal unsafe static boost.signals2.slot_base* ConstructSlotBase(boost.signals2.slot_base* self)
     {
@@ -213,7 +213,7 @@ partial class Module1
     }
     internal unsafe static void AssignSlotFunction(boost.signals2.slot_void* slot, boost._bi.bind_t_mf0_AppController* function)
     {
-        dfx((boost.function_void*)((byte*)slot + 24), *function);
+        AssignBoundFunction((boost.function_void*)((byte*)slot + 24), *function);
     }
     /// <summary>
     /// Both words are zeroed before the reset call, so that call starts from an empty pointer with
@@ -223,7 +223,7 @@ partial class Module1
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
-        dfz(self, _Px);
+        ResetActiveWindowPointerWithNewCount(self, _Px);
         return self;
     }
     internal unsafe static boost.detail.sp_any_pointer* ConstructAnyPointer(boost.detail.sp_any_pointer* self, boost.shared_ptr_connection_body* pointer)
@@ -241,7 +241,7 @@ partial class Module1
     internal unsafe static boost.void_weak_ptr_variant* UninitializedCopy(std._Vector_const_iterator_void_weak_ptr_variant _First, std._Vector_const_iterator_void_weak_ptr_variant _Last, boost.void_weak_ptr_variant* _Dest, std.allocator_void_weak_ptr_variant* _Al)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-        return dgd(_First, _Last, _Dest, _Al, category);
+        return UninitializedCopyVariants(_First, _Last, _Dest, _Al, category);
     }
     internal unsafe static void SwapReferenceCounts(std.tr1._Ref_count_base** _Left, std.tr1._Ref_count_base** _Right)
     {
@@ -290,7 +290,7 @@ partial class Module1
     }
     internal unsafe static void ResetActiveWindowPointer(std.tr1.shared_ptr_ActiveWindow* self, ActiveWindow* _Px, std.tr1._Ref_count_base* _Rx)
     {
-        dgs((std.tr1._Ptr_base_ActiveWindow*)self, _Px, _Rx);
+        ResetSharedPointer((std.tr1._Ptr_base_ActiveWindow*)self, _Px, _Rx);
     }
     internal unsafe static void AcceptVisitorBoundFunction(boost._bi.bind_t_mf0_AppController* self, boost.signals2.detail.tracked_objects_visitor* v)
     {
@@ -303,11 +303,11 @@ partial class Module1
     }
     internal unsafe static void ManageFunctor(boost.detail.function.function_buffer* in_buffer, boost.detail.function.function_buffer* out_buffer, boost.detail.function.functor_manager_operation_type op, boost.detail.function.function_obj_tag tag)
     {
-        dhc(in_buffer, out_buffer, op);
+        ManageSmallFunctor(in_buffer, out_buffer, op);
     }
     internal unsafe static void ManageFunctor(boost.detail.function.function_buffer* in_buffer, boost.detail.function.function_buffer* out_buffer, boost.detail.function.functor_manager_operation_type op, boost.mpl.true_ tag)
     {
-        dhc(in_buffer, out_buffer, op);
+        ManageSmallFunctor(in_buffer, out_buffer, op);
     }
     internal unsafe static void VisitMemberFunction(boost.signals2.detail.tracked_objects_visitor* visitor, boost._mfi.mf0_AppController* t)
     {
@@ -422,11 +422,11 @@ partial class Module1
     }
     internal unsafe static void VisitCopyIntoUnrolled(int internalWhich, boost.detail.variant.copy_into* visitor, void* storage, boost.detail.variant.apply_visitor_unrolled* step, boost.void_weak_ptr_variant.has_fallback_type_ fallback, int tag)
     {
-        cxv();
+        VariantForcedReturn();
     }
     internal unsafe static void VisitCopyIntoStep(int internalWhich, int logicalWhich, boost.detail.variant.copy_into* visitor, void* storage, boost.mpl.true_ isLast, boost.void_weak_ptr_variant.has_fallback_type_ fallback, boost.mpl.int_20* which, boost.detail.variant.visitation_impl_step_end* step)
     {
-        cxv();
+        VariantForcedReturn();
     }
     /// <summary>
     /// The discriminator index is stored in the first word of the variant.
@@ -437,7 +437,7 @@ partial class Module1
     }
     internal unsafe static void ConstructVariant(std.allocator_void_weak_ptr_variant* allocator, boost.void_weak_ptr_variant* _Ptr, boost.void_weak_ptr_variant* _Val)
     {
-        djd(_Ptr, _Val);
+        CopyVariant(_Ptr, _Val);
     }
     internal unsafe static boost.void_weak_ptr_variant* ForwardVariant(boost.void_weak_ptr_variant* _Arg)
     {
@@ -445,7 +445,7 @@ partial class Module1
     }
     internal unsafe static void ConstructVariantValue(std.allocator_void_weak_ptr_variant* _Alval, boost.void_weak_ptr_variant* _Pdest, boost.void_weak_ptr_variant* _Src)
     {
-        djd(_Pdest, _Src);
+        CopyVariant(_Pdest, _Src);
     }
     internal unsafe static boost.signals2.detail.tracked_objects_visitor* ConstructTrackedObjectsVisitor(boost.signals2.detail.tracked_objects_visitor* self, boost.signals2.slot_base* slot)
     {
@@ -460,7 +460,7 @@ partial class Module1
     internal unsafe static boost.void_weak_ptr_variant* AllocateVariants(std.allocator_void_weak_ptr_variant* allocator, uint _Count)
     {
         // The count is in elements, not bytes.
-        return djk(_Count, 0);
+        return AllocateVariantArray(_Count, 0);
     }
     internal unsafe static uint GetMaxAllocatorSize(std.allocator_void_weak_ptr_variant* allocator)
     {
@@ -516,7 +516,7 @@ partial class Module1
     /// </summary>
     internal unsafe static void* DeleteVariantHolder(boost.detail.variant.backup_holder_weak_ptr_void* self, uint flags)
     {
-        dkd(self);
+        DestroyBackupHolder(self);
         if ((flags & 1u) != 0u)
         {
             delete(self);
@@ -525,7 +525,7 @@ partial class Module1
     }
     internal unsafe static void DestroyVariantHolder(boost.detail.variant.destroyer* destroyer, boost.detail.variant.backup_holder_weak_ptr_void* operand, int tag)
     {
-        dkd(operand);
+        DestroyBackupHolder(operand);
     }
     internal unsafe static boost.detail.variant.backup_holder_weak_ptr_void* CastVariantHolderStorage(void* storage)
     {
@@ -541,11 +541,11 @@ partial class Module1
     }
     internal unsafe static void VisitDestroyerUnrolled(int internalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.detail.variant.apply_visitor_unrolled* step, boost.void_weak_ptr_variant.has_fallback_type_ fallback, int tag)
     {
-        cxv();
+        VariantForcedReturn();
     }
     internal unsafe static void VisitDestroyerStep(int internalWhich, int logicalWhich, boost.detail.variant.destroyer* visitor, void* storage, boost.mpl.true_ isLast, boost.void_weak_ptr_variant.has_fallback_type_ fallback, boost.mpl.int_20* which, boost.detail.variant.visitation_impl_step_end* step)
     {
-        cxv();
+        VariantForcedReturn();
     }
     internal unsafe static std._Nonscalar_ptr_iterator_tag GetPointerCategory(boost.void_weak_ptr_variant* first, boost.void_weak_ptr_variant* second)
     {
@@ -554,14 +554,14 @@ partial class Module1
     internal unsafe static void DestroyVariants(boost.void_weak_ptr_variant* _First, boost.void_weak_ptr_variant* _Last, std.allocator_void_weak_ptr_variant* _Al)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-        dld(_First, _Last, _Al, category);
+        DestroyVariantRange(_First, _Last, _Al, category);
     }
     internal unsafe static void DestroyVectorRange(std.vector_void_weak_ptr_variant* vector, boost.void_weak_ptr_variant* _First, boost.void_weak_ptr_variant* _Last)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
         // The elements in the range are destroyed through the allocator at offset 12; the vector's
         // pointers are not updated here.
-        dld(_First, _Last, (std.allocator_void_weak_ptr_variant*)((byte*)vector + 12), category);
+        DestroyVariantRange(_First, _Last, (std.allocator_void_weak_ptr_variant*)((byte*)vector + 12), category);
     }
     internal unsafe static void ConstructBoolStruct(std._Bool_struct* self)
     {
@@ -594,7 +594,7 @@ partial class Module1
     /// </summary>
     internal unsafe static void* DeleteAppController(AppController* controller, uint flags)
     {
-        dax(controller);
+        DestroyAppController(controller);
         if ((flags & 1u) != 0u)
         {
             delete(controller);
@@ -623,7 +623,7 @@ partial class Module1
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
-        dlq(self, _Right);
+        AssignIteratorBase(self, _Right);
         return self;
     }
     internal unsafe static void DestroyIteratorBase(std._Iterator_base12* self)
@@ -639,24 +639,24 @@ partial class Module1
         // keep it alive while both locales use it.
         int implementation = *(int*)_Right;
         *(int*)self = implementation;
-        fho(implementation);
+        IncrementFacetReference(implementation);
         return self;
     }
     internal unsafe static void DestroySystemError(std.system_error* error)
     {
-        fhk((std.exception*)error);
+        DestroyException((std.exception*)error);
     }
     internal unsafe static void DestroyIosFailure(std.ios_base.failure* error)
     {
-        fhk((std.exception*)error);
+        DestroyException((std.exception*)error);
     }
     internal unsafe static void DestroyBadWeakPointer(boost.bad_weak_ptr* error)
     {
-        fhk((std.exception*)error);
+        DestroyException((std.exception*)error);
     }
     internal unsafe static void DestroyExpiredSlot(boost.signals2.expired_slot* error)
     {
-        fhk((std.exception*)error);
+        DestroyException((std.exception*)error);
     }
     internal unsafe static void IgnorePointer(void* pointer)
     {
@@ -673,11 +673,11 @@ partial class Module1
     }
     internal unsafe static void DestroyFormatError(boost.io.format_error* error)
     {
-        fhk((std.exception*)error);
+        DestroyException((std.exception*)error);
     }
     internal unsafe static void DestroyBadFormatString(boost.io.bad_format_string* error)
     {
-        fhk((std.exception*)error);
+        DestroyException((std.exception*)error);
     }
     internal unsafe static void ReleaseString(std.basic_string_char* self)
     {
@@ -703,12 +703,12 @@ partial class Module1
     /// </summary>
     internal unsafe static msclr.interop.details.char_buffer_char* ConstructCharBuffer(msclr.interop.details.char_buffer_char* self, uint _size)
     {
-        *(sbyte**)self = (sbyte*)fhp(_size);
+        *(sbyte**)self = (sbyte*)OperatorNew(_size);
         return self;
     }
     internal unsafe static void DestroyCharBuffer(msclr.interop.details.char_buffer_char* self)
     {
-        fhl(*(sbyte**)self);
+        OperatorDeleteArray(*(sbyte**)self);
     }
     internal unsafe static sbyte* GetCharBuffer(msclr.interop.details.char_buffer_char* self)
     {
@@ -770,7 +770,7 @@ partial class Module1
         *(int*)((byte*)self + 20) = 15;
         *(int*)((byte*)self + 16) = 0;
         *(byte*)self = 0;
-        dnq(self, _Right, 0u, uint.MaxValue);
+        AssignNarrowChars(self, _Right, 0u, uint.MaxValue);
         return self;
     }
     internal unsafe static std._String_val_char* ConstructStringValue(std._String_val_char* self, std.allocator_char* _Al)
@@ -837,12 +837,12 @@ partial class Module1
     {
         // The storage object is embedded at byte offset 4 of the controller. The activity is
         // passed on by pointer and not copied here.
-        ets((Storage*)((byte*)controller + 4), activity);
+        InsertUserActivity((Storage*)((byte*)controller + 4), activity);
     }
     internal unsafe static uint StoreEnvironmentInfo(StorageController* controller, EnvironmentInfo* environmentInfo)
     {
         // The returned value comes from the storage call unchanged.
-        return eud((Storage*)((byte*)controller + 4), environmentInfo);
+        return InsertEnvironmentInfo((Storage*)((byte*)controller + 4), environmentInfo);
     }
     internal unsafe static string ToManagedString(char* _src, uint _count)
     {
@@ -858,7 +858,7 @@ partial class Module1
     }
     internal unsafe static void SetAssertHandler(IAssertHandler* assert_handler)
     {
-        bib = assert_handler;
+        AssertHandler = assert_handler;
     }
     /// <summary>
     /// The four optional IDs are laid out 8 bytes apart (flag plus 4-byte value each). They are

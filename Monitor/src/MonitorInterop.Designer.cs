@@ -9,7 +9,7 @@ public class MonitorInterop : System.IDisposable
     }
     public unsafe void Initialize(System.IServiceProvider service_provider)
     {
-        Module1.day(app_controller.op_MemberSelection(), service_provider);
+        Module1.InitializeAppController(app_controller.op_MemberSelection(), service_provider);
     }
     public void Close() { }
     protected virtual void Dispose(bool disposing)

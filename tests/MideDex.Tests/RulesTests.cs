@@ -31,7 +31,7 @@ public unsafe class RulesTests
         }
         finally
         {
-            Module1.cez(*(int*)(monitor + 8));
+            Module1.ReleaseSignalImpl(*(int*)(monitor + 8));
             Module1.ceh((gcroot_ValueType*)(monitor + 24));
         }
     }
@@ -119,7 +119,7 @@ public unsafe class RulesTests
         Module1.ConstructString((std.wstring*)&project, name);
         Module1.ConstructString((std.wstring*)((byte*)&project + 28), fullName);
         Module1.byj(optional, &project);
-        Module1.bxa(&project);
+        Module1.DestroyProjectInfo(&project);
     }
 
     private static string Project(boost.optional_detail.optional_base_ProjectInfo* optional)

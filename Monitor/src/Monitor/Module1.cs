@@ -65,7 +65,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bxa(
+                DestroyProjectInfo(
                    ((ProjectInfo*)((byte*)a + 4))
                 );
                 *(byte*)a = 0;
@@ -98,7 +98,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bwy(
+                DestroyDocumentInfo(
                    ((DocumentInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -125,7 +125,7 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Construction from a value. The flag is cleared first and set to 1 only after bxd
+        /// Construction from a value. The flag is cleared first and set to 1 only after CopySolutionInfo
         /// returns. An exception therefore leaves the optional reading as empty.
         /// </summary>
         internal static unsafe boost.optional_SolutionInfo* bxr(
@@ -138,7 +138,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bxd((SolutionInfo*)target, val);
+                    CopySolutionInfo((SolutionInfo*)target, val);
                 constructed = true;
             }
             finally
@@ -160,7 +160,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bxe(
+                DestroySolutionInfo(
                    ((SolutionInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -184,7 +184,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bwv((WindowInfo*)target, val);
+                    CopyWindowInfo((WindowInfo*)target, val);
                 constructed = true;
             }
             finally
@@ -202,7 +202,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bww(
+                DestroyWindowInfo(
                    ((WindowInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -345,7 +345,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bxi((EnvironmentInfo*)target, val);
+                    CopyEnvironmentInfo((EnvironmentInfo*)target, val);
                 constructed = true;
             }
             finally
@@ -363,7 +363,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bxj(
+                DestroyEnvironmentInfo(
                    ((EnvironmentInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -399,7 +399,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bxa(
+                DestroyProjectInfo(
                    ((ProjectInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -426,7 +426,7 @@ using System.Runtime.InteropServices;
                 try
                 {
                     if (target != null)
-                        bwz((ProjectInfo*)target, p);
+                        CopyProjectInfo((ProjectInfo*)target, p);
                     constructed = true;
                 }
                 finally
@@ -459,7 +459,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bwy(
+                DestroyDocumentInfo(
                    ((DocumentInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -484,7 +484,7 @@ using System.Runtime.InteropServices;
                 try
                 {
                     if (target != null)
-                        bwx((DocumentInfo*)target, p);
+                        CopyDocumentInfo((DocumentInfo*)target, p);
                     constructed = true;
                 }
                 finally
@@ -521,7 +521,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bxd((SolutionInfo*)target, val);
+                    CopySolutionInfo((SolutionInfo*)target, val);
                 constructed = true;
             }
             finally
@@ -539,7 +539,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bxe(
+                DestroySolutionInfo(
                    ((SolutionInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -565,7 +565,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bwv((WindowInfo*)target, val);
+                    CopyWindowInfo((WindowInfo*)target, val);
                 constructed = true;
             }
             finally
@@ -583,7 +583,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bww(
+                DestroyWindowInfo(
                    ((WindowInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -618,7 +618,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bxi((EnvironmentInfo*)target, val);
+                    CopyEnvironmentInfo((EnvironmentInfo*)target, val);
                 constructed = true;
             }
             finally
@@ -636,7 +636,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bxj(
+                DestroyEnvironmentInfo(
                    ((EnvironmentInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -665,7 +665,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bwz((ProjectInfo*)target, input);
+                    CopyProjectInfo((ProjectInfo*)target, input);
                 constructed = true;
             }
             finally
@@ -698,7 +698,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bxa(
+                DestroyProjectInfo(
                    ((ProjectInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -723,7 +723,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bwx((DocumentInfo*)target, input);
+                    CopyDocumentInfo((DocumentInfo*)target, input);
                 constructed = true;
             }
             finally
@@ -758,7 +758,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bwy(
+                DestroyDocumentInfo(
                    ((DocumentInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -775,7 +775,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bxd((SolutionInfo*)target, input);
+                    CopySolutionInfo((SolutionInfo*)target, input);
                 constructed = true;
             }
             finally
@@ -792,7 +792,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bxe(
+                DestroySolutionInfo(
                    ((SolutionInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -809,7 +809,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bwv((WindowInfo*)target, input);
+                    CopyWindowInfo((WindowInfo*)target, input);
                 constructed = true;
             }
             finally
@@ -826,7 +826,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bww(
+                DestroyWindowInfo(
                    ((WindowInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -854,7 +854,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bxi((EnvironmentInfo*)target, input);
+                    CopyEnvironmentInfo((EnvironmentInfo*)target, input);
                 constructed = true;
             }
             finally
@@ -871,7 +871,7 @@ using System.Runtime.InteropServices;
         {
             if (*(byte*)a != 0)
             {
-                bxj(
+                DestroyEnvironmentInfo(
                    ((EnvironmentInfo*)((byte*)a + 4)));
                 *(byte*)a = 0;
             }
@@ -929,7 +929,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bwz((ProjectInfo*)target, (ProjectInfo*)((byte*)rhs + 4));
+                    CopyProjectInfo((ProjectInfo*)target, (ProjectInfo*)((byte*)rhs + 4));
                 constructed = true;
             }
             finally
@@ -971,7 +971,7 @@ using System.Runtime.InteropServices;
           boost.mpl.false_ __unnamed001
         )
         {
-            bxa(
+            DestroyProjectInfo(
                ((ProjectInfo*)((byte*)a + 4)));
             *(byte*)a = 0;
         }
@@ -1002,7 +1002,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bwx((DocumentInfo*)target, (DocumentInfo*)((byte*)rhs + 4));
+                    CopyDocumentInfo((DocumentInfo*)target, (DocumentInfo*)((byte*)rhs + 4));
                 constructed = true;
             }
             finally
@@ -1025,7 +1025,7 @@ using System.Runtime.InteropServices;
                      boost.optional_detail.optional_base_DocumentInfo* a, boost.mpl.false_ __unnamed001
         )
         {
-            bwy(
+            DestroyDocumentInfo(
                ((DocumentInfo*)((byte*)a + 4)));
             *(byte*)a = 0;
         }
@@ -1043,7 +1043,7 @@ using System.Runtime.InteropServices;
           boost.mpl.false_ __unnamed001
         )
         {
-            bxe(
+            DestroySolutionInfo(
                ((SolutionInfo*)((byte*)a + 4)));
             *(byte*)a = 0;
         }
@@ -1061,7 +1061,7 @@ using System.Runtime.InteropServices;
           boost.mpl.false_ __unnamed001
         )
         {
-            bww(
+            DestroyWindowInfo(
                ((WindowInfo*)((byte*)a + 4)));
             *(byte*)a = 0;
         }
@@ -1090,7 +1090,7 @@ using System.Runtime.InteropServices;
                 // Order matters. The elements are destroyed first, using begin and end, then the
                 // storage is freed through begin. All three pointers are zeroed only after that,
                 // because each earlier step still needs them.
-                fhg((std._Container_base0*)s);
+                OrphanAllIterators((std._Container_base0*)s);
                 cba(*(FileName**)s, *(FileName**)((byte*)s + 4), ((std.allocator_FileName*)((byte*)s + 12)));
                 delete(*(void**)s);
             }
@@ -1106,7 +1106,7 @@ using System.Runtime.InteropServices;
           boost.mpl.false_ __unnamed001
         )
         {
-            bxj(
+            DestroyEnvironmentInfo(
                ((EnvironmentInfo*)((byte*)a + 4)));
             *(byte*)a = 0;
         }
@@ -1127,7 +1127,7 @@ using System.Runtime.InteropServices;
         {
             if (*(int*)a != 0)
             {
-                fhg((std._Container_base0*)a);
+                OrphanAllIterators((std._Container_base0*)a);
                 cba(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.allocator_FileName*)((byte*)a + 12)));
                 delete(*(void**)a);
             }
@@ -1157,7 +1157,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bwz((ProjectInfo*)target, (ProjectInfo*)((byte*)rhs + 4));
+                    CopyProjectInfo((ProjectInfo*)target, (ProjectInfo*)((byte*)rhs + 4));
                 constructed = true;
             }
             finally
@@ -1192,7 +1192,7 @@ using System.Runtime.InteropServices;
                 }
                 else
                 {
-                    bxa(
+                    DestroyProjectInfo(
                        ((ProjectInfo*)((byte*)a + 4)));
                     *(byte*)a = 0;
                 }
@@ -1207,7 +1207,7 @@ using System.Runtime.InteropServices;
                     try
                     {
                         if (target != null)
-                            bwz((ProjectInfo*)target, (ProjectInfo*)((byte*)rhs + 4));
+                            CopyProjectInfo((ProjectInfo*)target, (ProjectInfo*)((byte*)rhs + 4));
                         constructed = true;
                     }
                     finally
@@ -1262,7 +1262,7 @@ using System.Runtime.InteropServices;
             try
             {
                 if (target != null)
-                    bwx((DocumentInfo*)target, (DocumentInfo*)((byte*)rhs + 4));
+                    CopyDocumentInfo((DocumentInfo*)target, (DocumentInfo*)((byte*)rhs + 4));
                 constructed = true;
             }
             finally
@@ -1319,7 +1319,7 @@ using System.Runtime.InteropServices;
         {
             if (*(int*)a != 0)
             {
-                fhg((std._Container_base0*)a);
+                OrphanAllIterators((std._Container_base0*)a);
                 cba(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.allocator_FileName*)((byte*)a + 12)));
                 delete(*(void**)a);
             }
@@ -1421,7 +1421,7 @@ using System.Runtime.InteropServices;
         {
             if (*(int*)a != 0)
             {
-                fhg((std._Container_base0*)a);
+                OrphanAllIterators((std._Container_base0*)a);
                 cba(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.allocator_FileName*)((byte*)a + 12)));
                 delete(*(void**)a);
             }
