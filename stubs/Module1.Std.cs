@@ -9,7 +9,7 @@ internal static partial class Module1
     internal static unsafe char* StringData(std.wstring* _Str)
     {
         std._String_const_iterator_wchar_t begin;
-        return ccf(ccb(_Str, &begin));
+        return DereferenceCharIterator(StringBegin(_Str, &begin));
     }
 
     private static void CheckPosition(uint _Size, uint _Off)
@@ -29,7 +29,7 @@ internal static partial class Module1
         uint newCapacity = Math.Max(_Size | 7, capacity + capacity / 2);
         char* buffer = AllocateCharArray(newCapacity + 1, null);
         char* data = StringData(_Str);
-        cdi(buffer, data, ccj(_Str) + 1);
+        CopyChars(buffer, data, StringSize(_Str) + 1);
         if (8 <= capacity)
             delete(data);
         *(char**)_Str = buffer;
@@ -43,70 +43,70 @@ internal static partial class Module1
     private static unsafe std.wstring* InsertChars(std.wstring* _Str, uint _Off, char* _Ptr, uint _Count)
     {
         string text = new string(_Ptr, 0, (int)_Count);
-        uint size = ccj(_Str);
+        uint size = StringSize(_Str);
         ReserveChars(_Str, size + _Count);
         char* data = StringData(_Str);
         wmemmove(data + _Off + _Count, data + _Off, size - _Off);
         fixed (char* source = text)
-            cdi(data + _Off, source, _Count);
-        cdo(_Str, size + _Count);
+            CopyChars(data + _Off, source, _Count);
+        SetStringLength(_Str, size + _Count);
         return _Str;
     }
 
-    internal static unsafe std.wstring* ccm(std.wstring* self, std.wstring* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.wstring* AssignWideString(std.wstring* self, std.wstring* _Right, uint _Roff, uint _Count)
     {
-        uint size = ccj(_Right);
+        uint size = StringSize(_Right);
         CheckPosition(size, _Roff);
-        return ccm(self, StringData(_Right) + _Roff, Math.Min(_Count, size - _Roff));
+        return AssignWideString(self, StringData(_Right) + _Roff, Math.Min(_Count, size - _Roff));
     }
 
-    internal static unsafe std.wstring* ccm(std.wstring* self, char* _Ptr, uint _Count)
+    internal static unsafe std.wstring* AssignWideString(std.wstring* self, char* _Ptr, uint _Count)
     {
         fixed (char* source = new string(_Ptr, 0, (int)_Count))
         {
-            cdo(self, 0);
+            SetStringLength(self, 0);
             return InsertChars(self, 0, source, _Count);
         }
     }
 
-    internal static unsafe std.wstring* ccm(std.wstring* self, uint _Count, char _Ch)
+    internal static unsafe std.wstring* AssignWideString(std.wstring* self, uint _Count, char _Ch)
     {
-        cdo(self, 0);
+        SetStringLength(self, 0);
         return AppendChars(self, _Count, _Ch);
     }
 
     internal static unsafe std.wstring* EraseChars(std.wstring* self, uint _Off, uint _Count)
     {
-        uint size = ccj(self);
+        uint size = StringSize(self);
         CheckPosition(size, _Off);
         _Count = Math.Min(_Count, size - _Off);
         char* data = StringData(self);
         wmemmove(data + _Off, data + _Off + _Count, size - _Off - _Count);
-        cdo(self, size - _Count);
+        SetStringLength(self, size - _Count);
         return self;
     }
 
     internal static unsafe std.wstring* AppendChars(std.wstring* self, uint _Count, char _Ch)
     {
         fixed (char* source = new string(_Ch, (int)_Count))
-            return InsertChars(self, ccj(self), source, _Count);
+            return InsertChars(self, StringSize(self), source, _Count);
     }
 
     internal static unsafe std.wstring* AppendChars(std.wstring* self, std.wstring* _Right, uint _Roff, uint _Count)
     {
-        return InsertSubstring(self, ccj(self), _Right, _Roff, _Count);
+        return InsertSubstring(self, StringSize(self), _Right, _Roff, _Count);
     }
 
     internal static unsafe std.wstring* InsertSubstring(std.wstring* self, uint _Off, std.wstring* _Right, uint _Roff, uint _Count)
     {
-        uint size = ccj(_Right);
+        uint size = StringSize(_Right);
         CheckPosition(size, _Roff);
         return InsertSubstring(self, _Off, StringData(_Right) + _Roff, Math.Min(_Count, size - _Roff));
     }
 
     internal static unsafe std.wstring* InsertSubstring(std.wstring* self, uint _Off, char* _Ptr, uint _Count)
     {
-        CheckPosition(ccj(self), _Off);
+        CheckPosition(StringSize(self), _Off);
         return InsertChars(self, _Off, _Ptr, _Count);
     }
 
@@ -115,7 +115,7 @@ internal static partial class Module1
     /// </summary>
     internal static unsafe int CompareSubstring(std.wstring* self, uint _Off, uint _N0, char* _Ptr, uint _Count)
     {
-        uint size = ccj(self);
+        uint size = StringSize(self);
         CheckPosition(size, _Off);
         _N0 = Math.Min(_N0, size - _Off);
         int answer = wmemcmp(StringData(self) + _Off, _Ptr, Math.Min(_N0, _Count));
@@ -190,14 +190,14 @@ internal static partial class Module1
     internal static unsafe std._Tree_nod_group_map._Node* TreeLowerBound(std._Tree_group_map* self, std.pair_slot_meta_group_optional_int* _Keyval)
     {
         std._Tree_nod_group_map._Node* result = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
-        for (std._Tree_nod_group_map._Node* node = *cjl(self); *cjp(node) == 0; )
+        for (std._Tree_nod_group_map._Node* node = *GroupMapRoot(self); *TreeNodeIsNil(node) == 0; )
         {
-            if (cjx(null, cjq(node), _Keyval))
-                node = *cjt(node);
+            if (GroupKeyLess(null, TreeNodeKey(node), _Keyval))
+                node = *TreeNodeRight(node);
             else
             {
                 result = node;
-                node = *cjr(node);
+                node = *TreeNodeLeft(node);
             }
         }
         return result;
@@ -206,15 +206,15 @@ internal static partial class Module1
     internal static unsafe std._Tree_nod_group_map._Node* TreeUpperBound(std._Tree_group_map* self, std.pair_slot_meta_group_optional_int* _Keyval)
     {
         std._Tree_nod_group_map._Node* result = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
-        for (std._Tree_nod_group_map._Node* node = *cjl(self); *cjp(node) == 0; )
+        for (std._Tree_nod_group_map._Node* node = *GroupMapRoot(self); *TreeNodeIsNil(node) == 0; )
         {
-            if (cjx(null, _Keyval, cjq(node)))
+            if (GroupKeyLess(null, _Keyval, TreeNodeKey(node)))
             {
                 result = node;
-                node = *cjr(node);
+                node = *TreeNodeLeft(node);
             }
             else
-                node = *cjt(node);
+                node = *TreeNodeRight(node);
         }
         return result;
     }
@@ -225,18 +225,18 @@ internal static partial class Module1
     internal static unsafe void IncrementTreeIterator(std._Tree_unchecked_const_iterator_group_map* self)
     {
         std._Tree_nod_group_map._Node* node = *(std._Tree_nod_group_map._Node**)self;
-        if (*cjp(node) != 0)
+        if (*TreeNodeIsNil(node) != 0)
             return;
-        if (*cjp(*cjt(node)) == 0)
+        if (*TreeNodeIsNil(*TreeNodeRight(node)) == 0)
         {
-            node = *cjt(node);
-            while (*cjp(*cjr(node)) == 0)
-                node = *cjr(node);
+            node = *TreeNodeRight(node);
+            while (*TreeNodeIsNil(*TreeNodeLeft(node)) == 0)
+                node = *TreeNodeLeft(node);
         }
         else
         {
             std._Tree_nod_group_map._Node* parent;
-            while (*cjp(parent = *cjs(node)) == 0 && node == *cjt(parent))
+            while (*TreeNodeIsNil(parent = *TreeNodeParent(node)) == 0 && node == *TreeNodeRight(parent))
                 node = parent;
             node = parent;
         }
@@ -247,12 +247,12 @@ internal static partial class Module1
     {
         std._Tree_nod_group_map._Node* head = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
         std._Tree_nod_group_map._Node* node = (std._Tree_nod_group_map._Node*)OperatorNew(32);
-        *cjr(node) = head;
-        *cjs(node) = head;
-        *cjt(node) = head;
-        memmove(cju(node), _Val, 16);
-        *cjo(node) = 0;
-        *cjp(node) = 0;
+        *TreeNodeLeft(node) = head;
+        *TreeNodeParent(node) = head;
+        *TreeNodeRight(node) = head;
+        memmove(TreeNodeValue(node), _Val, 16);
+        *TreeNodeColor(node) = 0;
+        *TreeNodeIsNil(node) = 0;
         return node;
     }
 
@@ -263,8 +263,8 @@ internal static partial class Module1
     internal static unsafe std.pair_group_map_iterator_bool* InsertTreeNode(std._Tree_group_map* self, std.pair_group_map_iterator_bool* result, std._Tree_nod_group_map._Node* _Node, bool _Leftish)
     {
         std._Tree_nod_group_map._Node* head = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
-        std._Tree_nod_group_map._Node* match = TreeLowerBound(self, cjq(_Node));
-        bool inserted = match == head || cjx(null, cjq(_Node), cjq(match));
+        std._Tree_nod_group_map._Node* match = TreeLowerBound(self, TreeNodeKey(_Node));
+        bool inserted = match == head || GroupKeyLess(null, TreeNodeKey(_Node), TreeNodeKey(match));
         if (!inserted)
         {
             delete(_Node);
@@ -274,29 +274,29 @@ internal static partial class Module1
         {
             std._Tree_nod_group_map._Node* parent = head;
             bool left = true;
-            for (std._Tree_nod_group_map._Node* node = *cjl(self); *cjp(node) == 0; node = left ? *cjr(node) : *cjt(node))
+            for (std._Tree_nod_group_map._Node* node = *GroupMapRoot(self); *TreeNodeIsNil(node) == 0; node = left ? *TreeNodeLeft(node) : *TreeNodeRight(node))
             {
                 parent = node;
-                left = cjx(null, cjq(_Node), cjq(node));
+                left = GroupKeyLess(null, TreeNodeKey(_Node), TreeNodeKey(node));
             }
-            *cjs(_Node) = parent;
+            *TreeNodeParent(_Node) = parent;
             if (parent == head)
             {
-                *cjl(self) = _Node;
-                *cji(self) = _Node;
-                *cjk(self) = _Node;
+                *GroupMapRoot(self) = _Node;
+                *GroupMapLeftmost(self) = _Node;
+                *GroupMapRightmost(self) = _Node;
             }
             else if (left)
             {
-                *cjr(parent) = _Node;
-                if (parent == *cji(self))
-                    *cji(self) = _Node;
+                *TreeNodeLeft(parent) = _Node;
+                if (parent == *GroupMapLeftmost(self))
+                    *GroupMapLeftmost(self) = _Node;
             }
             else
             {
-                *cjt(parent) = _Node;
-                if (parent == *cjk(self))
-                    *cjk(self) = _Node;
+                *TreeNodeRight(parent) = _Node;
+                if (parent == *GroupMapRightmost(self))
+                    *GroupMapRightmost(self) = _Node;
             }
             ++*(uint*)((byte*)self + 8);
         }
@@ -307,11 +307,11 @@ internal static partial class Module1
 
     private static unsafe void EraseTree(std._Tree_nod_group_map._Node* _Node)
     {
-        while (*cjp(_Node) == 0)
+        while (*TreeNodeIsNil(_Node) == 0)
         {
-            EraseTree(*cjt(_Node));
-            std._Tree_nod_group_map._Node* left = *cjr(_Node);
-            cix(cju(_Node));
+            EraseTree(*TreeNodeRight(_Node));
+            std._Tree_nod_group_map._Node* left = *TreeNodeLeft(_Node);
+            DestroyGroupMapValue(TreeNodeValue(_Node));
             delete(_Node);
             _Node = left;
         }
@@ -319,7 +319,7 @@ internal static partial class Module1
 
     internal static unsafe void DestroyTree(std._Tree_group_map* self)
     {
-        EraseTree(*cjl(self));
+        EraseTree(*GroupMapRoot(self));
         delete(*(void**)((byte*)self + 4));
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 8) = 0;
@@ -330,15 +330,15 @@ internal static partial class Module1
         if (self == _Right)
             return;
         std._Tree_nod_group_map._Node* head = *(std._Tree_nod_group_map._Node**)((byte*)self + 4);
-        EraseTree(*cjl(self));
-        *cjl(self) = head;
-        *cji(self) = head;
-        *cjk(self) = head;
+        EraseTree(*GroupMapRoot(self));
+        *GroupMapRoot(self) = head;
+        *GroupMapLeftmost(self) = head;
+        *GroupMapRightmost(self) = head;
         *(uint*)((byte*)self + 8) = 0;
         std._Tree_nod_group_map._Node* rightHead = *(std._Tree_nod_group_map._Node**)((byte*)_Right + 4);
         std.pair_group_map_iterator_bool inserted;
-        for (std._Tree_nod_group_map._Node* node = *cji(_Right); node != rightHead; IncrementTreeIterator((std._Tree_unchecked_const_iterator_group_map*)&node))
-            InsertTreeNode(self, &inserted, BuyTreeNode((std._Tree_val_group_map*)self, cju(node)), false);
+        for (std._Tree_nod_group_map._Node* node = *GroupMapLeftmost(_Right); node != rightHead; IncrementTreeIterator((std._Tree_unchecked_const_iterator_group_map*)&node))
+            InsertTreeNode(self, &inserted, BuyTreeNode((std._Tree_val_group_map*)self, TreeNodeValue(node)), false);
     }
 
     /// <summary>
@@ -349,9 +349,9 @@ internal static partial class Module1
         std._List_nod_shared_ptr_connection_body._Node* head = *(std._List_nod_shared_ptr_connection_body._Node**)((byte*)self + 4);
         if (head == null)
             return;
-        for (std._List_nod_shared_ptr_connection_body._Node* node = *chh(head); node != head; )
+        for (std._List_nod_shared_ptr_connection_body._Node* node = *ListNodeNext(head); node != head; )
         {
-            std._List_nod_shared_ptr_connection_body._Node* next = *chh(node);
+            std._List_nod_shared_ptr_connection_body._Node* next = *ListNodeNext(node);
             delete(node);
             node = next;
         }

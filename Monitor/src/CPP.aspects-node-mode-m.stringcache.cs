@@ -15,7 +15,7 @@ internal partial class Module1
    /// Destroys every string in [_First, _Last), freeing heap buffers and leaving each one empty and
    /// inline. An empty range touches nothing.
    /// </summary>
-   internal static unsafe void cba(FileName* _First, FileName* _Last, std.allocator_FileName* _Al, std._Nonscalar_ptr_iterator_tag unusedTag)
+   internal static unsafe void DestroyFileNameRange(FileName* _First, FileName* _Last, std.allocator_FileName* _Al, std._Nonscalar_ptr_iterator_tag unusedTag)
    {
       if (_First != _Last)
       {
@@ -38,7 +38,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe void cbh(std.allocator_FileName* _Alval, FileName* _Pdest)
+   internal static unsafe void DestroyFileNameValue(std.allocator_FileName* _Alval, FileName* _Pdest)
    {
       FileName* ptr = (FileName*)((byte*)_Pdest + 20);
       if (8U <= *(uint*)ptr)
@@ -52,14 +52,14 @@ internal partial class Module1
    /// <summary>
    /// Steps the char position back by one 2-byte char.
    /// </summary>
-   internal static unsafe std._String_const_iterator_wchar_t* cbi(std._String_const_iterator_wchar_t* self)
+   internal static unsafe std._String_const_iterator_wchar_t* DecrementCharIterator(std._String_const_iterator_wchar_t* self)
    {
       *(int*)self = *(int*)self - 2;
       return (std._String_const_iterator_wchar_t*)self;
    }
 
    
-   internal static unsafe void cbj(std.allocator_FileName* self, FileName* _Ptr)
+   internal static unsafe void AllocatorDestroyFileName(std.allocator_FileName* self, FileName* _Ptr)
    {
       FileName* ptr = (FileName*)((byte*)_Ptr + 20);
       if (8U <= *(uint*)ptr)
@@ -70,7 +70,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe int cbk(std.wstring* self)
+   internal static unsafe int DestroyWideStringReturningZero(std.wstring* self)
    {
       std.wstring* ptr = (std.wstring*)((byte*)self + 20);
       if (8U <= *(uint*)ptr)
@@ -83,14 +83,14 @@ internal partial class Module1
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cbo(boost.algorithm.is_equal* self, char* Arg1, char* Arg2)
+   internal static unsafe bool InvokeIsEqual(boost.algorithm.is_equal* self, char* Arg1, char* Arg2)
    {
       // Compares one UTF-16 code unit each, exactly, with no case folding.
       return (int) *(ushort*)Arg1 == (int) *(ushort*)Arg2;
    }
 
    
-   internal static unsafe void cbp(FileName* _Ptr)
+   internal static unsafe void DestroyFileNameInPlace(FileName* _Ptr)
    {
       FileName* ptr = (FileName*)((byte*)_Ptr + 20);
       if (8U <= *(uint*)ptr)
@@ -101,7 +101,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe void* cbq(FileName* self, uint flags)
+   internal static unsafe void* DeleteFileName(FileName* self, uint flags)
    {
       FileName* ptr = (FileName*)((byte*)self + 20);
       if (8U <= *(uint*)ptr)
@@ -117,7 +117,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std._String_const_iterator_wchar_t* cbx(std._String_const_iterator_wchar_t* self, std.wstring* r)
+   internal static unsafe std._String_const_iterator_wchar_t* RangeBegin(std._String_const_iterator_wchar_t* self, std.wstring* r)
    {
       char* data;
       // Begin position: the heap pointer when capacity is 8 or more, else the inline buffer.
@@ -130,7 +130,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std._String_const_iterator_wchar_t* cby(std._String_const_iterator_wchar_t* self, std.wstring* r)
+   internal static unsafe std._String_const_iterator_wchar_t* RangeEnd(std._String_const_iterator_wchar_t* self, std.wstring* r)
    {
       // End position: data plus length in chars. Length 5 places it 10 bytes past the start.
       char* data;
@@ -143,7 +143,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std._String_const_iterator_wchar_t* cbz(std._String_const_iterator_wchar_t* self, std.wstring* c)
+   internal static unsafe std._String_const_iterator_wchar_t* RangeBeginImpl(std._String_const_iterator_wchar_t* self, std.wstring* c)
    {
       char* data;
       if (8U <= *(uint*)((byte*)c + 20))
@@ -155,7 +155,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std._String_const_iterator_wchar_t* cca(std._String_const_iterator_wchar_t* self, std.wstring* c)
+   internal static unsafe std._String_const_iterator_wchar_t* RangeEndImpl(std._String_const_iterator_wchar_t* self, std.wstring* c)
    {
       char* data;
       if (8U <= *(uint*)((byte*)c + 20))
@@ -167,7 +167,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std._String_const_iterator_wchar_t* ccb(std.wstring* self, std._String_const_iterator_wchar_t* result)
+   internal static unsafe std._String_const_iterator_wchar_t* StringBegin(std.wstring* self, std._String_const_iterator_wchar_t* result)
    {
       char* data;
       if (8U <= *(uint*)((byte*)self + 20))
@@ -179,7 +179,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std._String_const_iterator_wchar_t* ccc(std.wstring* self, std._String_const_iterator_wchar_t* result)
+   internal static unsafe std._String_const_iterator_wchar_t* StringEnd(std.wstring* self, std._String_const_iterator_wchar_t* result)
    {
       char* data;
       if (8U <= *(uint*)((byte*)self + 20))
@@ -191,31 +191,31 @@ internal partial class Module1
    }
 
    
-   internal static unsafe void ccd(std._Iterator_base0* self, void* other)
+   internal static unsafe void AdoptIteratorContainer(std._Iterator_base0* self, void* other)
    {
    }
 
    
-   internal static unsafe std._String_const_iterator_wchar_t* cce(std._String_const_iterator_wchar_t* self, char* _Parg, std._Container_base0* _Pstring)
+   internal static unsafe std._String_const_iterator_wchar_t* ConstructCharIteratorAt(std._String_const_iterator_wchar_t* self, char* _Parg, std._Container_base0* _Pstring)
    {
       *(void**)self = (void*)_Parg;
       return (std._String_const_iterator_wchar_t*)self;
    }
 
    
-   internal static unsafe char* ccf(std._String_const_iterator_wchar_t* self)
+   internal static unsafe char* DereferenceCharIterator(std._String_const_iterator_wchar_t* self)
    {
       return *(char**)self;
    }
 
    
-   internal static unsafe void ccg(std._String_const_iterator_wchar_t* self, std._String_const_iterator_wchar_t* other)
+   internal static unsafe void CheckCharIteratorsCompatible(std._String_const_iterator_wchar_t* self, std._String_const_iterator_wchar_t* other)
    {
    }
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cch(std._String_const_iterator_wchar_t* self, std._String_const_iterator_wchar_t* _Right)
+   internal static unsafe bool CharIteratorEquals(std._String_const_iterator_wchar_t* self, std._String_const_iterator_wchar_t* _Right)
    {
       // Positions are equal only when they hold the same address.
       return *(char**)self == *(char**)_Right;
@@ -223,7 +223,7 @@ internal partial class Module1
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cci(std._String_const_iterator_wchar_t* self, std._String_const_iterator_wchar_t* _Right)
+   internal static unsafe bool CharIteratorNotEquals(std._String_const_iterator_wchar_t* self, std._String_const_iterator_wchar_t* _Right)
    {
       return *(char**)self != *(char**)_Right;
    }
@@ -234,12 +234,12 @@ internal partial class Module1
    /// means to the end.
    /// </summary>
    [SpecialName]
-   internal static unsafe std.wstring* byg(std.wstring* self, std.wstring* _Right)
+   internal static unsafe std.wstring* ConstructWideString(std.wstring* self, std.wstring* _Right)
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
       *(short*)self = (short)0;
-      ccm(self, _Right, 0U, uint.MaxValue);
+      AssignWideString(self, _Right, 0U, uint.MaxValue);
       return (std.wstring*)self;
    }
 
@@ -258,7 +258,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std.wstring* byg(std.wstring* self)
+   internal static unsafe std.wstring* ConstructWideString(std.wstring* self)
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
@@ -267,15 +267,15 @@ internal partial class Module1
    }
 
    
-   internal static unsafe uint ccj(std.wstring* self)
+   internal static unsafe uint StringSize(std.wstring* self)
    {
       return *(uint*)((byte*)self + 16);
    }
 
    
-   internal static unsafe std.wstring* cck(std.wstring* self, std.wstring* _Right)
+   internal static unsafe std.wstring* MoveAssignWideStringOperator(std.wstring* self, std.wstring* _Right)
    {
-      return flj(self, _Right);
+      return MoveAssignWideString(self, _Right);
    }
 
    
@@ -284,7 +284,7 @@ internal partial class Module1
    /// ptr[2&gt;&gt;1] advances one char, and the byte distance is halved: "ab" ends 4 bytes on,
    /// giving 2.
    /// </summary>
-   internal static unsafe uint ccl(char* _First)
+   internal static unsafe uint WideLength(char* _First)
    {
       char* ptr = _First;
       if (*(short*)_First != (short)0)
@@ -299,7 +299,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std.wstring* ccm(std.wstring* self, char* _Ptr)
+   internal static unsafe std.wstring* AssignWideString(std.wstring* self, char* _Ptr)
    {
       char* ptr = _Ptr;
       if (*(short*)_Ptr != (short)0)
@@ -311,12 +311,12 @@ internal partial class Module1
          while (*(short*)ptr != (short)0);
       }
       uint count = (uint) unchecked ((int) ((nint) ptr - (nint) _Ptr) >> 1);
-      // The count comes from scanning to the terminator, as in ccl.
-      return ccm(self, _Ptr, count);
+      // The count comes from scanning to the terminator, as in WideLength.
+      return AssignWideString(self, _Ptr, count);
    }
 
    
-   internal static unsafe std.wstring* byg(std.wstring* self, char* _Ptr)
+   internal static unsafe std.wstring* ConstructWideString(std.wstring* self, char* _Ptr)
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
@@ -331,19 +331,19 @@ internal partial class Module1
          while (*(short*)ptr != (short)0);
       }
       uint count = (uint) unchecked ((int) ((nint) ptr - (nint) _Ptr) >> 1);
-      ccm(self, _Ptr, count);
+      AssignWideString(self, _Ptr, count);
       return (std.wstring*)self;
    }
 
    
-   internal static unsafe std.allocator_wchar_t* ccn(std.allocator_wchar_t* self)
+   internal static unsafe std.allocator_wchar_t* ConstructCharAllocator(std.allocator_wchar_t* self)
    {
       return self;
    }
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cco(std.wstring* self, char* _Ptr)
+   internal static unsafe bool IsInsideWideString(std.wstring* self, char* _Ptr)
    {
       // True only when _Ptr lies inside the current characters [data, data + size). Null and the
       // terminator position give false.
@@ -371,25 +371,25 @@ internal partial class Module1
 
    
    /// <summary>
-   /// Starts empty before ccm assigns, so the assignment never frees uninitialised memory.
+   /// Starts empty before AssignWideString assigns, so the assignment never frees uninitialised memory.
    /// </summary>
-   internal static unsafe std.wstring* byg(std.wstring* self, char* _Ptr, uint _Count)
+   internal static unsafe std.wstring* ConstructWideString(std.wstring* self, char* _Ptr, uint _Count)
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
       *(short*)self = (short)0;
-      ccm(self, _Ptr, _Count);
+      AssignWideString(self, _Ptr, _Count);
       return (std.wstring*)self;
    }
 
    
-   internal static unsafe std._String_val_wchar_t* ccp(std._String_val_wchar_t* self, std.allocator_wchar_t* _Al)
+   internal static unsafe std._String_val_wchar_t* ConstructStringValue(std._String_val_wchar_t* self, std.allocator_wchar_t* _Al)
    {
       return (std._String_val_wchar_t*)self;
    }
 
    
-   internal static unsafe std.allocator_wchar_t* ccq(std.allocator_wchar_t* _Arg)
+   internal static unsafe std.allocator_wchar_t* ForwardCharAllocator(std.allocator_wchar_t* _Arg)
    {
       return _Arg;
    }
@@ -399,33 +399,33 @@ internal partial class Module1
    /// Allocators of this kind always compare equal.
    /// </summary>
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool ccr(std.allocator_wchar_t* self, std.allocator_wchar_t* other)
+   internal static unsafe bool CharAllocatorEquals(std.allocator_wchar_t* self, std.allocator_wchar_t* other)
    {
       return true;
    }
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool ccs(std.allocator_wchar_t* _Left, std.allocator_wchar_t* _Right)
+   internal static unsafe bool CharAllocatorNotEquals(std.allocator_wchar_t* _Left, std.allocator_wchar_t* _Right)
    {
       return false;
    }
 
    
    [SpecialName]
-   internal static unsafe std.allocator_wchar_t* ccn(std.allocator_wchar_t* self, std.allocator_wchar_t* other)
+   internal static unsafe std.allocator_wchar_t* ConstructCharAllocator(std.allocator_wchar_t* self, std.allocator_wchar_t* other)
    {
       return self;
    }
 
    
-   internal static unsafe std.allocator_wchar_t* cct(std.wstring* self, std.allocator_wchar_t* allocator)
+   internal static unsafe std.allocator_wchar_t* GetStringAllocator(std.wstring* self, std.allocator_wchar_t* allocator)
    {
       return allocator;
    }
 
    
-   internal static unsafe uint ccu(std.wstring* self)
+   internal static unsafe uint GetStringLength(std.wstring* self)
    {
       return *(uint*)((byte*)self + 16);
    }
@@ -434,7 +434,7 @@ internal partial class Module1
    /// <summary>
    /// Largest element count accepted by this allocator.
    /// </summary>
-   internal static unsafe uint ccy(std.allocator_wchar_t* self)
+   internal static unsafe uint GetMaxCharAllocatorSize(std.allocator_wchar_t* self)
    {
       return int.MaxValue;
    }
@@ -443,27 +443,27 @@ internal partial class Module1
    /// <summary>
    /// Largest length reported for these strings.
    /// </summary>
-   internal static unsafe uint ccz(std.wstring* self)
+   internal static unsafe uint GetMaxStringSize(std.wstring* self)
    {
       return 2147483646U;
    }
 
    
-   internal static unsafe char* cde(std.allocator_wchar_t* self, uint _Count)
+   internal static unsafe char* AllocateChars(std.allocator_wchar_t* self, uint _Count)
    {
       return AllocateCharArray(_Count, null);
    }
 
    
-   internal static unsafe std.wstring* ccm(std.wstring* self, std.wstring* _Right)
+   internal static unsafe std.wstring* AssignWideString(std.wstring* self, std.wstring* _Right)
    {
-      return ccm(self, _Right, 0U, uint.MaxValue);
+      return AssignWideString(self, _Right, 0U, uint.MaxValue);
    }
 
    
-   internal static unsafe std.wstring* flh(std.wstring* self, std.wstring* _Right)
+   internal static unsafe std.wstring* CopyAssignWideString(std.wstring* self, std.wstring* _Right)
    {
-      return ccm(self, _Right, 0U, uint.MaxValue);
+      return AssignWideString(self, _Right, 0U, uint.MaxValue);
    }
 
    
@@ -474,7 +474,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe char* cdi(char* _First1, char* _First2, uint _Count)
+   internal static unsafe char* CopyChars(char* _First1, char* _First2, uint _Count)
    {
       // _Count counts chars and is doubled to bytes.
       return (char*)Module1.memmove((void*)_First1, (void*)_First2, (uint) ((int) _Count << 1));
@@ -486,7 +486,7 @@ internal partial class Module1
    /// first. An inline source is copied byte for byte, including the terminator: size 3 copies 3 *
    /// 2 + 2 = 8 bytes. A heap source hands over its pointer instead.
    /// </summary>
-   internal static unsafe std.wstring* flj(std.wstring* self, std.wstring* _Right)
+   internal static unsafe std.wstring* MoveAssignWideString(std.wstring* self, std.wstring* _Right)
    {
       if (self != _Right)
       {
@@ -514,28 +514,28 @@ internal partial class Module1
       return (std.wstring*)self;
    }
    
-   internal static unsafe std.wstring* cdj(std.wstring* _Arg)
+   internal static unsafe std.wstring* MoveString(std.wstring* _Arg)
    {
       return _Arg;
    }
 
    
    /// <summary>
-   /// Move constructor. The target is set to the empty inline state first because flj reads the
+   /// Move constructor. The target is set to the empty inline state first because MoveAssignWideString reads the
    /// capacity at offset 20 to decide whether to free. Uninitialised memory there could make it
    /// delete a stray pointer.
    /// </summary>
-   internal static unsafe std.wstring* flg(std.wstring* self, std.wstring* _Right)
+   internal static unsafe std.wstring* MoveConstructWideString(std.wstring* self, std.wstring* _Right)
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
       *(short*)self = (short)0;
-      flj(self, _Right);
+      MoveAssignWideString(self, _Right);
       return (std.wstring*)self;
    }
 
    
-   internal static unsafe void cdk(std._String_val_wchar_t* self)
+   internal static unsafe void DestroyStringValue(std._String_val_wchar_t* self)
    {
    }
 
@@ -543,13 +543,13 @@ internal partial class Module1
    /// <summary>
    /// The count is ignored; the whole block is freed.
    /// </summary>
-   internal static unsafe void cdm(std.allocator_wchar_t* self, char* _Ptr, uint count)
+   internal static unsafe void DeallocateChars(std.allocator_wchar_t* self, char* _Ptr, uint count)
    {
       Module1.delete((void*)_Ptr);
    }
 
    
-   internal static unsafe void cdn(char* _Left, char* _Right)
+   internal static unsafe void AssignChar(char* _Left, char* _Right)
    {
       *(short*)_Left = *(short*)_Right;
    }
@@ -559,7 +559,7 @@ internal partial class Module1
    /// Sets the length and writes a terminator at that position. _Newsize must not exceed the
    /// capacity.
    /// </summary>
-   internal static unsafe void cdo(std.wstring* self, uint _Newsize)
+   internal static unsafe void SetStringLength(std.wstring* self, uint _Newsize)
    {
       *(uint*)((byte*)self + 16) = _Newsize;
       char* data;
@@ -575,7 +575,7 @@ internal partial class Module1
    /// Frees any heap buffer, then returns to the empty inline state so a later destroy or reuse
    /// finds nothing to free.
    /// </summary>
-   internal static unsafe void cdq(std.wstring* self)
+   internal static unsafe void DestroyWideString(std.wstring* self)
    {
       uint num = *(uint*)((byte*)self + 20);
       if (8U <= num)
@@ -586,7 +586,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe void ceb(ActivityMonitor* self)
+   internal static unsafe void RaiseActivityNotice(ActivityMonitor* self)
    {
       // Throttled activity notice. Byte 28 guards against re-entry while a notice is being raised.
       // Byte 29 is set on the first exception and is never cleared here, so after one failure this
@@ -601,11 +601,11 @@ internal partial class Module1
          {
             DateTime now = DateTime.UtcNow;
             gcroot_ValueType* lastRaised = (gcroot_ValueType*)((byte*)self + 24);
-            if (cej(lastRaised) == null || (now - (DateTime) cej(lastRaised)).TotalSeconds >= 1.0)
+            if (GetGcRootTarget(lastRaised) == null || (now - (DateTime) GetGcRootTarget(lastRaised)).TotalSeconds >= 1.0)
             {
                // The timestamp is stored before InvokeSignalImpl runs, so a notice that throws still counts
                // toward the one-second window.
-               cei(lastRaised, (ValueType) now);
+               AssignGcRoot(lastRaised, (ValueType) now);
                InvokeSignalImpl(*(int*)((byte*)self + 8));
             }
          }
@@ -621,19 +621,19 @@ internal partial class Module1
    }
 
    
-   internal static unsafe void cee(boost.signals2.signal_void* self)
+   internal static unsafe void InvokeSignal(boost.signals2.signal_void* self)
    {
       InvokeSignalImpl(*(int*)((byte*)self + 8));
    }
 
    /// <summary>
-   /// Allocates a handle whose target starts as null. cej returns null until cei stores a value,
-   /// which ceb treats as "never raised". The handle is read back as 4 bytes, matching the 4-byte
+   /// Allocates a handle whose target starts as null. GetGcRootTarget returns null until AssignGcRoot stores a value,
+   /// which RaiseActivityNotice treats as "never raised". The handle is read back as 4 bytes, matching the 4-byte
    /// pointer slots used throughout this layout.
    /// </summary>
    [SecuritySafeCritical]
    [DebuggerStepThrough]
-   internal static unsafe gcroot_ValueType* ceg(gcroot_ValueType* self)
+   internal static unsafe gcroot_ValueType* ConstructEmptyGcRoot(gcroot_ValueType* self)
    {
       *(int*)self = (int)(IntPtr) GCHandle.Alloc((object) null);
       return self;
@@ -641,7 +641,7 @@ internal partial class Module1
 
    [SecurityCritical]
    [DebuggerStepThrough]
-   internal static unsafe void ceh(gcroot_ValueType* self)
+   internal static unsafe void DestroyGcRoot(gcroot_ValueType* self)
    {
       // The slot is zeroed after Free so the released handle is not reused.
       GCHandle handle = (GCHandle) new IntPtr(*(int*)self);
@@ -651,17 +651,17 @@ internal partial class Module1
 
    [SecurityCritical]
    [DebuggerStepThrough]
-   internal static unsafe gcroot_ValueType* cei(gcroot_ValueType* self, ValueType t)
+   internal static unsafe gcroot_ValueType* AssignGcRoot(gcroot_ValueType* self, ValueType t)
    {
       GCHandle handle = (GCHandle) new IntPtr(*(int*)self);
-      // Setting the target boxes the DateTime. The handle keeps that box reachable until ceh frees
+      // Setting the target boxes the DateTime. The handle keeps that box reachable until DestroyGcRoot frees
       // it.
       handle.Target = (object) t;
       return self;
    }
 
    [SecuritySafeCritical]
-   internal static unsafe ValueType cej(gcroot_ValueType* self)
+   internal static unsafe ValueType GetGcRootTarget(gcroot_ValueType* self)
    {
       GCHandle handle = (GCHandle) new IntPtr(*(int*)self);
       return (ValueType) handle.Target;
@@ -669,9 +669,9 @@ internal partial class Module1
 
    
    /// <summary>
-   /// The handle keeps the delegate reachable until cel frees it.
+   /// The handle keeps the delegate reachable until DestroyGcRoot frees it.
    /// </summary>
-   internal static unsafe gcroot_EventProcDelegate* cek(gcroot_EventProcDelegate* self, ActivityHook.EventProcDelegate t)
+   internal static unsafe gcroot_EventProcDelegate* ConstructGcRoot(gcroot_EventProcDelegate* self, ActivityHook.EventProcDelegate t)
    {
       *(int*)self = (int)(IntPtr) GCHandle.Alloc((object) t);
       return self;
@@ -679,7 +679,7 @@ internal partial class Module1
 
    [SecurityCritical]
    [DebuggerStepThrough]
-   internal static unsafe void cel(gcroot_EventProcDelegate* self)
+   internal static unsafe void DestroyGcRoot(gcroot_EventProcDelegate* self)
    {
       GCHandle handle = (GCHandle) new IntPtr(*(int*)self);
       handle.Free();
@@ -687,43 +687,43 @@ internal partial class Module1
    }
 
    [SecuritySafeCritical]
-   internal static unsafe ActivityHook.EventProcDelegate cem(gcroot_EventProcDelegate* self)
+   internal static unsafe ActivityHook.EventProcDelegate GetGcRootTarget(gcroot_EventProcDelegate* self)
    {
       GCHandle handle = (GCHandle) new IntPtr(*(int*)self);
       return (ActivityHook.EventProcDelegate) handle.Target;
    }
 
    
-   internal static unsafe void cer(boost.signals2.signal_void* self)
+   internal static unsafe void DestroySignal(boost.signals2.signal_void* self)
    {
       ReleaseSignalImpl(*(int*)((byte*)self + 8));
    }
    
-   internal static unsafe boost.signals2.detail.signal_impl_void* cet(boost.shared_ptr_signal_impl* self)
+   internal static unsafe boost.signals2.detail.signal_impl_void* DereferenceSignalImpl(boost.shared_ptr_signal_impl* self)
    {
       return *(boost.signals2.detail.signal_impl_void**)self;
    }
 
    
-   internal static unsafe std._List_iterator_shared_ptr_connection_body* cfc(boost.signals2.detail.grouped_list_connection_body* self, std._List_iterator_shared_ptr_connection_body* result)
+   internal static unsafe std._List_iterator_shared_ptr_connection_body* GroupedListEnd(boost.signals2.detail.grouped_list_connection_body* self, std._List_iterator_shared_ptr_connection_body* result)
    {
       *(boost.signals2.detail.grouped_list_connection_body**)result = *(boost.signals2.detail.grouped_list_connection_body**)self;
       return (std._List_iterator_shared_ptr_connection_body*)result;
    }
    
-   internal static unsafe boost.shared_ptr_invocation_state* cfd(boost.shared_ptr_invocation_state* self)
+   internal static unsafe boost.shared_ptr_invocation_state* ConstructInvocationStatePointer(boost.shared_ptr_invocation_state* self)
    {
       *(boost.signals2.detail.signal_impl_void.invocation_state**)self = (boost.signals2.detail.signal_impl_void.invocation_state*)0;
       *(boost.detail.sp_counted_base**)((byte*)self + 4) = (boost.detail.sp_counted_base*)0;
       return (boost.shared_ptr_invocation_state*)self;
    }
    
-   internal static unsafe boost.signals2.detail.signal_impl_void.invocation_state* cff(boost.shared_ptr_invocation_state* self)
+   internal static unsafe boost.signals2.detail.signal_impl_void.invocation_state* AccessInvocationState(boost.shared_ptr_invocation_state* self)
    {
       return *(boost.signals2.detail.signal_impl_void.invocation_state**)self;
    }
    
-   internal static unsafe std._List_iterator_shared_ptr_connection_body* cfh(std._List_iterator_shared_ptr_connection_body* self)
+   internal static unsafe std._List_iterator_shared_ptr_connection_body* ConstructConnectionListIterator(std._List_iterator_shared_ptr_connection_body* self)
    {
       *(void**)self = (void*)0;
       return (std._List_iterator_shared_ptr_connection_body*)self;
@@ -731,22 +731,22 @@ internal partial class Module1
 
    
    /// <summary>
-   /// The lock is taken here and released by cfj. The mutex pointer is kept so the same critical
+   /// The lock is taken here and released by DestroyUniqueLock. The mutex pointer is kept so the same critical
    /// section is left.
    /// </summary>
-   internal static unsafe boost.signals2.detail.unique_lock_mutex* cfi(boost.signals2.detail.unique_lock_mutex* self, boost.signals2.mutex* m)
+   internal static unsafe boost.signals2.detail.unique_lock_mutex* ConstructUniqueLock(boost.signals2.detail.unique_lock_mutex* self, boost.signals2.mutex* m)
    {
       *(int*)self = (int)m;
       Module1.EnterCriticalSection((boost.signals2.critical_section*)m);
       return (boost.signals2.detail.unique_lock_mutex*)self;
    }
    
-   internal static unsafe void cfj(boost.signals2.detail.unique_lock_mutex* self)
+   internal static unsafe void DestroyUniqueLock(boost.signals2.detail.unique_lock_mutex* self)
    {
       Module1.LeaveCriticalSection((boost.signals2.critical_section*)(*(void**)self));
    }
    
-   internal static unsafe boost.signals2.detail.signal_impl_void.slot_invoker* cfk(boost.signals2.detail.signal_impl_void.slot_invoker* self)
+   internal static unsafe boost.signals2.detail.signal_impl_void.slot_invoker* ConstructSlotInvoker(boost.signals2.detail.signal_impl_void.slot_invoker* self)
    {
       return (boost.signals2.detail.signal_impl_void.slot_invoker*)self;
    }
@@ -755,24 +755,24 @@ internal partial class Module1
    /// <summary>
    /// Clears the engaged flag only when it is set.
    /// </summary>
-   internal static unsafe void cfm(boost.optional_void_type* self)
+   internal static unsafe void DestroyOptionalVoid(boost.optional_void_type* self)
    {
       if ((uint) *(byte*)self != 0U)
         *(sbyte*)self = (sbyte)0;
    }
    
-   internal static unsafe boost.signals2.detail.grouped_list_connection_body* cfn(boost.signals2.detail.signal_impl_void.invocation_state* self)
+   internal static unsafe boost.signals2.detail.grouped_list_connection_body* GetConnectionBodies(boost.signals2.detail.signal_impl_void.invocation_state* self)
    {
       return *(boost.signals2.detail.grouped_list_connection_body**)self;
    }
    
-   internal static unsafe boost.signals2.optional_last_value_void* cfo(boost.signals2.detail.signal_impl_void.invocation_state* self)
+   internal static unsafe boost.signals2.optional_last_value_void* GetCombiner(boost.signals2.detail.signal_impl_void.invocation_state* self)
    {
       return *(boost.signals2.optional_last_value_void**)((byte*)self + 8);
    }
 
    
-   internal static unsafe boost.signals2.detail.signal_impl_void.invocation_janitor* cfp(boost.signals2.detail.signal_impl_void.invocation_janitor* self, boost.signals2.detail.slot_call_iterator_cache_void_type* cache, boost.signals2.detail.signal_impl_void* sig, boost.signals2.detail.grouped_list_connection_body* connection_bodies)
+   internal static unsafe boost.signals2.detail.signal_impl_void.invocation_janitor* ConstructInvocationJanitor(boost.signals2.detail.signal_impl_void.invocation_janitor* self, boost.signals2.detail.slot_call_iterator_cache_void_type* cache, boost.signals2.detail.signal_impl_void* sig, boost.signals2.detail.grouped_list_connection_body* connection_bodies)
    {
       *(void**)self = (void*)cache;
       *(int*)((byte*)self + 4) = (int)sig;
@@ -781,12 +781,12 @@ internal partial class Module1
    }
 
    
-   internal static unsafe void cfs(boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* self)
+   internal static unsafe void DestroyAutoBufferMembers(boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* self)
    {
    }
 
    
-   internal static unsafe void cfu(std.map_group_key_list_iterator* self)
+   internal static unsafe void DestroyGroupMap(std.map_group_key_list_iterator* self)
    {
       DestroyTree((std._Tree_group_map*)self);
    }
@@ -797,7 +797,7 @@ internal partial class Module1
    /// Stored elements are destroyed first. The buffer is freed only when the capacity grew past the
    /// inline 10.
    /// </summary>
-   internal static unsafe void cfv(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self, boost.false_type* x)
+   internal static unsafe void DestroyAutoBuffer(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self, boost.false_type* x)
    {
       uint size = *(uint*)((byte*)self + 128);
       if (size != 0U)
@@ -812,7 +812,7 @@ internal partial class Module1
    /// Starts with the data pointer aimed at the object itself, so the first 10 elements use inline
    /// storage.
    /// </summary>
-   internal static unsafe boost.signals2.detail.auto_buffer_void_shared_ptr_variant* cfw(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self)
+   internal static unsafe boost.signals2.detail.auto_buffer_void_shared_ptr_variant* ConstructAutoBuffer(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self)
    {
       *(uint*)((byte*)self + 120) = 10U;
       *(int*)((byte*)self + 124) = (int)self;
@@ -821,19 +821,19 @@ internal partial class Module1
    }
 
    
-   internal static unsafe void cfx(boost.aligned_storage_120_4* self)
+   internal static unsafe void DestroyAlignedStorage(boost.aligned_storage_120_4* self)
    {
    }
 
    
-   internal static unsafe std._List_iterator_shared_ptr_connection_body* cge(std.list_shared_ptr_connection_body* self, std._List_iterator_shared_ptr_connection_body* result)
+   internal static unsafe std._List_iterator_shared_ptr_connection_body* ConnectionListEnd(std.list_shared_ptr_connection_body* self, std._List_iterator_shared_ptr_connection_body* result)
    {
       *(boost.signals2.detail.grouped_list_connection_body**)result = *(boost.signals2.detail.grouped_list_connection_body**)self;
       return (std._List_iterator_shared_ptr_connection_body*)result;
    }
 
    
-   internal static unsafe boost.signals2.detail.group_key_less_int* cgg(boost.signals2.detail.group_key_less_int* self, std.less_int* group_compare)
+   internal static unsafe boost.signals2.detail.group_key_less_int* ConstructGroupKeyLess(boost.signals2.detail.group_key_less_int* self, std.less_int* group_compare)
    {
       return (boost.signals2.detail.group_key_less_int*)self;
    }
@@ -842,7 +842,7 @@ internal partial class Module1
    /// <summary>
    /// Swaps both fields, the state pointer and the count block at offset 4.
    /// </summary>
-   internal static unsafe void cgh(boost.shared_ptr_invocation_state* self, boost.shared_ptr_invocation_state* other)
+   internal static unsafe void SwapInvocationStatePointer(boost.shared_ptr_invocation_state* self, boost.shared_ptr_invocation_state* other)
    {
       boost.signals2.detail.signal_impl_void.invocation_state* state = *(boost.signals2.detail.signal_impl_void.invocation_state**)self;
       *(boost.signals2.detail.signal_impl_void.invocation_state**)self = *(boost.signals2.detail.signal_impl_void.invocation_state**)other;
@@ -852,13 +852,13 @@ internal partial class Module1
       *(boost.detail.sp_counted_base**)((byte*)self + 4) = spCountedBase2;
    }
    
-   internal static unsafe boost.shared_ptr_connection_body* cgi(std._List_iterator_shared_ptr_connection_body* self)
+   internal static unsafe boost.shared_ptr_connection_body* DereferenceConnectionListIterator(std._List_iterator_shared_ptr_connection_body* self)
    {
       return (boost.shared_ptr_connection_body*)((int) *(uint*)self + 8);
    }
 
    
-   internal static unsafe std._List_const_iterator_shared_ptr_connection_body* cgk(std._List_const_iterator_shared_ptr_connection_body* self)
+   internal static unsafe std._List_const_iterator_shared_ptr_connection_body* ConstructConnectionListConstIterator(std._List_const_iterator_shared_ptr_connection_body* self)
    {
       *(void**)self = (void*)0;
       return (std._List_const_iterator_shared_ptr_connection_body*)self;
@@ -866,48 +866,48 @@ internal partial class Module1
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cgl(std._List_const_iterator_shared_ptr_connection_body* self, std._List_const_iterator_shared_ptr_connection_body* _Right)
+   internal static unsafe bool ConnectionListIteratorEquals(std._List_const_iterator_shared_ptr_connection_body* self, std._List_const_iterator_shared_ptr_connection_body* _Right)
    {
       return (uint) *(boost.signals2.detail.grouped_list_connection_body**)self == (uint) *(boost.signals2.detail.grouped_list_connection_body**)_Right;
    }
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cgm(std._List_const_iterator_shared_ptr_connection_body* self, std._List_const_iterator_shared_ptr_connection_body* _Right)
+   internal static unsafe bool ConnectionListIteratorNotEquals(std._List_const_iterator_shared_ptr_connection_body* self, std._List_const_iterator_shared_ptr_connection_body* _Right)
    {
       return ((uint) *(boost.signals2.detail.grouped_list_connection_body**)self != (uint) *(boost.signals2.detail.grouped_list_connection_body**)_Right);
    }
    
-   internal static unsafe boost.optional_void_type* cgn(boost.optional_void_type* self)
+   internal static unsafe boost.optional_void_type* ConstructOptionalVoid(boost.optional_void_type* self)
    {
       *(sbyte*)self = (sbyte)0;
       return (boost.optional_void_type*)self;
    }
 
    
-   internal static unsafe void cgo(boost.optional_detail.optional_base_void_type* self)
+   internal static unsafe void DestroyOptionalBaseVoid(boost.optional_detail.optional_base_void_type* self)
    {
       if ((uint) *(byte*)self != 0U)
         *(sbyte*)self = (sbyte)0;
    }
    
-   internal static unsafe boost.signals2.detail.grouped_list_connection_body* cgq(boost.shared_ptr_grouped_list* self)
+   internal static unsafe boost.signals2.detail.grouped_list_connection_body* DereferenceConnectionBodies(boost.shared_ptr_grouped_list* self)
    {
       return *(boost.signals2.detail.grouped_list_connection_body**)self;
    }
    
-   internal static unsafe boost.signals2.optional_last_value_void* cgr(boost.shared_ptr_optional_last_value_void* self)
+   internal static unsafe boost.signals2.optional_last_value_void* DereferenceCombiner(boost.shared_ptr_optional_last_value_void* self)
    {
       return *(boost.signals2.optional_last_value_void**)self;
    }
    
-   internal static unsafe boost.signals2.detail.connection_body_void* cgt(boost.shared_ptr_connection_body* self)
+   internal static unsafe boost.signals2.detail.connection_body_void* AccessConnectionBody(boost.shared_ptr_connection_body* self)
    {
       return *(boost.signals2.detail.connection_body_void**)self;
    }
 
    
-   internal static unsafe void cgw(std.pair_slot_meta_group_optional_int* self)
+   internal static unsafe void DestroyGroupKey(std.pair_slot_meta_group_optional_int* self)
    {
       boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
       if ((uint) *(byte*)fc != 0U)
@@ -915,7 +915,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe void cgx(std.ev* self)
+   internal static unsafe void DestroyGroupKeyBase(std.ev* self)
    {
       boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
       if ((uint) *(byte*)fc != 0U)
@@ -927,90 +927,90 @@ internal partial class Module1
    /// Storage is released only when capacity exceeds the inline 10; inline storage belongs to the
    /// object.
    /// </summary>
-   internal static unsafe void cgy(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self, boost.void_shared_ptr_variant* @where, uint capacity_arg)
+   internal static unsafe void DeallocateAutoBuffer(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self, boost.void_shared_ptr_variant* @where, uint capacity_arg)
    {
       if (capacity_arg <= 10U)
         return;
       Module1.delete((void*)@where);
    }
    
-   internal static unsafe boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* chb(boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* self, uint capacity)
+   internal static unsafe boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* ConstructAutoBufferMembers(boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* self, uint capacity)
    {
       *(uint*)((byte*)self + 120) = capacity;
       return (boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type*)self;
    }
    
-   internal static unsafe void* chc(boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* self)
+   internal static unsafe void* GetAutoBufferMembersAddress(boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* self)
    {
       return (void*)self;
    }
 
    
-   internal static unsafe void chf(std.list_shared_ptr_connection_body* self)
+   internal static unsafe void DestroyConnectionList(std.list_shared_ptr_connection_body* self)
    {
       FreeListNodes(self);
    }
    
-   internal static unsafe void chg(std._List_val_shared_ptr_connection_body* self)
+   internal static unsafe void DestroyConnectionListBase(std._List_val_shared_ptr_connection_body* self)
    {
       Module1.delete(*(void**)self);
    }
    
-   internal static unsafe std._List_nod_shared_ptr_connection_body._Node** chh(std._List_nod_shared_ptr_connection_body._Node* _Pnode)
+   internal static unsafe std._List_nod_shared_ptr_connection_body._Node** ListNodeNext(std._List_nod_shared_ptr_connection_body._Node* _Pnode)
    {
       return (std._List_nod_shared_ptr_connection_body._Node**)_Pnode;
    }
 
    
-   internal static unsafe void chk(std._Tree_val_group_map* self)
+   internal static unsafe void DestroyGroupMapBase(std._Tree_val_group_map* self)
    {
       Module1.delete(*(void**)((byte*)self + 4));
    }
    
-   internal static unsafe boost.signals2.detail.signal_impl_void.invocation_state* chl(boost.shared_ptr_invocation_state* self)
+   internal static unsafe boost.signals2.detail.signal_impl_void.invocation_state* DereferenceInvocationState(boost.shared_ptr_invocation_state* self)
    {
       return *(boost.signals2.detail.signal_impl_void.invocation_state**)self;
    }
 
    
-   internal static unsafe std._List_iterator_shared_ptr_connection_body* cfh(std._List_iterator_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Pnode, std._List_val_shared_ptr_connection_body* _Plist)
+   internal static unsafe std._List_iterator_shared_ptr_connection_body* ConstructConnectionListIterator(std._List_iterator_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Pnode, std._List_val_shared_ptr_connection_body* _Plist)
    {
       *(void**)self = (void*)_Pnode;
       return (std._List_iterator_shared_ptr_connection_body*)self;
    }
    
-   internal static unsafe boost.shared_ptr_connection_body* chm(std._List_const_iterator_shared_ptr_connection_body* self)
+   internal static unsafe boost.shared_ptr_connection_body* DereferenceConnectionListConstIterator(std._List_const_iterator_shared_ptr_connection_body* self)
    {
       return (boost.shared_ptr_connection_body*)((int) *(uint*)self + 8);
    }
 
    
-   internal static unsafe std._List_unchecked_const_iterator_shared_ptr_connection_body* cho(std._List_unchecked_const_iterator_shared_ptr_connection_body* self)
+   internal static unsafe std._List_unchecked_const_iterator_shared_ptr_connection_body* ConstructUncheckedConnectionListIterator(std._List_unchecked_const_iterator_shared_ptr_connection_body* self)
    {
       *(void**)self = (void*)0;
       return (std._List_unchecked_const_iterator_shared_ptr_connection_body*)self;
    }
 
    
-   internal static unsafe boost.optional_detail.optional_base_void_type* chp(boost.optional_detail.optional_base_void_type* self)
+   internal static unsafe boost.optional_detail.optional_base_void_type* ConstructOptionalBaseVoid(boost.optional_detail.optional_base_void_type* self)
    {
       *(sbyte*)self = (sbyte)0;
       return (boost.optional_detail.optional_base_void_type*)self;
    }
 
    
-   internal static unsafe void chq(boost.optional_detail.optional_base_void_type* self)
+   internal static unsafe void ResetOptionalBaseVoid(boost.optional_detail.optional_base_void_type* self)
    {
       if ((uint) *(byte*)self != 0U)
         *(sbyte*)self = (sbyte)0;
    }
    
-   internal static unsafe boost.signals2.detail.connection_body_void* chr(boost.shared_ptr_connection_body* self)
+   internal static unsafe boost.signals2.detail.connection_body_void* DereferenceConnectionBody(boost.shared_ptr_connection_body* self)
    {
       return *(boost.signals2.detail.connection_body_void**)self;
    }
    
-   internal static unsafe std.pair_slot_meta_group_optional_int* chs(boost.signals2.detail.connection_body_void* self)
+   internal static unsafe std.pair_slot_meta_group_optional_int* GetConnectionGroupKey(boost.signals2.detail.connection_body_void* self)
    {
       return (std.pair_slot_meta_group_optional_int*)((byte*)self + 96);
    }
@@ -1021,7 +1021,7 @@ internal partial class Module1
    /// IsSlotExpired result is returned either way.
    /// </summary>
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cht(boost.signals2.detail.connection_body_void* self)
+   internal static unsafe bool CheckConnectionSlotExpired(boost.signals2.detail.connection_body_void* self)
    {
       bool flag1 = true;
       bool flag2 = IsSlotExpired((boost.signals2.slot_base*)((byte*)self + 16));
@@ -1031,123 +1031,123 @@ internal partial class Module1
    }
 
    
-   internal static unsafe void chu(boost.optional_int* self)
+   internal static unsafe void DestroyOptionalInt(boost.optional_int* self)
    {
       if ((uint) *(byte*)self != 0U)
         *(sbyte*)self = (sbyte)0;
    }
    
-   internal static unsafe std.allocator_void_shared_ptr_variant* chw(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self)
+   internal static unsafe std.allocator_void_shared_ptr_variant* GetAutoBufferAllocator(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self)
    {
       return (std.allocator_void_shared_ptr_variant*)self;
    }
    
-   internal static unsafe boost.aligned_storage_120_4* chy(boost.aligned_storage_120_4* self)
+   internal static unsafe boost.aligned_storage_120_4* ConstructAlignedStorage(boost.aligned_storage_120_4* self)
    {
       return (boost.aligned_storage_120_4*)self;
    }
    
-   internal static unsafe void* chz(boost.aligned_storage_120_4* self)
+   internal static unsafe void* GetAlignedStorageAddress(boost.aligned_storage_120_4* self)
    {
       return (void*)self;
    }
    
-   internal static unsafe boost.shared_ptr_connection_body* cif(std._List_nod_shared_ptr_connection_body._Node* _Pnode)
+   internal static unsafe boost.shared_ptr_connection_body* ListNodeValue(std._List_nod_shared_ptr_connection_body._Node* _Pnode)
    {
       return (boost.shared_ptr_connection_body*)((byte*)_Pnode + 8);
    }
    
-   internal static unsafe std.allocator_shared_ptr_connection_body* cig(std.allocator_shared_ptr_connection_body* self)
+   internal static unsafe std.allocator_shared_ptr_connection_body* ConstructConnectionListAllocator(std.allocator_shared_ptr_connection_body* self)
    {
       return (std.allocator_shared_ptr_connection_body*)self;
    }
 
    
    [SpecialName]
-   internal static unsafe std.allocator_shared_ptr_connection_body* cig(std.allocator_shared_ptr_connection_body* self, std.allocator_shared_ptr_connection_body* other)
+   internal static unsafe std.allocator_shared_ptr_connection_body* ConstructConnectionListAllocator(std.allocator_shared_ptr_connection_body* self, std.allocator_shared_ptr_connection_body* other)
    {
       return (std.allocator_shared_ptr_connection_body*)self;
    }
 
    
-   internal static unsafe void cih(std.allocator_list_node_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Ptr, uint count)
+   internal static unsafe void DeallocateConnectionListNodes(std.allocator_list_node_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Ptr, uint count)
    {
       Module1.delete((void*)_Ptr);
    }
 
    
    [SpecialName]
-   internal static unsafe std.map_group_key_list_iterator* chi(std.map_group_key_list_iterator* self, std.map_group_key_list_iterator* _Right)
+   internal static unsafe std.map_group_key_list_iterator* AssignGroupMap(std.map_group_key_list_iterator* self, std.map_group_key_list_iterator* _Right)
    {
       AssignTree((std._Tree_group_map*)self, (std._Tree_group_map*)_Right);
       return self;
    }
 
    
-   internal static unsafe std._Tree_iterator_group_map* cil(std._Tree_group_map* self, std._Tree_iterator_group_map* result)
+   internal static unsafe std._Tree_iterator_group_map* GroupMapEnd(std._Tree_group_map* self, std._Tree_iterator_group_map* result)
    {
       *(uint*)result = *(uint*)((byte*)self + 4);
       return (std._Tree_iterator_group_map*)result;
    }
    
-   internal static unsafe std._Tree_const_iterator_group_map* cil(std._Tree_group_map* self, std._Tree_const_iterator_group_map* result)
+   internal static unsafe std._Tree_const_iterator_group_map* GroupMapEnd(std._Tree_group_map* self, std._Tree_const_iterator_group_map* result)
    {
       *(int*)result = *(int*)((byte*)self + 4);
       return (std._Tree_const_iterator_group_map*)result;
    }
 
    
-   internal static unsafe std._Tree_iterator_group_map* cin(std._Tree_group_map* self, std._Tree_iterator_group_map* result, std.pair_slot_meta_group_optional_int* _Keyval)
+   internal static unsafe std._Tree_iterator_group_map* GroupMapLowerBound(std._Tree_group_map* self, std._Tree_iterator_group_map* result, std.pair_slot_meta_group_optional_int* _Keyval)
    {
       *(void**)result = TreeLowerBound(self, _Keyval);
       return (std._Tree_iterator_group_map*)result;
    }
    
-   internal static unsafe std.allocator_pair_const_group_key_list_iterator* cio(std.allocator_pair_const_group_key_list_iterator* self)
+   internal static unsafe std.allocator_pair_const_group_key_list_iterator* ConstructGroupMapAllocator(std.allocator_pair_const_group_key_list_iterator* self)
    {
       return (std.allocator_pair_const_group_key_list_iterator*)self;
    }
    
-   internal static unsafe boost.signals2.detail.group_key_less_int* cgg(boost.signals2.detail.group_key_less_int* self)
+   internal static unsafe boost.signals2.detail.group_key_less_int* ConstructGroupKeyLess(boost.signals2.detail.group_key_less_int* self)
    {
       return (boost.signals2.detail.group_key_less_int*)self;
    }
 
    
-   internal static unsafe void cip(std.allocator_tree_node_group_map* self, std._Tree_nod_group_map._Node* _Ptr, uint count)
+   internal static unsafe void DeallocateGroupMapNodes(std.allocator_tree_node_group_map* self, std._Tree_nod_group_map._Node* _Ptr, uint count)
    {
       Module1.delete((void*)_Ptr);
    }
 
    
-   internal static unsafe std._List_const_iterator_shared_ptr_connection_body* cgk(std._List_const_iterator_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Pnode, std._List_val_shared_ptr_connection_body* _Plist)
+   internal static unsafe std._List_const_iterator_shared_ptr_connection_body* ConstructConnectionListConstIterator(std._List_const_iterator_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Pnode, std._List_val_shared_ptr_connection_body* _Plist)
    {
       *(void**)self = (void*)_Pnode;
       return (std._List_const_iterator_shared_ptr_connection_body*)self;
    }
 
    
-   internal static unsafe void ciq(boost.optional_detail.optional_base_void_type* self, boost.mpl.false_ tag)
+   internal static unsafe void DestroyOptionalBaseVoidImpl(boost.optional_detail.optional_base_void_type* self, boost.mpl.false_ tag)
    {
       *(sbyte*)self = (sbyte)0;
    }
 
    
-   internal static unsafe void cir(boost.optional_detail.optional_base_int* self)
+   internal static unsafe void DestroyOptionalBaseInt(boost.optional_detail.optional_base_int* self)
    {
       if ((uint) *(byte*)self != 0U)
         *(sbyte*)self = (sbyte)0;
    }
 
    
-   internal static unsafe std._Tree_const_iterator_group_map* cis(std._Tree_const_iterator_group_map* self)
+   internal static unsafe std._Tree_const_iterator_group_map* ConstructGroupMapConstIterator(std._Tree_const_iterator_group_map* self)
    {
       *(void**)self = (void*)0;
       return (std._Tree_const_iterator_group_map*)self;
    }
 
    
-   internal static unsafe std._Tree_const_iterator_group_map* cit(std._Tree_const_iterator_group_map* self)
+   internal static unsafe std._Tree_const_iterator_group_map* IncrementGroupMapConstIterator(std._Tree_const_iterator_group_map* self)
    {
       IncrementTreeIterator((std._Tree_unchecked_const_iterator_group_map*)self);
       return (std._Tree_const_iterator_group_map*)self;
@@ -1155,24 +1155,24 @@ internal partial class Module1
 
    
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool ciu(std._Tree_const_iterator_group_map* self, std._Tree_const_iterator_group_map* _Right)
+   internal static unsafe bool GroupMapIteratorNotEquals(std._Tree_const_iterator_group_map* self, std._Tree_const_iterator_group_map* _Right)
    {
       return ((uint) *(boost.signals2.detail.connection_body_void**)self != (uint) *(boost.signals2.detail.connection_body_void**)_Right);
    }
    
-   internal static unsafe std.pair_const_group_key_list_iterator* civ(std._Tree_iterator_group_map* self)
+   internal static unsafe std.pair_const_group_key_list_iterator* DereferenceGroupMapIterator(std._Tree_iterator_group_map* self)
    {
       return (std.pair_const_group_key_list_iterator*)((int) *(uint*)self + 12);
    }
    
-   internal static unsafe std._Tree_iterator_group_map* ciw(std._Tree_iterator_group_map* self)
+   internal static unsafe std._Tree_iterator_group_map* IncrementGroupMapIterator(std._Tree_iterator_group_map* self)
    {
       IncrementTreeIterator((std._Tree_unchecked_const_iterator_group_map*)self);
       return (std._Tree_iterator_group_map*)self;
    }
 
    
-   internal static unsafe void cix(std.pair_const_group_key_list_iterator* self)
+   internal static unsafe void DestroyGroupMapValue(std.pair_const_group_key_list_iterator* self)
    {
       boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
       if ((uint) *(byte*)fc != 0U)
@@ -1180,19 +1180,19 @@ internal partial class Module1
    }
 
    
-   internal static unsafe void ciy(std.fs* self)
+   internal static unsafe void DestroyGroupMapValueBase(std.fs* self)
    {
       boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
       if ((uint) *(byte*)fc != 0U)
         *(sbyte*)fc = (sbyte)0;
    }
    
-   internal static unsafe void* ciz(boost.detail.aligned_storage.aligned_storage_imp_120_4* self)
+   internal static unsafe void* GetAlignedStorageImplAddress(boost.detail.aligned_storage.aligned_storage_imp_120_4* self)
    {
       return (void*)self;
    }
    
-   internal static unsafe boost.detail.function.basic_vtable0_void* cja(boost.function0_void* self)
+   internal static unsafe boost.detail.function.basic_vtable0_void* GetFunctionVtable(boost.function0_void* self)
    {
       // The low bit of the stored pointer is a tag. Masking with -2 clears it, so 0x1001 yields
       // 0x1000.
@@ -1200,7 +1200,7 @@ internal partial class Module1
    }
 
    
-   internal static unsafe std._List_const_iterator_shared_ptr_connection_body* cge(std.list_shared_ptr_connection_body* self, std._List_const_iterator_shared_ptr_connection_body* result)
+   internal static unsafe std._List_const_iterator_shared_ptr_connection_body* ConnectionListEnd(std.list_shared_ptr_connection_body* self, std._List_const_iterator_shared_ptr_connection_body* result)
    {
       *(boost.signals2.detail.grouped_list_connection_body**)result = *(boost.signals2.detail.grouped_list_connection_body**)self;
       return (std._List_const_iterator_shared_ptr_connection_body*)result;
@@ -1209,22 +1209,22 @@ internal partial class Module1
    /// <summary>
    /// List nodes hold two link pointers at 0 and 4, with the value at offset 8.
    /// </summary>
-   internal static unsafe std._List_nod_shared_ptr_connection_body._Node** cjc(std._List_nod_shared_ptr_connection_body._Node* _Pnode)
+   internal static unsafe std._List_nod_shared_ptr_connection_body._Node** ListNodePrevious(std._List_nod_shared_ptr_connection_body._Node* _Pnode)
    {
       return (std._List_nod_shared_ptr_connection_body._Node**)((byte*)_Pnode + 4);
    }
    
-   internal static unsafe std._List_nod_shared_ptr_connection_body* cjd(std._List_nod_shared_ptr_connection_body* self, std.allocator_shared_ptr_connection_body* _Al)
+   internal static unsafe std._List_nod_shared_ptr_connection_body* ConstructConnectionListNodeBase(std._List_nod_shared_ptr_connection_body* self, std.allocator_shared_ptr_connection_body* _Al)
    {
       return (std._List_nod_shared_ptr_connection_body*)self;
    }
    
-   internal static unsafe std._List_nod_shared_ptr_connection_body._Node* cje(std.allocator_list_node_shared_ptr_connection_body* self, uint _Count)
+   internal static unsafe std._List_nod_shared_ptr_connection_body._Node* AllocateConnectionListNodes(std.allocator_list_node_shared_ptr_connection_body* self, uint _Count)
    {
       return AllocateListNodeArray(_Count, null);
    }
    
-   internal static unsafe std._Tree_iterator_group_map* cjg(std._Tree_group_map* self, std._Tree_iterator_group_map* result, std.pair_slot_meta_group_optional_int* _Keyval)
+   internal static unsafe std._Tree_iterator_group_map* GroupMapUpperBound(std._Tree_group_map* self, std._Tree_iterator_group_map* result, std.pair_slot_meta_group_optional_int* _Keyval)
    {
       *(void**)result = TreeUpperBound(self, _Keyval);
       return (std._Tree_iterator_group_map*)result;
@@ -1234,59 +1234,59 @@ internal partial class Module1
    /// Tree node layout: link pointers at 0, 4 and 8, value at 12, flag bytes at 28 and 29. The
    /// container keeps its head node pointer at offset 4.
    /// </summary>
-   internal static unsafe std._Tree_nod_group_map._Node** cji(std._Tree_group_map* self)
+   internal static unsafe std._Tree_nod_group_map._Node** GroupMapLeftmost(std._Tree_group_map* self)
    {
       return *(std._Tree_nod_group_map._Node***)((byte*)self + 4);
    }
    
-   internal static unsafe std._Tree_nod_group_map._Node** cjk(std._Tree_group_map* self)
+   internal static unsafe std._Tree_nod_group_map._Node** GroupMapRightmost(std._Tree_group_map* self)
    {
       return (std._Tree_nod_group_map._Node**)((int) *(uint*)((byte*)self + 4) + 8);
    }
    
-   internal static unsafe std._Tree_nod_group_map._Node** cjl(std._Tree_group_map* self)
+   internal static unsafe std._Tree_nod_group_map._Node** GroupMapRoot(std._Tree_group_map* self)
    {
       return (std._Tree_nod_group_map._Node**)((int) *(uint*)((byte*)self + 4) + 4);
    }
    
-   internal static unsafe sbyte* cjo(std._Tree_nod_group_map._Node* _Pnode)
+   internal static unsafe sbyte* TreeNodeColor(std._Tree_nod_group_map._Node* _Pnode)
    {
       return (sbyte*)((byte*)_Pnode + 28);
    }
    
-   internal static unsafe sbyte* cjp(std._Tree_nod_group_map._Node* _Pnode)
+   internal static unsafe sbyte* TreeNodeIsNil(std._Tree_nod_group_map._Node* _Pnode)
    {
       return (sbyte*)((byte*)_Pnode + 29);
    }
    
-   internal static unsafe std.pair_slot_meta_group_optional_int* cjq(std._Tree_nod_group_map._Node* _Pnode)
+   internal static unsafe std.pair_slot_meta_group_optional_int* TreeNodeKey(std._Tree_nod_group_map._Node* _Pnode)
    {
       return (std.pair_slot_meta_group_optional_int*)((byte*)_Pnode + 12);
    }
    
-   internal static unsafe std._Tree_nod_group_map._Node** cjr(std._Tree_nod_group_map._Node* _Pnode)
+   internal static unsafe std._Tree_nod_group_map._Node** TreeNodeLeft(std._Tree_nod_group_map._Node* _Pnode)
    {
       return (std._Tree_nod_group_map._Node**)_Pnode;
    }
    
-   internal static unsafe std._Tree_nod_group_map._Node** cjs(std._Tree_nod_group_map._Node* _Pnode)
+   internal static unsafe std._Tree_nod_group_map._Node** TreeNodeParent(std._Tree_nod_group_map._Node* _Pnode)
    {
       return (std._Tree_nod_group_map._Node**)((byte*)_Pnode + 4);
    }
    
-   internal static unsafe std._Tree_nod_group_map._Node** cjt(std._Tree_nod_group_map._Node* _Pnode)
+   internal static unsafe std._Tree_nod_group_map._Node** TreeNodeRight(std._Tree_nod_group_map._Node* _Pnode)
    {
       return (std._Tree_nod_group_map._Node**)((byte*)_Pnode + 8);
    }
    
-   internal static unsafe std.pair_const_group_key_list_iterator* cju(std._Tree_nod_group_map._Node* _Pnode)
+   internal static unsafe std.pair_const_group_key_list_iterator* TreeNodeValue(std._Tree_nod_group_map._Node* _Pnode)
    {
       return (std.pair_const_group_key_list_iterator*)((byte*)_Pnode + 12);
    }
 
    
    [SpecialName]
-   internal static unsafe std.allocator_pair_const_group_key_list_iterator* cio(std.allocator_pair_const_group_key_list_iterator* self, std.allocator_pair_const_group_key_list_iterator* other)
+   internal static unsafe std.allocator_pair_const_group_key_list_iterator* ConstructGroupMapAllocator(std.allocator_pair_const_group_key_list_iterator* self, std.allocator_pair_const_group_key_list_iterator* other)
    {
       return (std.allocator_pair_const_group_key_list_iterator*)self;
    }
@@ -1298,7 +1298,7 @@ internal partial class Module1
    /// equal.
    /// </summary>
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static unsafe bool cjx(boost.signals2.detail.group_key_less_int* self, std.pair_slot_meta_group_optional_int* key1, std.pair_slot_meta_group_optional_int* key2)
+   internal static unsafe bool GroupKeyLess(boost.signals2.detail.group_key_less_int* self, std.pair_slot_meta_group_optional_int* key1, std.pair_slot_meta_group_optional_int* key2)
    {
       int num1 = *(int*)key1;
       int num2 = *(int*)key2;
@@ -1309,13 +1309,13 @@ internal partial class Module1
       return *(int*)((byte*)key1 + 8) < *(int*)((byte*)key2 + 8);
    }
    
-   internal static unsafe std._List_unchecked_const_iterator_shared_ptr_connection_body* cho(std._List_unchecked_const_iterator_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Pnode, std._List_val_shared_ptr_connection_body* _Plist)
+   internal static unsafe std._List_unchecked_const_iterator_shared_ptr_connection_body* ConstructUncheckedConnectionListIterator(std._List_unchecked_const_iterator_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Pnode, std._List_val_shared_ptr_connection_body* _Plist)
    {
       *(void**)self = (void*)_Pnode;
       return (std._List_unchecked_const_iterator_shared_ptr_connection_body*)self;
    }
    
-   internal static unsafe std._List_nod_shared_ptr_connection_body._Node* cjy(std._List_unchecked_const_iterator_shared_ptr_connection_body* self)
+   internal static unsafe std._List_nod_shared_ptr_connection_body._Node* GetConnectionListIteratorNode(std._List_unchecked_const_iterator_shared_ptr_connection_body* self)
    {
       return *(std._List_nod_shared_ptr_connection_body._Node**)self;
    }
@@ -1323,19 +1323,19 @@ internal partial class Module1
    /// <summary>
    /// The stored value begins one byte past the engaged flag.
    /// </summary>
-   internal static unsafe boost.signals2.detail.void_type* cjz(boost.optional_detail.optional_base_void_type* self)
+   internal static unsafe boost.signals2.detail.void_type* GetOptionalBaseVoidObject(boost.optional_detail.optional_base_void_type* self)
    {
       return (boost.signals2.detail.void_type*)((byte*)self + 1);
    }
 
    
-   internal static unsafe void cka(boost.optional_detail.optional_base_int* self)
+   internal static unsafe void ResetOptionalBaseInt(boost.optional_detail.optional_base_int* self)
    {
       if ((uint) *(byte*)self != 0U)
         *(sbyte*)self = (sbyte)0;
    }
    
-   internal static unsafe std._Tree_const_iterator_group_map* cis(std._Tree_const_iterator_group_map* self, std._Tree_nod_group_map._Node* _Pnode, std._Tree_val_group_map* _Plist)
+   internal static unsafe std._Tree_const_iterator_group_map* ConstructGroupMapConstIterator(std._Tree_const_iterator_group_map* self, std._Tree_nod_group_map._Node* _Pnode, std._Tree_val_group_map* _Plist)
    {
       *(void**)self = (void*)_Pnode;
       return (std._Tree_const_iterator_group_map*)self;

@@ -331,7 +331,7 @@ internal static partial class Module1
 		*(int*)((byte*)(void*)name + 20) = 7;
 		*(int*)((byte*)(void*)name + 16) = 0;
 		*(ushort*)name = 0;
-		ccm((std.wstring*)name, (std.wstring*)other, 0u, uint.MaxValue);
+		AssignWideString((std.wstring*)name, (std.wstring*)other, 0u, uint.MaxValue);
 		return name;
 	}
 
@@ -541,7 +541,7 @@ internal static partial class Module1
 		*(int*)((byte*)(void*)str + 20) = 7;
 		*(int*)((byte*)(void*)str + 16) = 0;
 		*(ushort*)str = 0;
-		ccm((std.wstring*)str, _Count, _Ch);
+		AssignWideString((std.wstring*)str, _Count, _Ch);
 		return (std.wstring*)str;
 	}
 
@@ -978,7 +978,7 @@ internal static partial class Module1
 		{
 			do
 			{
-				ccm((std.wstring*)ptr, (std.wstring*)ptr2, 0u, uint.MaxValue);
+				AssignWideString((std.wstring*)ptr, (std.wstring*)ptr2, 0u, uint.MaxValue);
 				ptr = (FileName*)((uint)ptr + 28u);
 				ptr2 = (FileName*)((int)ptr2 + 28);
 			}
@@ -1001,7 +1001,7 @@ internal static partial class Module1
 		{
 			do
 			{
-				ccm((std.wstring*)ptr, (std.wstring*)ptr2, 0u, uint.MaxValue);
+				AssignWideString((std.wstring*)ptr, (std.wstring*)ptr2, 0u, uint.MaxValue);
 				ptr = (FileName*)((uint)ptr + 28u);
 				ptr2 = (FileName*)((int)ptr2 + 28);
 			}
@@ -1093,7 +1093,7 @@ internal static partial class Module1
 		{
 			do
 			{
-				ccm((std.wstring*)_Dest, (std.wstring*)_First, 0u, uint.MaxValue);
+				AssignWideString((std.wstring*)_Dest, (std.wstring*)_First, 0u, uint.MaxValue);
 				_Dest = (FileName*)((uint)_Dest + 28u);
 				_First = (FileName*)((int)_First + 28);
 			}

@@ -14,18 +14,18 @@ internal static partial class Module1
     /// </summary>
     internal static unsafe WindowInfo* CopyWindowInfo(WindowInfo* a, WindowInfo* other)
     {
-        byg((std.wstring*)a, (std.wstring*)other);
+        ConstructWideString((std.wstring*)a, (std.wstring*)other);
         return a;
     }
 
     internal static unsafe void DestroyWindowInfo(WindowInfo* a)
     {
-        cdq((std.wstring*)a);
+        DestroyWideString((std.wstring*)a);
     }
 
     internal static unsafe DocumentInfo* CopyDocumentInfo(DocumentInfo* a, DocumentInfo* other)
     {
-        byg((std.wstring*)a, (std.wstring*)other);
+        ConstructWideString((std.wstring*)a, (std.wstring*)other);
         byh((boost.optional_detail.optional_base_ProjectInfo*)((byte*)a + 28), (boost.optional_detail.optional_base_ProjectInfo*)((byte*)other + 28));
         return a;
     }
@@ -33,55 +33,55 @@ internal static partial class Module1
     internal static unsafe void DestroyDocumentInfo(DocumentInfo* a)
     {
         byi((boost.optional_detail.optional_base_ProjectInfo*)((byte*)a + 28));
-        cdq((std.wstring*)a);
+        DestroyWideString((std.wstring*)a);
     }
 
     internal static unsafe ProjectInfo* CopyProjectInfo(ProjectInfo* a, ProjectInfo* other)
     {
-        byg((std.wstring*)a, (std.wstring*)other);
-        byg((std.wstring*)((byte*)a + 28), (std.wstring*)((byte*)other + 28));
+        ConstructWideString((std.wstring*)a, (std.wstring*)other);
+        ConstructWideString((std.wstring*)((byte*)a + 28), (std.wstring*)((byte*)other + 28));
         return a;
     }
 
     internal static unsafe void DestroyProjectInfo(ProjectInfo* a)
     {
-        cdq((std.wstring*)((byte*)a + 28));
-        cdq((std.wstring*)a);
+        DestroyWideString((std.wstring*)((byte*)a + 28));
+        DestroyWideString((std.wstring*)a);
     }
 
     internal static unsafe SolutionInfo* CopySolutionInfo(SolutionInfo* a, SolutionInfo* other)
     {
-        byg((std.wstring*)a, (std.wstring*)other);
+        ConstructWideString((std.wstring*)a, (std.wstring*)other);
         return a;
     }
 
     internal static unsafe void DestroySolutionInfo(SolutionInfo* a)
     {
-        cdq((std.wstring*)a);
+        DestroyWideString((std.wstring*)a);
     }
 
     internal static unsafe EnvironmentInfo* CopyEnvironmentInfo(EnvironmentInfo* a, EnvironmentInfo* other)
     {
-        byg((std.wstring*)a, (std.wstring*)other);
-        byg((std.wstring*)((byte*)a + 28), (std.wstring*)((byte*)other + 28));
+        ConstructWideString((std.wstring*)a, (std.wstring*)other);
+        ConstructWideString((std.wstring*)((byte*)a + 28), (std.wstring*)((byte*)other + 28));
         return a;
     }
 
     internal static unsafe void DestroyEnvironmentInfo(EnvironmentInfo* a)
     {
-        cdq((std.wstring*)((byte*)a + 28));
-        cdq((std.wstring*)a);
+        DestroyWideString((std.wstring*)((byte*)a + 28));
+        DestroyWideString((std.wstring*)a);
     }
 
     internal static unsafe std.wstring* ConstructString(std.wstring* a, string value)
     {
         fixed (char* chars = value)
-            return byg(a, chars, (uint)value.Length);
+            return ConstructWideString(a, chars, (uint)value.Length);
     }
 
     internal static unsafe string ToManagedString(std.wstring* a)
     {
-        return ToManagedString(StringData(a), ccj(a));
+        return ToManagedString(StringData(a), StringSize(a));
     }
 
     /// <summary>
@@ -107,7 +107,7 @@ internal static partial class Module1
     {
         if (IsUnset(path) || IsUnset(rhs))
             return IsUnset(path) == IsUnset(rhs);
-        return CompareSubstring((std.wstring*)path, 0, uint.MaxValue, StringData((std.wstring*)rhs), ccj((std.wstring*)rhs)) == 0;
+        return CompareSubstring((std.wstring*)path, 0, uint.MaxValue, StringData((std.wstring*)rhs), StringSize((std.wstring*)rhs)) == 0;
     }
 
     internal static unsafe bool RelativePathEquals(RelativePath* path, RelativePath* rhs)
@@ -124,7 +124,7 @@ internal static partial class Module1
         for (uint k = 0; k < count; k++)
         {
             std.wstring* right = (std.wstring*)((byte*)*(FileName**)rhs + k * 28);
-            int answer = CompareSubstring((std.wstring*)((byte*)*(FileName**)path + k * 28), 0, uint.MaxValue, StringData(right), ccj(right));
+            int answer = CompareSubstring((std.wstring*)((byte*)*(FileName**)path + k * 28), 0, uint.MaxValue, StringData(right), StringSize(right));
             if (answer != 0)
                 return answer < 0;
         }
@@ -138,7 +138,7 @@ internal static partial class Module1
     {
         for (int k = 0; k < sizeof(AppController); k++)
             ((byte*)a)[k] = 0;
-        ceg((gcroot_ValueType*)((byte*)a + 16 + 24));
+        ConstructEmptyGcRoot((gcroot_ValueType*)((byte*)a + 16 + 24));
         return a;
     }
 
@@ -168,9 +168,9 @@ internal static partial class Module1
         Action handler = () => HandleUserActivity((AppController*)controller);
         *(int*)((byte*)a + 16 + 8) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(handler));
         ActivityHook hook = new ActivityHook((ActivityMonitor*)((byte*)a + 16));
-        cek((gcroot_EventProcDelegate*)((byte*)a + 52), hook.EventProc);
+        ConstructGcRoot((gcroot_EventProcDelegate*)((byte*)a + 52), hook.EventProc);
         // EVENT_MIN..EVENT_MAX of this process, WINEVENT_OUTOFCONTEXT.
-        *(IntPtr*)((byte*)a + 56) = User32.SetWinEventHook(1u, 0x7FFFFFFFu, IntPtr.Zero, cem((gcroot_EventProcDelegate*)((byte*)a + 52)), (uint)System.Diagnostics.Process.GetCurrentProcess().Id, 0u, 0u);
+        *(IntPtr*)((byte*)a + 56) = User32.SetWinEventHook(1u, 0x7FFFFFFFu, IntPtr.Zero, GetGcRootTarget((gcroot_EventProcDelegate*)((byte*)a + 52)), (uint)System.Diagnostics.Process.GetCurrentProcess().Id, 0u, 0u);
     }
 
     /// <summary>
@@ -316,8 +316,8 @@ internal static partial class Module1
             User32.UnhookWinEvent(*(IntPtr*)((byte*)a + 56));
         *(IntPtr*)((byte*)a + 56) = IntPtr.Zero;
         if (*(int*)((byte*)a + 52) != 0)
-            cel((gcroot_EventProcDelegate*)((byte*)a + 52));
-        cer((boost.signals2.signal_void*)((byte*)a + 16));
+            DestroyGcRoot((gcroot_EventProcDelegate*)((byte*)a + 52));
+        DestroySignal((boost.signals2.signal_void*)((byte*)a + 16));
         *(int*)((byte*)a + 16 + 8) = 0;
         if (*(int*)((byte*)a + 12) != 0)
         {
@@ -326,7 +326,7 @@ internal static partial class Module1
             *(int*)((byte*)a + 12) = 0;
         }
         if (*(int*)((byte*)a + 16 + 24) != 0)
-            ceh((gcroot_ValueType*)((byte*)a + 16 + 24));
+            DestroyGcRoot((gcroot_ValueType*)((byte*)a + 16 + 24));
         if (*(int*)((byte*)a + 4) != 0)
             bxz((gcroot_DTE2*)((byte*)a + 4));
         if (*(int*)a != 0)
@@ -360,7 +360,7 @@ internal unsafe class AppControllerOwner : IDisposable
 }
 
 /// <summary>
-/// The activity hook: each WinEvent reaches the activity monitor's throttled notice (ceb).
+/// The activity hook: each WinEvent reaches the activity monitor's throttled notice (RaiseActivityNotice).
 /// </summary>
 internal unsafe class ActivityHook
 {
@@ -375,6 +375,6 @@ internal unsafe class ActivityHook
 
     internal void EventProc(IntPtr hWinEventHook, uint eventType, IntPtr hwnd, int idObject, int idChild, uint dwEventThread, uint dwmsEventTime)
     {
-        Module1.ceb(activity_monitor);
+        Module1.RaiseActivityNotice(activity_monitor);
     }
 }

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using Xunit;
 
-// The rules the recording rests on: the activity monitor's notice (ceb) and the optional
+// The rules the recording rests on: the activity monitor's notice (RaiseActivityNotice) and the optional
 // ProjectInfo assignment (byj) that every DocumentInfo copy goes through. In the database collection:
 // one test turns the local clock back, which the recording tests must not see.
 [Collection("database")]
@@ -23,7 +23,7 @@ public unsafe class RulesTests
         byte* monitor = stackalloc byte[sizeof(ActivityMonitor)];
         for (int k = 0; k < sizeof(ActivityMonitor); k++)
             monitor[k] = 0;
-        Module1.ceg((gcroot_ValueType*)(monitor + 24));
+        Module1.ConstructEmptyGcRoot((gcroot_ValueType*)(monitor + 24));
         *(int*)(monitor + 8) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(handler));
         try
         {
@@ -32,7 +32,7 @@ public unsafe class RulesTests
         finally
         {
             Module1.ReleaseSignalImpl(*(int*)(monitor + 8));
-            Module1.ceh((gcroot_ValueType*)(monitor + 24));
+            Module1.DestroyGcRoot((gcroot_ValueType*)(monitor + 24));
         }
     }
 
@@ -41,17 +41,17 @@ public unsafe class RulesTests
     {
         int raised = 0;
         ActivityMonitor* monitor = null;
-        WithActivityMonitor(() => { raised++; Module1.ceb(monitor); }, m =>
+        WithActivityMonitor(() => { raised++; Module1.RaiseActivityNotice(monitor); }, m =>
         {
             monitor = (ActivityMonitor*)m;
-            Module1.ceb(monitor);
-            Module1.ceb(monitor);
+            Module1.RaiseActivityNotice(monitor);
+            Module1.RaiseActivityNotice(monitor);
             Assert.Equal(1, raised);
-            Module1.cei((gcroot_ValueType*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-0.9));
-            Module1.ceb(monitor);
+            Module1.AssignGcRoot((gcroot_ValueType*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-0.9));
+            Module1.RaiseActivityNotice(monitor);
             Assert.Equal(1, raised);
-            Module1.cei((gcroot_ValueType*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-1.1));
-            Module1.ceb(monitor);
+            Module1.AssignGcRoot((gcroot_ValueType*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-1.1));
+            Module1.RaiseActivityNotice(monitor);
             Assert.Equal(2, raised);
         });
     }
@@ -73,11 +73,11 @@ public unsafe class RulesTests
             {
                 ActivityMonitor* monitor = (ActivityMonitor*)m;
                 SetTimeZone("Etc/GMT-1");
-                Module1.ceb(monitor);
+                Module1.RaiseActivityNotice(monitor);
                 // Summer time ends: the local clock goes back an hour.
                 SetTimeZone("Etc/UTC");
                 Thread.Sleep(1100);
-                Module1.ceb(monitor);
+                Module1.RaiseActivityNotice(monitor);
                 Assert.Equal(2, raised);
             });
         }
@@ -98,11 +98,11 @@ public unsafe class RulesTests
             WithActivityMonitor(() => { raised++; throw new InvalidOperationException("handler failed"); }, m =>
             {
                 ActivityMonitor* monitor = (ActivityMonitor*)m;
-                Module1.ceb(monitor);
+                Module1.RaiseActivityNotice(monitor);
                 Assert.Contains("[Visual Time Spent] Unhandled exception.", listener.reported);
                 Assert.Contains("handler failed", listener.reported);
-                Module1.cei((gcroot_ValueType*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-5));
-                Module1.ceb(monitor);
+                Module1.AssignGcRoot((gcroot_ValueType*)((byte*)monitor + 24), DateTime.UtcNow.AddSeconds(-5));
+                Module1.RaiseActivityNotice(monitor);
                 Assert.Equal(1, raised);
                 Assert.Equal(0, *((byte*)monitor + 28));
             });

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The wstring assignment (ccm) that every info copy rests on, through the byg constructors.
+// The wstring assignment (AssignWideString) that every info copy rests on, through the ConstructWideString constructors.
 public unsafe class WideStringTests
 {
     private static string Text(std.wstring* s)
@@ -18,10 +18,10 @@ public unsafe class WideStringTests
     {
         std.wstring s;
         fixed (char* chars = value + "\0")
-            Module1.byg(&s, chars);
+            Module1.ConstructWideString(&s, chars);
         Assert.Equal(value, Text(&s));
-        Assert.Equal((uint)value.Length, Module1.ccj(&s));
-        Module1.cdq(&s);
+        Assert.Equal((uint)value.Length, Module1.StringSize(&s));
+        Module1.DestroyWideString(&s);
     }
 
     [Theory]
@@ -34,11 +34,11 @@ public unsafe class WideStringTests
     {
         std.wstring source, copy;
         Module1.ConstructString(&source, value);
-        Module1.byg(&copy, &source, offset, count, null);
+        Module1.ConstructWideString(&copy, &source, offset, count, null);
         Assert.Equal(expected, Text(&copy));
         Assert.Equal(value, Text(&source));
-        Module1.cdq(&copy);
-        Module1.cdq(&source);
+        Module1.DestroyWideString(&copy);
+        Module1.DestroyWideString(&source);
     }
 
     [Fact]
@@ -48,15 +48,15 @@ public unsafe class WideStringTests
         Module1.ConstructString(&s, "a text that lives on the heap");
         Module1.ConstructString(&shorter, "tiny");
         Module1.ConstructString(&longer, "another text, longer than the first one was");
-        Module1.ccm(&s, &shorter, 0, uint.MaxValue);
+        Module1.AssignWideString(&s, &shorter, 0, uint.MaxValue);
         Assert.Equal("tiny", Text(&s));
-        Module1.ccm(&s, &longer, 8, uint.MaxValue);
+        Module1.AssignWideString(&s, &longer, 8, uint.MaxValue);
         Assert.Equal("text, longer than the first one was", Text(&s));
-        Module1.ccm(&s, &s, 6, 6);
+        Module1.AssignWideString(&s, &s, 6, 6);
         Assert.Equal("longer", Text(&s));
-        Module1.cdq(&s);
-        Module1.cdq(&shorter);
-        Module1.cdq(&longer);
+        Module1.DestroyWideString(&s);
+        Module1.DestroyWideString(&shorter);
+        Module1.DestroyWideString(&longer);
     }
 
     [Fact]
@@ -66,12 +66,12 @@ public unsafe class WideStringTests
         Module1.ConstructString(&source, "abc");
         try
         {
-            Module1.byg(&copy, &source, 4u, 1u, null);
+            Module1.ConstructWideString(&copy, &source, 4u, 1u, null);
             Assert.Fail("no exception");
         }
         catch (System.ArgumentOutOfRangeException)
         {
         }
-        Module1.cdq(&source);
+        Module1.DestroyWideString(&source);
     }
 }

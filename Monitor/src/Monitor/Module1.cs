@@ -371,17 +371,17 @@ using System.Runtime.InteropServices;
 
         /// <summary>
         /// Starts the target as an empty string (capacity 7, length 0, terminator at 0) before
-        /// copying. ccm may then treat it as a valid, empty, inline string. Copying into
+        /// copying. AssignWideString may then treat it as a valid, empty, inline string. Copying into
         /// uninitialised memory would read garbage capacity and length values.
         /// </summary>
-        internal static unsafe std.wstring* byg(std.wstring* a, std.wstring* _Right, uint _Roff, uint _Count, std.allocator_wchar_t* _Al)
+        internal static unsafe std.wstring* ConstructWideString(std.wstring* a, std.wstring* _Right, uint _Roff, uint _Count, std.allocator_wchar_t* _Al)
         {
             *(int*)((byte*)a + 20) = 7;
             *(int*)((byte*)a + 16) = 0;
             *(ushort*)a = 0;
             // Copies up to _Count characters of _Right starting at _Roff. The _Al argument is not
             // used here.
-            ccm(a, _Right, _Roff, _Count);
+            AssignWideString(a, _Right, _Roff, _Count);
             return a;
         }
 
@@ -440,8 +440,8 @@ using System.Runtime.InteropServices;
             {
                 // uint.MaxValue as the count means "to the end of the source", so each whole
                 // string is copied.
-                ccm(((std.wstring*)((byte*)a + 4)), ((std.wstring*)p), 0, uint.MaxValue);
-                ccm(((std.wstring*)((byte*)a + 4 + 28)), ((std.wstring*)((byte*)p + 28)), 0, uint.MaxValue);
+                AssignWideString(((std.wstring*)((byte*)a + 4)), ((std.wstring*)p), 0, uint.MaxValue);
+                AssignWideString(((std.wstring*)((byte*)a + 4 + 28)), ((std.wstring*)((byte*)p + 28)), 0, uint.MaxValue);
             }
         }
 
@@ -496,7 +496,7 @@ using System.Runtime.InteropServices;
             }
             else
             {
-                ccm(((std.wstring*)((byte*)a + 4)), ((std.wstring*)p), 0, uint.MaxValue);
+                AssignWideString(((std.wstring*)((byte*)a + 4)), ((std.wstring*)p), 0, uint.MaxValue);
                 byj(
                    (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)a + 4 + 28))), (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)p + 28)))
                 );
@@ -688,8 +688,8 @@ using System.Runtime.InteropServices;
           boost.mpl.false_ __unnamed001
         )
         {
-            ccm(((std.wstring*)((byte*)p + 4)), ((std.wstring*)cp), 0, uint.MaxValue);
-            ccm(((std.wstring*)((byte*)p + 4 + 28)), ((std.wstring*)((byte*)cp + 28)), 0, uint.MaxValue);
+            AssignWideString(((std.wstring*)((byte*)p + 4)), ((std.wstring*)cp), 0, uint.MaxValue);
+            AssignWideString(((std.wstring*)((byte*)p + 4 + 28)), ((std.wstring*)((byte*)cp + 28)), 0, uint.MaxValue);
         }
 
         internal static unsafe void byx(
@@ -746,7 +746,7 @@ using System.Runtime.InteropServices;
           boost.mpl.false_ __unnamed001
         )
         {
-            ccm(((std.wstring*)((byte*)p + 4)), ((std.wstring*)cp), 0, uint.MaxValue);
+            AssignWideString(((std.wstring*)((byte*)p + 4)), ((std.wstring*)cp), 0, uint.MaxValue);
             byj(
                (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)p + 4 + 28))), (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)cp + 28)))
             );
@@ -887,8 +887,8 @@ using System.Runtime.InteropServices;
           ProjectInfo* y
         )
         {
-            ccm(((std.wstring*)x), ((std.wstring*)y), 0, uint.MaxValue);
-            ccm(((std.wstring*)((byte*)x + 28)), ((std.wstring*)((byte*)y + 28)), 0, uint.MaxValue);
+            AssignWideString(((std.wstring*)x), ((std.wstring*)y), 0, uint.MaxValue);
+            AssignWideString(((std.wstring*)((byte*)x + 28)), ((std.wstring*)((byte*)y + 28)), 0, uint.MaxValue);
             return x;
         }
 
@@ -902,7 +902,7 @@ using System.Runtime.InteropServices;
           DocumentInfo* y
         )
         {
-            ccm(((std.wstring*)x), ((std.wstring*)y), 0, uint.MaxValue);
+            AssignWideString(((std.wstring*)x), ((std.wstring*)y), 0, uint.MaxValue);
             byj(
                (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)x + 28))), (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)y + 28)))
             );
@@ -1091,7 +1091,7 @@ using System.Runtime.InteropServices;
                 // storage is freed through begin. All three pointers are zeroed only after that,
                 // because each earlier step still needs them.
                 OrphanAllIterators((std._Container_base0*)s);
-                cba(*(FileName**)s, *(FileName**)((byte*)s + 4), ((std.allocator_FileName*)((byte*)s + 12)));
+                DestroyFileNameRange(*(FileName**)s, *(FileName**)((byte*)s + 4), ((std.allocator_FileName*)((byte*)s + 12)));
                 delete(*(void**)s);
             }
             *(int*)s = 0;
@@ -1128,7 +1128,7 @@ using System.Runtime.InteropServices;
             if (*(int*)a != 0)
             {
                 OrphanAllIterators((std._Container_base0*)a);
-                cba(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.allocator_FileName*)((byte*)a + 12)));
+                DestroyFileNameRange(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.allocator_FileName*)((byte*)a + 12)));
                 delete(*(void**)a);
             }
             *(int*)a = 0;
@@ -1187,8 +1187,8 @@ using System.Runtime.InteropServices;
                 // The source payload is read at rhs+4, past its flag byte, not at rhs itself.
                 if (*(byte*)rhs != 0)
                 {
-                    ccm(((std.wstring*)((byte*)a + 4)), ((std.wstring*)((byte*)rhs + 4)), 0, uint.MaxValue);
-                    ccm(((std.wstring*)((byte*)a + 4 + 28)), ((std.wstring*)((byte*)rhs + 4 + 28)), 0, uint.MaxValue);
+                    AssignWideString(((std.wstring*)((byte*)a + 4)), ((std.wstring*)((byte*)rhs + 4)), 0, uint.MaxValue);
+                    AssignWideString(((std.wstring*)((byte*)a + 4 + 28)), ((std.wstring*)((byte*)rhs + 4 + 28)), 0, uint.MaxValue);
                 }
                 else
                 {
@@ -1320,7 +1320,7 @@ using System.Runtime.InteropServices;
             if (*(int*)a != 0)
             {
                 OrphanAllIterators((std._Container_base0*)a);
-                cba(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.allocator_FileName*)((byte*)a + 12)));
+                DestroyFileNameRange(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.allocator_FileName*)((byte*)a + 12)));
                 delete(*(void**)a);
             }
             *(int*)a = 0;
@@ -1422,7 +1422,7 @@ using System.Runtime.InteropServices;
             if (*(int*)a != 0)
             {
                 OrphanAllIterators((std._Container_base0*)a);
-                cba(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.allocator_FileName*)((byte*)a + 12)));
+                DestroyFileNameRange(*(FileName**)a, *(FileName**)((byte*)a + 4), ((std.allocator_FileName*)((byte*)a + 12)));
                 delete(*(void**)a);
             }
             *(int*)a = 0;
@@ -1514,7 +1514,7 @@ using System.Runtime.InteropServices;
           FileName* _Last
         )
         {
-            cba(_First, _Last, ((std.allocator_FileName*)((byte*)a + 12)));
+            DestroyFileNameRange(_First, _Last, ((std.allocator_FileName*)((byte*)a + 12)));
         }
 
         /// <summary>
@@ -1559,7 +1559,7 @@ using System.Runtime.InteropServices;
         /// (_First == _Last) does nothing. The stride must match the FileName size, or the walk
         /// misses the end.
         /// </summary>
-        internal static unsafe void cba(FileName* _First,
+        internal static unsafe void DestroyFileNameRange(FileName* _First,
                      FileName* _Last, std.allocator_FileName* _Al)
         {
             for (FileName* _Ptr = _First; _Ptr != _Last; _Ptr = (
