@@ -169,7 +169,7 @@ internal static partial class Module1
     {
         if (self != _Right)
         {
-            cah(self);
+            DestroyFileNameVector(self);
             CopyFileNameVector(self, _Right);
         }
         return self;

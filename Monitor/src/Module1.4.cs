@@ -26,13 +26,13 @@ internal static partial class Module1
     internal static unsafe DocumentInfo* CopyDocumentInfo(DocumentInfo* a, DocumentInfo* other)
     {
         ConstructWideString((std.wstring*)a, (std.wstring*)other);
-        byh((boost.optional_detail.optional_base_ProjectInfo*)((byte*)a + 28), (boost.optional_detail.optional_base_ProjectInfo*)((byte*)other + 28));
+        ConstructOptionalBaseProjectInfo((boost.optional_detail.optional_base_ProjectInfo*)((byte*)a + 28), (boost.optional_detail.optional_base_ProjectInfo*)((byte*)other + 28));
         return a;
     }
 
     internal static unsafe void DestroyDocumentInfo(DocumentInfo* a)
     {
-        byi((boost.optional_detail.optional_base_ProjectInfo*)((byte*)a + 28));
+        DestroyOptionalBaseProjectInfo((boost.optional_detail.optional_base_ProjectInfo*)((byte*)a + 28));
         DestroyWideString((std.wstring*)a);
     }
 
@@ -148,11 +148,11 @@ internal static partial class Module1
     /// </summary>
     internal static unsafe void InitializeAppController(AppController* a, IServiceProvider service_provider)
     {
-        bxv((gcroot_IServiceProvider*)a, service_provider);
-        bxy((gcroot_DTE2*)((byte*)a + 4));
-        bxb((ActiveWindow*)a);
+        ConstructGcRoot((gcroot_IServiceProvider*)a, service_provider);
+        ConstructEmptyGcRoot((gcroot_DTE2*)((byte*)a + 4));
+        EnsureActiveWindowDte((ActiveWindow*)a);
         OpenStorage((Storage*)((byte*)a + 12));
-        DTE2 dte = byc((gcroot_DTE2*)((byte*)a + 4));
+        DTE2 dte = DereferenceGcRoot((gcroot_DTE2*)((byte*)a + 4));
         EnvironmentInfo environment;
         ConstructString((std.wstring*)&environment, dte.Version);
         ConstructString((std.wstring*)((byte*)&environment + 28), dte.Edition);
@@ -179,12 +179,12 @@ internal static partial class Module1
     /// </summary>
     internal static unsafe void HandleUserActivity(AppController* a)
     {
-        DTE2 dte = byc((gcroot_DTE2*)((byte*)a + 4));
+        DTE2 dte = DereferenceGcRoot((gcroot_DTE2*)((byte*)a + 4));
         UserActivity activity;
         byte* ua = (byte*)&activity;
-        bxr((boost.optional_SolutionInfo*)ua);
-        bxo((boost.optional_DocumentInfo*)(ua + 32));
-        bxt((boost.optional_WindowInfo*)(ua + 124));
+        ConstructOptionalSolutionInfo((boost.optional_SolutionInfo*)ua);
+        ConstructOptionalDocumentInfo((boost.optional_DocumentInfo*)(ua + 32));
+        ConstructOptionalWindowInfo((boost.optional_WindowInfo*)(ua + 124));
         *(uint*)(ua + 156) = *(uint*)((byte*)a + 48);
         try
         {
@@ -193,7 +193,7 @@ internal static partial class Module1
             {
                 SolutionInfo info;
                 ConstructString((std.wstring*)&info, solution.FullName);
-                bxr((boost.optional_SolutionInfo*)ua, &info);
+                ConstructOptionalSolutionInfo((boost.optional_SolutionInfo*)ua, &info);
                 DestroySolutionInfo(&info);
             }
             Document document = dte.ActiveDocument;
@@ -201,17 +201,17 @@ internal static partial class Module1
             {
                 DocumentInfo info;
                 ConstructString((std.wstring*)&info, document.FullName);
-                byh((boost.optional_detail.optional_base_ProjectInfo*)((byte*)&info + 28));
+                ConstructOptionalBaseProjectInfo((boost.optional_detail.optional_base_ProjectInfo*)((byte*)&info + 28));
                 Project project = document.ProjectItem?.ContainingProject;
                 if (project != null)
                 {
                     ProjectInfo projectInfo;
                     ConstructString((std.wstring*)&projectInfo, project.Name);
                     ConstructString((std.wstring*)((byte*)&projectInfo + 28), project.FullName);
-                    bxn((boost.optional_ProjectInfo*)((byte*)&info + 28), &projectInfo);
+                    AssignOptionalProjectInfo((boost.optional_ProjectInfo*)((byte*)&info + 28), &projectInfo);
                     DestroyProjectInfo(&projectInfo);
                 }
-                bxq((boost.optional_DocumentInfo*)(ua + 32), &info);
+                AssignOptionalDocumentInfo((boost.optional_DocumentInfo*)(ua + 32), &info);
                 DestroyDocumentInfo(&info);
             }
             Window window = dte.ActiveWindow;
@@ -219,16 +219,16 @@ internal static partial class Module1
             {
                 WindowInfo info;
                 ConstructString((std.wstring*)&info, window.Caption);
-                bxt((boost.optional_WindowInfo*)(ua + 124), &info);
+                ConstructOptionalWindowInfo((boost.optional_WindowInfo*)(ua + 124), &info);
                 DestroyWindowInfo(&info);
             }
             StoreUserActivity((StorageController*)((byte*)a + 8), &activity);
         }
         finally
         {
-            bxs((boost.optional_SolutionInfo*)ua);
-            bxp((boost.optional_DocumentInfo*)(ua + 32));
-            bxu((boost.optional_WindowInfo*)(ua + 124));
+            DestroyOptionalSolutionInfo((boost.optional_SolutionInfo*)ua);
+            DestroyOptionalDocumentInfo((boost.optional_DocumentInfo*)(ua + 32));
+            DestroyOptionalWindowInfo((boost.optional_WindowInfo*)(ua + 124));
         }
     }
 
@@ -328,9 +328,9 @@ internal static partial class Module1
         if (*(int*)((byte*)a + 16 + 24) != 0)
             DestroyGcRoot((gcroot_ValueType*)((byte*)a + 16 + 24));
         if (*(int*)((byte*)a + 4) != 0)
-            bxz((gcroot_DTE2*)((byte*)a + 4));
+            DestroyGcRoot((gcroot_DTE2*)((byte*)a + 4));
         if (*(int*)a != 0)
-            bxw((gcroot_IServiceProvider*)a);
+            DestroyGcRoot((gcroot_IServiceProvider*)a);
     }
 }
 

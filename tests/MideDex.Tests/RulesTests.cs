@@ -5,7 +5,7 @@ using System.Threading;
 using Xunit;
 
 // The rules the recording rests on: the activity monitor's notice (RaiseActivityNotice) and the optional
-// ProjectInfo assignment (byj) that every DocumentInfo copy goes through. In the database collection:
+// ProjectInfo assignment (AssignOptionalBaseProjectInfo) that every DocumentInfo copy goes through. In the database collection:
 // one test turns the local clock back, which the recording tests must not see.
 [Collection("database")]
 public unsafe class RulesTests
@@ -118,7 +118,7 @@ public unsafe class RulesTests
         ProjectInfo project;
         Module1.ConstructString((std.wstring*)&project, name);
         Module1.ConstructString((std.wstring*)((byte*)&project + 28), fullName);
-        Module1.byj(optional, &project);
+        Module1.AssignOptionalBaseProjectInfo(optional, &project);
         Module1.DestroyProjectInfo(&project);
     }
 
@@ -134,23 +134,23 @@ public unsafe class RulesTests
     {
         byte* target = stackalloc byte[sizeof(boost.optional_detail.optional_base_ProjectInfo)];
         byte* source = stackalloc byte[sizeof(boost.optional_detail.optional_base_ProjectInfo)];
-        boost.optional_detail.optional_base_ProjectInfo* a = Module1.byh((boost.optional_detail.optional_base_ProjectInfo*)target);
-        boost.optional_detail.optional_base_ProjectInfo* b = Module1.byh((boost.optional_detail.optional_base_ProjectInfo*)source);
+        boost.optional_detail.optional_base_ProjectInfo* a = Module1.ConstructOptionalBaseProjectInfo((boost.optional_detail.optional_base_ProjectInfo*)target);
+        boost.optional_detail.optional_base_ProjectInfo* b = Module1.ConstructOptionalBaseProjectInfo((boost.optional_detail.optional_base_ProjectInfo*)source);
 
-        Module1.byj(a, b);
+        Module1.AssignOptionalBaseProjectInfo(a, b);
         Assert.Null(Project(a));
 
         SetProject(b, "Tracker", @"C:\Work\Tracker\Tracker.csproj");
-        Module1.byj(a, b);
+        Module1.AssignOptionalBaseProjectInfo(a, b);
         Assert.Equal(@"Tracker|C:\Work\Tracker\Tracker.csproj", Project(a));
 
         SetProject(b, "Tools", @"C:\Work\Tools.csproj");
-        Module1.byj(a, b);
+        Module1.AssignOptionalBaseProjectInfo(a, b);
         Assert.Equal(@"Tools|C:\Work\Tools.csproj", Project(a));
         Assert.Equal(@"Tools|C:\Work\Tools.csproj", Project(b));
 
-        Module1.byi(b);
-        Module1.byj(a, b);
+        Module1.DestroyOptionalBaseProjectInfo(b);
+        Module1.AssignOptionalBaseProjectInfo(a, b);
         Assert.Null(Project(a));
     }
 }

@@ -12,17 +12,17 @@ using System.Runtime.InteropServices;
         /// Fetches the IDE automation object lazily, only while the slot at a+4 holds null. Later
         /// calls reuse the cached DTE2 and skip the service query.
         /// </summary>
-        internal static unsafe void bxb(ActiveWindow* a)
+        internal static unsafe void EnsureActiveWindowDte(ActiveWindow* a)
         {
             // The DTE handle slot comes 4 bytes after the service-provider handle at offset 0 of
             // the same record.
             ActiveWindow* dteHandle = (ActiveWindow*)((byte*)a + 4);
             // The cast to object forces a reference comparison, so the null test does not go
             // through any COM equality.
-            if ((object)byb((gcroot_DTE2*)dteHandle) == null)
-                bya(
+            if ((object)GetGcRootTarget((gcroot_DTE2*)dteHandle) == null)
+                AssignGcRoot(
                     (gcroot_DTE2*)dteHandle,
-                    (DTE2)bxx((gcroot_IServiceProvider*)a).GetService(typeof(SDTE))
+                    (DTE2)GetGcRootTarget((gcroot_IServiceProvider*)a).GetService(typeof(SDTE))
                 );
         }
 
@@ -31,7 +31,7 @@ using System.Runtime.InteropServices;
         /// character 0. The heap buffer is freed only when the capacity shows one was allocated.
         /// The reset runs after the free so the old pointer is read before offset 0 is zeroed.
         /// </summary>
-        internal static unsafe void bxg(FileName* a)
+        internal static unsafe void DestroyFileName(FileName* a)
         {
             FileName* s = ((FileName*)((byte*)a + 20));
             // Same rule as the element loop. Capacity 7 or less means inline storage, and deleting
@@ -47,7 +47,7 @@ using System.Runtime.InteropServices;
         /// Default construction of an optional: the flag is 0 and the payload bytes are left
         /// untouched.
         /// </summary>
-        internal static unsafe boost.optional_ProjectInfo* bxl(
+        internal static unsafe boost.optional_ProjectInfo* ConstructOptionalProjectInfo(
           boost.optional_ProjectInfo* a
         )
         {
@@ -59,7 +59,7 @@ using System.Runtime.InteropServices;
         /// Destroying an empty optional does nothing. The payload at +4 is only valid while the
         /// flag byte is non-zero.
         /// </summary>
-        internal static unsafe void bxm(
+        internal static unsafe void DestroyOptionalProjectInfo(
           boost.optional_ProjectInfo* a
         )
         {
@@ -73,18 +73,18 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Delegates to the ProjectInfo assignment rule in byj, so an already engaged optional
+        /// Delegates to the ProjectInfo assignment rule in AssignOptionalBaseProjectInfo, so an already engaged optional
         /// reuses its storage.
         /// </summary>
-        internal static unsafe boost.optional_ProjectInfo* bxn(
+        internal static unsafe boost.optional_ProjectInfo* AssignOptionalProjectInfo(
                      boost.optional_ProjectInfo* a, ProjectInfo* val)
         {
-            byj(((boost.optional_detail.optional_base_ProjectInfo*)a), val);
+            AssignOptionalBaseProjectInfo(((boost.optional_detail.optional_base_ProjectInfo*)a), val);
 
             return a;
         }
 
-        internal static unsafe boost.optional_DocumentInfo* bxo(
+        internal static unsafe boost.optional_DocumentInfo* ConstructOptionalDocumentInfo(
           boost.optional_DocumentInfo* a
         )
         {
@@ -92,7 +92,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe void bxp(
+        internal static unsafe void DestroyOptionalDocumentInfo(
           boost.optional_DocumentInfo* a
         )
         {
@@ -105,18 +105,18 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Delegates to bym, which assigns the string and nested project in place when the optional
+        /// Delegates to AssignOptionalBaseDocumentInfo, which assigns the string and nested project in place when the optional
         /// is already engaged.
         /// </summary>
-        internal static unsafe boost.optional_DocumentInfo* bxq(
+        internal static unsafe boost.optional_DocumentInfo* AssignOptionalDocumentInfo(
                      boost.optional_DocumentInfo* a, DocumentInfo* val)
         {
-            bym(((boost.optional_detail.optional_base_DocumentInfo*)a), val);
+            AssignOptionalBaseDocumentInfo(((boost.optional_detail.optional_base_DocumentInfo*)a), val);
 
             return a;
         }
 
-        internal static unsafe boost.optional_SolutionInfo* bxr(
+        internal static unsafe boost.optional_SolutionInfo* ConstructOptionalSolutionInfo(
           boost.optional_SolutionInfo* a
         )
         {
@@ -128,7 +128,7 @@ using System.Runtime.InteropServices;
         /// Construction from a value. The flag is cleared first and set to 1 only after CopySolutionInfo
         /// returns. An exception therefore leaves the optional reading as empty.
         /// </summary>
-        internal static unsafe boost.optional_SolutionInfo* bxr(
+        internal static unsafe boost.optional_SolutionInfo* ConstructOptionalSolutionInfo(
           boost.optional_SolutionInfo* a, SolutionInfo* val
         )
         {
@@ -154,7 +154,7 @@ using System.Runtime.InteropServices;
         /// Destroys the SolutionInfo only when the optional is engaged, then clears the flag. A
         /// second call is harmless.
         /// </summary>
-        internal static unsafe void bxs(
+        internal static unsafe void DestroyOptionalSolutionInfo(
           boost.optional_SolutionInfo* a
         )
         {
@@ -166,7 +166,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe boost.optional_WindowInfo* bxt(
+        internal static unsafe boost.optional_WindowInfo* ConstructOptionalWindowInfo(
           boost.optional_WindowInfo* a
         )
         {
@@ -174,7 +174,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe boost.optional_WindowInfo* bxt(
+        internal static unsafe boost.optional_WindowInfo* ConstructOptionalWindowInfo(
           boost.optional_WindowInfo* a, WindowInfo* val
         )
         {
@@ -196,7 +196,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe void bxu(
+        internal static unsafe void DestroyOptionalWindowInfo(
           boost.optional_WindowInfo* a
         )
         {
@@ -210,10 +210,10 @@ using System.Runtime.InteropServices;
 
         /// <summary>
         /// Boxes the service provider in a GCHandle and stores the handle's raw value in native
-        /// memory. This keeps the managed object reachable from unmanaged layout. bxw must free it
+        /// memory. This keeps the managed object reachable from unmanaged layout. DestroyGcRoot must free it
         /// exactly once, or the object is never collected.
         /// </summary>
-        internal unsafe static gcroot_IServiceProvider* bxv(gcroot_IServiceProvider* a, IServiceProvider t)
+        internal unsafe static gcroot_IServiceProvider* ConstructGcRoot(gcroot_IServiceProvider* a, IServiceProvider t)
         {
             IntPtr handle = (IntPtr)GCHandle.Alloc((object)t);
             *(int*)a = (int)handle;
@@ -226,7 +226,7 @@ using System.Runtime.InteropServices;
         /// </summary>
         [DebuggerStepThrough]
         [System.Security.SecurityCritical]
-        internal unsafe static void bxw(
+        internal unsafe static void DestroyGcRoot(
           gcroot_IServiceProvider* a
         )
         {
@@ -237,11 +237,11 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Reads back the provider through the handle stored by bxv. The slot must still hold a
+        /// Reads back the provider through the handle stored by ConstructGcRoot. The slot must still hold a
         /// live handle.
         /// </summary>
         [System.Security.SecuritySafeCritical]
-        internal unsafe static IServiceProvider bxx(
+        internal unsafe static IServiceProvider GetGcRootTarget(
           gcroot_IServiceProvider* a)
         {
             IntPtr address = (new IntPtr(*(int*)a));
@@ -250,12 +250,12 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Allocates a handle whose target starts as null. bya can then fill it in later without
-        /// allocating again, and bxb relies on the null to decide when to query the IDE.
+        /// Allocates a handle whose target starts as null. AssignGcRoot can then fill it in later without
+        /// allocating again, and EnsureActiveWindowDte relies on the null to decide when to query the IDE.
         /// </summary>
         [DebuggerStepThrough]
         [System.Security.SecuritySafeCritical]
-        internal unsafe static gcroot_DTE2* bxy(gcroot_DTE2* a)
+        internal unsafe static gcroot_DTE2* ConstructEmptyGcRoot(gcroot_DTE2* a)
         {
             IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
             *(int*)a = (int)handle;
@@ -264,7 +264,7 @@ using System.Runtime.InteropServices;
 
         [DebuggerStepThrough]
         [System.Security.SecurityCritical]
-        internal unsafe static void bxz(
+        internal unsafe static void DestroyGcRoot(
           gcroot_DTE2* a
         )
         {
@@ -280,7 +280,7 @@ using System.Runtime.InteropServices;
         /// </summary>
         [System.Security.SecurityCritical]
         [DebuggerStepThrough]
-        internal unsafe static gcroot_DTE2* bya(
+        internal unsafe static gcroot_DTE2* AssignGcRoot(
           gcroot_DTE2* a,
           DTE2 t
         )
@@ -292,10 +292,10 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Returns null until bya has stored a DTE2.
+        /// Returns null until AssignGcRoot has stored a DTE2.
         /// </summary>
         [System.Security.SecuritySafeCritical]
-        internal unsafe static DTE2 byb(
+        internal unsafe static DTE2 GetGcRootTarget(
           gcroot_DTE2* a)
         {
             IntPtr address = (new IntPtr(*(int*)a));
@@ -304,7 +304,7 @@ using System.Runtime.InteropServices;
         }
 
         [System.Security.SecuritySafeCritical]
-        internal unsafe static DTE2 byc(
+        internal unsafe static DTE2 DereferenceGcRoot(
           gcroot_DTE2* a)
         {
             IntPtr address = (new IntPtr(*(int*)a));
@@ -313,21 +313,21 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// The path-list optional is torn down through bzv, which also clears the flag.
+        /// The path-list optional is torn down through DestroyOptionalBaseRelativePathImpl, which also clears the flag.
         /// </summary>
-        internal static unsafe void byd(
+        internal static unsafe void DestroyOptionalRelativePath(
           boost.optional_RelativePath* a
         )
         {
             if (*(byte*)a != 0)
             {
                 boost.mpl.false_ t = new boost.mpl.false_();
-                bzv(
+                DestroyOptionalBaseRelativePathImpl(
                    ((boost.optional_detail.optional_base_RelativePath*)a), t);
             }
         }
 
-        internal static unsafe boost.optional_EnvironmentInfo* bye(
+        internal static unsafe boost.optional_EnvironmentInfo* ConstructOptionalEnvironmentInfo(
           boost.optional_EnvironmentInfo* a
         )
         {
@@ -335,7 +335,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe boost.optional_EnvironmentInfo* bye(
+        internal static unsafe boost.optional_EnvironmentInfo* ConstructOptionalEnvironmentInfo(
           boost.optional_EnvironmentInfo* a, EnvironmentInfo* val
         )
         {
@@ -357,7 +357,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe void byf(
+        internal static unsafe void DestroyOptionalEnvironmentInfo(
           boost.optional_EnvironmentInfo* a
         )
         {
@@ -385,7 +385,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe boost.optional_detail.optional_base_ProjectInfo* byh(
+        internal static unsafe boost.optional_detail.optional_base_ProjectInfo* ConstructOptionalBaseProjectInfo(
                      boost.optional_detail.optional_base_ProjectInfo* a
         )
         {
@@ -393,7 +393,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe void byi(
+        internal static unsafe void DestroyOptionalBaseProjectInfo(
                      boost.optional_detail.optional_base_ProjectInfo* a
         )
         {
@@ -410,7 +410,7 @@ using System.Runtime.InteropServices;
         /// copy-constructed at +4 and the flag is set. If it is already engaged, the two strings at
         /// offsets 0 and 28 are copied over in place, which keeps their buffers.
         /// </summary>
-        internal static unsafe void byj(
+        internal static unsafe void AssignOptionalBaseProjectInfo(
           boost.optional_detail.optional_base_ProjectInfo* a
         ,
           ProjectInfo* p
@@ -445,7 +445,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe boost.optional_detail.optional_base_DocumentInfo* byk(
+        internal static unsafe boost.optional_detail.optional_base_DocumentInfo* ConstructOptionalBaseDocumentInfo(
           boost.optional_detail.optional_base_DocumentInfo* a
         )
         {
@@ -453,7 +453,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe void byl(
+        internal static unsafe void DestroyOptionalBaseDocumentInfo(
           boost.optional_detail.optional_base_DocumentInfo* a
         )
         {
@@ -467,10 +467,10 @@ using System.Runtime.InteropServices;
 
         /// <summary>
         /// Same pattern for DocumentInfo. An engaged optional copies the string at offset 0, then
-        /// assigns the nested optional ProjectInfo at offset 28 through byj. That handles every
+        /// assigns the nested optional ProjectInfo at offset 28 through AssignOptionalBaseProjectInfo. That handles every
         /// combination of engaged and empty in the nested project.
         /// </summary>
-        internal static unsafe void bym(
+        internal static unsafe void AssignOptionalBaseDocumentInfo(
           boost.optional_detail.optional_base_DocumentInfo* a
         ,
           DocumentInfo* p
@@ -497,13 +497,13 @@ using System.Runtime.InteropServices;
             else
             {
                 AssignWideString(((std.wstring*)((byte*)a + 4)), ((std.wstring*)p), 0, uint.MaxValue);
-                byj(
+                AssignOptionalBaseProjectInfo(
                    (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)a + 4 + 28))), (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)p + 28)))
                 );
             }
         }
 
-        internal static unsafe boost.optional_detail.optional_base_SolutionInfo* byn(
+        internal static unsafe boost.optional_detail.optional_base_SolutionInfo* ConstructOptionalBaseSolutionInfo(
           boost.optional_detail.optional_base_SolutionInfo* a
         )
         {
@@ -511,7 +511,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe boost.optional_detail.optional_base_SolutionInfo* byn(
+        internal static unsafe boost.optional_detail.optional_base_SolutionInfo* ConstructOptionalBaseSolutionInfo(
           boost.optional_detail.optional_base_SolutionInfo* a, SolutionInfo* val
         )
         {
@@ -533,7 +533,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe void byo(
+        internal static unsafe void DestroyOptionalBaseSolutionInfo(
           boost.optional_detail.optional_base_SolutionInfo* a
         )
         {
@@ -545,7 +545,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe boost.optional_detail.optional_base_WindowInfo* byp(
+        internal static unsafe boost.optional_detail.optional_base_WindowInfo* ConstructOptionalBaseWindowInfo(
           boost.optional_detail.optional_base_WindowInfo* a
         )
         {
@@ -553,7 +553,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe boost.optional_detail.optional_base_WindowInfo* byp(
+        internal static unsafe boost.optional_detail.optional_base_WindowInfo* ConstructOptionalBaseWindowInfo(
           boost.optional_detail.optional_base_WindowInfo* a
         ,
           WindowInfo* val
@@ -577,7 +577,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe void byq(
+        internal static unsafe void DestroyOptionalBaseWindowInfo(
           boost.optional_detail.optional_base_WindowInfo* a
         )
         {
@@ -589,18 +589,18 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe void byr(
+        internal static unsafe void DestroyOptionalBaseRelativePath(
           boost.optional_detail.optional_base_RelativePath* a
         )
         {
             if (*(byte*)a != 0)
             {
                 boost.mpl.false_ t = new boost.mpl.false_();
-                bzv(a, t);
+                DestroyOptionalBaseRelativePathImpl(a, t);
             }
         }
 
-        internal static unsafe boost.optional_detail.optional_base_EnvironmentInfo* bys(
+        internal static unsafe boost.optional_detail.optional_base_EnvironmentInfo* ConstructOptionalBaseEnvironmentInfo(
           boost.optional_detail.optional_base_EnvironmentInfo* a
         )
         {
@@ -608,7 +608,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe boost.optional_detail.optional_base_EnvironmentInfo* bys(
+        internal static unsafe boost.optional_detail.optional_base_EnvironmentInfo* ConstructOptionalBaseEnvironmentInfo(
           boost.optional_detail.optional_base_EnvironmentInfo* a, EnvironmentInfo* val
         )
         {
@@ -630,7 +630,7 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe void byt(
+        internal static unsafe void DestroyOptionalBaseEnvironmentInfo(
           boost.optional_detail.optional_base_EnvironmentInfo* a
         )
         {
@@ -645,7 +645,7 @@ using System.Runtime.InteropServices;
         /// True exactly when the flag byte is non-zero, meaning a ProjectInfo is present at +4.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool byu(boost.optional_detail.optional_base_ProjectInfo* a)
+        internal static unsafe bool IsOptionalBaseProjectInfoInitialized(boost.optional_detail.optional_base_ProjectInfo* a)
         {
             return *(byte*)a != 0;
         }
@@ -654,7 +654,7 @@ using System.Runtime.InteropServices;
         /// Constructs the payload without checking the flag. The caller must know the optional is
         /// empty, or the old strings' buffers are overwritten without being freed.
         /// </summary>
-        internal static unsafe void byv(
+        internal static unsafe void ConstructOptionalBaseProjectInfoValue(
           boost.optional_detail.optional_base_ProjectInfo* a
         ,
           ProjectInfo* input
@@ -680,7 +680,7 @@ using System.Runtime.InteropServices;
         /// Assigns over an engaged payload. The caller must ensure the optional already holds a
         /// value.
         /// </summary>
-        internal static unsafe void byw(
+        internal static unsafe void AssignOptionalBaseProjectInfoValue(
           boost.optional_detail.optional_base_ProjectInfo* p
         ,
           ProjectInfo* cp
@@ -692,7 +692,7 @@ using System.Runtime.InteropServices;
             AssignWideString(((std.wstring*)((byte*)p + 4 + 28)), ((std.wstring*)((byte*)cp + 28)), 0, uint.MaxValue);
         }
 
-        internal static unsafe void byx(
+        internal static unsafe void ResetOptionalBaseProjectInfo(
           boost.optional_detail.optional_base_ProjectInfo* a
         )
         {
@@ -704,15 +704,15 @@ using System.Runtime.InteropServices;
             }
         }
         [return: MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool byy(boost.optional_detail.optional_base_DocumentInfo* a)
+        internal static unsafe bool IsOptionalBaseDocumentInfoInitialized(boost.optional_detail.optional_base_DocumentInfo* a)
         {
             return *(byte*)a != 0;
         }
 
         /// <summary>
-        /// Like byv. The optional must be empty before this is called.
+        /// Like ConstructOptionalBaseProjectInfoValue. The optional must be empty before this is called.
         /// </summary>
-        internal static unsafe void byz(
+        internal static unsafe void ConstructOptionalBaseDocumentInfoValue(
           boost.optional_detail.optional_base_DocumentInfo* a
         ,
           DocumentInfo* input
@@ -738,7 +738,7 @@ using System.Runtime.InteropServices;
         /// Assigns over an engaged DocumentInfo: the string at offset 0, then the nested optional
         /// project at offset 28.
         /// </summary>
-        internal static unsafe void bza(
+        internal static unsafe void AssignOptionalBaseDocumentInfoValue(
           boost.optional_detail.optional_base_DocumentInfo* p
         ,
           DocumentInfo* cp
@@ -747,12 +747,12 @@ using System.Runtime.InteropServices;
         )
         {
             AssignWideString(((std.wstring*)((byte*)p + 4)), ((std.wstring*)cp), 0, uint.MaxValue);
-            byj(
+            AssignOptionalBaseProjectInfo(
                (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)p + 4 + 28))), (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)cp + 28)))
             );
         }
 
-        internal static unsafe void bzb(
+        internal static unsafe void ResetOptionalBaseDocumentInfo(
           boost.optional_detail.optional_base_DocumentInfo* a
         )
         {
@@ -764,7 +764,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe void bzc(
+        internal static unsafe void ConstructOptionalBaseSolutionInfoValue(
           boost.optional_detail.optional_base_SolutionInfo* a
         ,
           SolutionInfo* input
@@ -786,7 +786,7 @@ using System.Runtime.InteropServices;
             *(byte*)a = 1;
         }
 
-        internal static unsafe void bzd(
+        internal static unsafe void ResetOptionalBaseSolutionInfo(
           boost.optional_detail.optional_base_SolutionInfo* a
         )
         {
@@ -798,7 +798,7 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe void bze(
+        internal static unsafe void ConstructOptionalBaseWindowInfoValue(
           boost.optional_detail.optional_base_WindowInfo* a
         ,
           WindowInfo* input
@@ -820,7 +820,7 @@ using System.Runtime.InteropServices;
             *(byte*)a = 1;
         }
 
-        internal static unsafe void bzf(
+        internal static unsafe void ResetOptionalBaseWindowInfo(
           boost.optional_detail.optional_base_WindowInfo* a
         )
         {
@@ -832,18 +832,18 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe void bzg(
+        internal static unsafe void ResetOptionalBaseRelativePath(
           boost.optional_detail.optional_base_RelativePath* a
         )
         {
             if (*(byte*)a != 0)
             {
                 boost.mpl.false_ t = new boost.mpl.false_();
-                bzv(a, t);
+                DestroyOptionalBaseRelativePathImpl(a, t);
             }
         }
 
-        internal static unsafe void bzh(
+        internal static unsafe void ConstructOptionalBaseEnvironmentInfoValue(
           boost.optional_detail.optional_base_EnvironmentInfo* a
         ,
           EnvironmentInfo* input
@@ -865,7 +865,7 @@ using System.Runtime.InteropServices;
             *(byte*)a = 1;
         }
 
-        internal static unsafe void bzi(
+        internal static unsafe void ResetOptionalBaseEnvironmentInfo(
           boost.optional_detail.optional_base_EnvironmentInfo* a
         )
         {
@@ -881,7 +881,7 @@ using System.Runtime.InteropServices;
         /// Member-wise ProjectInfo copy of its two strings at offsets 0 and 28. It returns x so
         /// calls can be chained.
         /// </summary>
-        internal static unsafe ProjectInfo* bzj(
+        internal static unsafe ProjectInfo* AssignProjectInfo(
           ProjectInfo* x
         ,
           ProjectInfo* y
@@ -894,16 +894,16 @@ using System.Runtime.InteropServices;
 
         /// <summary>
         /// DocumentInfo copy: the string at offset 0, then the optional ProjectInfo at offset 28,
-        /// which follows the empty and engaged rules in byj.
+        /// which follows the empty and engaged rules in AssignOptionalBaseProjectInfo.
         /// </summary>
-        internal static unsafe DocumentInfo* bzk(
+        internal static unsafe DocumentInfo* AssignDocumentInfo(
           DocumentInfo* x
         ,
           DocumentInfo* y
         )
         {
             AssignWideString(((std.wstring*)x), ((std.wstring*)y), 0, uint.MaxValue);
-            byj(
+            AssignOptionalBaseProjectInfo(
                (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)x + 28))), (((boost.optional_detail.optional_base_ProjectInfo*)((byte*)y + 28)))
             );
             return x;
@@ -914,7 +914,7 @@ using System.Runtime.InteropServices;
         /// and the copy finished.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe boost.optional_ProjectInfo* bxl(
+        internal static unsafe boost.optional_ProjectInfo* ConstructOptionalProjectInfo(
           boost.optional_ProjectInfo* a
         ,
           boost.optional_ProjectInfo* rhs
@@ -941,13 +941,13 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe boost.optional_ProjectInfo* bxn(
+        internal static unsafe boost.optional_ProjectInfo* AssignOptionalProjectInfo(
           boost.optional_ProjectInfo* a
         ,
           boost.optional_ProjectInfo* rhs
         )
         {
-            byj(((boost.optional_detail.optional_base_ProjectInfo*)a), ((boost.optional_detail.optional_base_ProjectInfo*)rhs));
+            AssignOptionalBaseProjectInfo(((boost.optional_detail.optional_base_ProjectInfo*)a), ((boost.optional_detail.optional_base_ProjectInfo*)rhs));
             return a;
         }
 
@@ -955,7 +955,7 @@ using System.Runtime.InteropServices;
         /// Returns the payload address without checking the flag. The caller must confirm the
         /// optional is engaged before using the value.
         /// </summary>
-        internal static unsafe ProjectInfo* bzl(
+        internal static unsafe ProjectInfo* GetOptionalBaseProjectInfoValue(
           boost.optional_detail.optional_base_ProjectInfo* a
         )
         {
@@ -965,7 +965,7 @@ using System.Runtime.InteropServices;
         /// <summary>
         /// Destroys the payload without checking the flag. Only call it on an engaged optional.
         /// </summary>
-        internal static unsafe void bzm(
+        internal static unsafe void DestroyOptionalBaseProjectInfoImpl(
           boost.optional_detail.optional_base_ProjectInfo* a
         ,
           boost.mpl.false_ __unnamed001
@@ -976,7 +976,7 @@ using System.Runtime.InteropServices;
             *(byte*)a = 0;
         }
 
-        internal static unsafe void* bzn(
+        internal static unsafe void* GetOptionalProjectInfoStorageAddress(
           boost.optional_detail.aligned_storage_ProjectInfo* p
         )
         {
@@ -987,7 +987,7 @@ using System.Runtime.InteropServices;
         /// Copy-constructs an optional DocumentInfo. An empty rhs gives an empty result.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe boost.optional_DocumentInfo* bxo(
+        internal static unsafe boost.optional_DocumentInfo* ConstructOptionalDocumentInfo(
           boost.optional_DocumentInfo* a
         ,
           boost.optional_DocumentInfo* rhs
@@ -1014,14 +1014,14 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe DocumentInfo* bzo(
+        internal static unsafe DocumentInfo* GetOptionalBaseDocumentInfoValue(
           boost.optional_detail.optional_base_DocumentInfo* a
         )
         {
             return (((DocumentInfo*)((byte*)a + 4)));
         }
 
-        internal static unsafe void bzp(
+        internal static unsafe void DestroyOptionalBaseDocumentInfoImpl(
                      boost.optional_detail.optional_base_DocumentInfo* a, boost.mpl.false_ __unnamed001
         )
         {
@@ -1030,14 +1030,14 @@ using System.Runtime.InteropServices;
             *(byte*)a = 0;
         }
 
-        internal static unsafe void* bzq(
+        internal static unsafe void* GetOptionalDocumentInfoStorageAddress(
           boost.optional_detail.aligned_storage_DocumentInfo* p
         )
         {
             return (((void*)((byte*)p)));
         }
 
-        internal static unsafe void bzr(
+        internal static unsafe void DestroyOptionalBaseSolutionInfoImpl(
           boost.optional_detail.optional_base_SolutionInfo* a
         ,
           boost.mpl.false_ __unnamed001
@@ -1048,14 +1048,14 @@ using System.Runtime.InteropServices;
             *(byte*)a = 0;
         }
 
-        internal static unsafe void* bzs(
+        internal static unsafe void* GetOptionalSolutionInfoStorageAddress(
           boost.optional_detail.aligned_storage_SolutionInfo* p
         )
         {
             return (((void*)((byte*)p)));
         }
 
-        internal static unsafe void bzt(
+        internal static unsafe void DestroyOptionalBaseWindowInfoImpl(
           boost.optional_detail.optional_base_WindowInfo* a
         ,
           boost.mpl.false_ __unnamed001
@@ -1066,7 +1066,7 @@ using System.Runtime.InteropServices;
             *(byte*)a = 0;
         }
 
-        internal static unsafe void* bzu(
+        internal static unsafe void* GetOptionalWindowInfoStorageAddress(
           boost.optional_detail.aligned_storage_WindowInfo* p
         )
         {
@@ -1076,7 +1076,7 @@ using System.Runtime.InteropServices;
         /// <summary>
         /// The parameter t is a tag that only selects this overload. Its value is never read.
         /// </summary>
-        internal static unsafe void bzv(
+        internal static unsafe void DestroyOptionalBaseRelativePathImpl(
           boost.optional_detail.optional_base_RelativePath* a
         ,
           boost.mpl.false_ t
@@ -1100,7 +1100,7 @@ using System.Runtime.InteropServices;
             *(byte*)a = 0;
         }
 
-        internal static unsafe void bzw(
+        internal static unsafe void DestroyOptionalBaseEnvironmentInfoImpl(
           boost.optional_detail.optional_base_EnvironmentInfo* a
         ,
           boost.mpl.false_ __unnamed001
@@ -1111,7 +1111,7 @@ using System.Runtime.InteropServices;
             *(byte*)a = 0;
         }
 
-        internal static unsafe void* bzx(
+        internal static unsafe void* GetOptionalEnvironmentInfoStorageAddress(
           boost.optional_detail.aligned_storage_EnvironmentInfo* p
         )
         {
@@ -1122,7 +1122,7 @@ using System.Runtime.InteropServices;
         /// Same teardown as the optional path list, for a bare RelativePath. Afterwards the list is
         /// an empty, unallocated vector that is safe to destroy again.
         /// </summary>
-        internal static unsafe void bzy(
+        internal static unsafe void DestroyRelativePath(
           RelativePath* a)
         {
             if (*(int*)a != 0)
@@ -1141,7 +1141,7 @@ using System.Runtime.InteropServices;
         /// an empty optional with no payload touched.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe boost.optional_detail.optional_base_ProjectInfo* byh(
+        internal static unsafe boost.optional_detail.optional_base_ProjectInfo* ConstructOptionalBaseProjectInfo(
           boost.optional_detail.optional_base_ProjectInfo* a
         ,
           boost.optional_detail.optional_base_ProjectInfo* rhs
@@ -1175,7 +1175,7 @@ using System.Runtime.InteropServices;
         /// destroyed and the flag cleared. If the target is empty and the source engaged, the value
         /// is copy-constructed. If both are empty, nothing happens.
         /// </summary>
-        internal static unsafe void byj(
+        internal static unsafe void AssignOptionalBaseProjectInfo(
           boost.optional_detail.optional_base_ProjectInfo* a
         ,
           boost.optional_detail.optional_base_ProjectInfo* rhs
@@ -1220,13 +1220,13 @@ using System.Runtime.InteropServices;
             }
         }
 
-        internal static unsafe ProjectInfo* bzz(
+        internal static unsafe ProjectInfo* GetOptionalBaseProjectInfoValuePointer(
           boost.optional_detail.optional_base_ProjectInfo* a)
         {
             return (((ProjectInfo*)((byte*)a + 4)));
         }
 
-        internal static unsafe ProjectInfo* caa(
+        internal static unsafe ProjectInfo* GetOptionalBaseProjectInfoObject(
           boost.optional_detail.optional_base_ProjectInfo* a)
         {
             return (((ProjectInfo*)((byte*)a + 4)));
@@ -1235,7 +1235,7 @@ using System.Runtime.InteropServices;
         /// <summary>
         /// Returns p as given. The optional f and the tag are not consulted.
         /// </summary>
-        internal static unsafe ProjectInfo* cab(
+        internal static unsafe ProjectInfo* DereferenceOptionalBaseProjectInfo(
           boost.optional_detail.optional_base_ProjectInfo* f
         ,
           ProjectInfo* p
@@ -1247,7 +1247,7 @@ using System.Runtime.InteropServices;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe boost.optional_detail.optional_base_DocumentInfo* byk(
+        internal static unsafe boost.optional_detail.optional_base_DocumentInfo* ConstructOptionalBaseDocumentInfo(
           boost.optional_detail.optional_base_DocumentInfo* a
         ,
           boost.optional_detail.optional_base_DocumentInfo* rhs
@@ -1274,19 +1274,19 @@ using System.Runtime.InteropServices;
             return a;
         }
 
-        internal static unsafe DocumentInfo* cac(
+        internal static unsafe DocumentInfo* GetOptionalBaseDocumentInfoValuePointer(
           boost.optional_detail.optional_base_DocumentInfo* a)
         {
             return (((DocumentInfo*)((byte*)a + 4)));
         }
 
-        internal static unsafe DocumentInfo* cad(
+        internal static unsafe DocumentInfo* GetOptionalBaseDocumentInfoObject(
           boost.optional_detail.optional_base_DocumentInfo* a)
         {
             return (((DocumentInfo*)((byte*)a + 4)));
         }
 
-        internal static unsafe DocumentInfo* cae(
+        internal static unsafe DocumentInfo* DereferenceOptionalBaseDocumentInfo(
           boost.optional_detail.optional_base_DocumentInfo* f
         ,
           DocumentInfo* p
@@ -1297,13 +1297,13 @@ using System.Runtime.InteropServices;
             return p;
         }
 
-        internal static unsafe SolutionInfo* caf(
+        internal static unsafe SolutionInfo* GetOptionalBaseSolutionInfoValuePointer(
           boost.optional_detail.optional_base_SolutionInfo* a)
         {
             return (((SolutionInfo*)((byte*)a + 4)));
         }
 
-        internal static unsafe WindowInfo* cag(
+        internal static unsafe WindowInfo* GetOptionalBaseWindowInfoValuePointer(
           boost.optional_detail.optional_base_WindowInfo* a)
         {
             return (((WindowInfo*)((byte*)a + 4)));
@@ -1314,7 +1314,7 @@ using System.Runtime.InteropServices;
         /// destroy the elements, free the block, then zero begin, end and capacity. A list whose
         /// begin is already zero is only re-zeroed.
         /// </summary>
-        internal static unsafe void cah(
+        internal static unsafe void DestroyFileNameVector(
           std.vector_FileName* a)
         {
             if (*(int*)a != 0)
@@ -1332,25 +1332,25 @@ using System.Runtime.InteropServices;
         /// Payload accessor for the path-list optional. It is meaningful only while the flag is
         /// set.
         /// </summary>
-        internal static unsafe RelativePath* cai(
+        internal static unsafe RelativePath* GetOptionalBaseRelativePathValuePointer(
           boost.optional_detail.optional_base_RelativePath* a)
         {
             return (((RelativePath*)((byte*)a + 4)));
         }
 
-        internal static unsafe EnvironmentInfo* caj(
+        internal static unsafe EnvironmentInfo* GetOptionalBaseEnvironmentInfoValuePointer(
                      boost.optional_detail.optional_base_EnvironmentInfo* a)
         {
             return (((EnvironmentInfo*)((byte*)a + 4)));
         }
 
-        internal static unsafe ProjectInfo* fkk(
+        internal static unsafe ProjectInfo* GetOptionalBaseProjectInfoValueConst(
           boost.optional_detail.optional_base_ProjectInfo* a)
         {
             return (((ProjectInfo*)((byte*)a + 4)));
         }
 
-        internal static unsafe ProjectInfo* cak(
+        internal static unsafe ProjectInfo* CastOptionalBaseProjectInfoPointer(
           boost.optional_detail.optional_base_ProjectInfo* f
         ,
           ProjectInfo* p
@@ -1361,13 +1361,13 @@ using System.Runtime.InteropServices;
             return p;
         }
 
-        internal static unsafe DocumentInfo* fkm(
+        internal static unsafe DocumentInfo* GetOptionalBaseDocumentInfoValueConst(
           boost.optional_detail.optional_base_DocumentInfo* a)
         {
             return (((DocumentInfo*)((byte*)a + 4)));
         }
 
-        internal static unsafe DocumentInfo* cal(
+        internal static unsafe DocumentInfo* CastOptionalBaseDocumentInfoPointer(
           boost.optional_detail.optional_base_DocumentInfo* f
         ,
           DocumentInfo* p
@@ -1378,13 +1378,13 @@ using System.Runtime.InteropServices;
             return p;
         }
 
-        internal static unsafe SolutionInfo* cam(
+        internal static unsafe SolutionInfo* GetOptionalBaseSolutionInfoObject(
           boost.optional_detail.optional_base_SolutionInfo* a)
         {
             return (((SolutionInfo*)((byte*)a + 4)));
         }
 
-        internal static unsafe SolutionInfo* can(
+        internal static unsafe SolutionInfo* CastOptionalBaseSolutionInfoPointer(
           boost.optional_detail.optional_base_SolutionInfo* f
         ,
           SolutionInfo* p
@@ -1395,13 +1395,13 @@ using System.Runtime.InteropServices;
             return p;
         }
 
-        internal static unsafe WindowInfo* cao(
+        internal static unsafe WindowInfo* GetOptionalBaseWindowInfoObject(
           boost.optional_detail.optional_base_WindowInfo* a)
         {
             return (((WindowInfo*)((byte*)a + 4)));
         }
 
-        internal static unsafe WindowInfo* cap(
+        internal static unsafe WindowInfo* CastOptionalBaseWindowInfoPointer(
           boost.optional_detail.optional_base_WindowInfo* f
         ,
           WindowInfo* p
@@ -1413,10 +1413,10 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Identical teardown to cah: element destruction, freeing the block, and zeroing the three
+        /// Identical teardown to DestroyFileNameVector: element destruction, freeing the block, and zeroing the three
         /// pointers.
         /// </summary>
-        internal static unsafe void caq(
+        internal static unsafe void ReleaseFileNameVector(
           std.vector_FileName* a)
         {
             if (*(int*)a != 0)
@@ -1430,17 +1430,17 @@ using System.Runtime.InteropServices;
             *(int*)((byte*)a + 8) = 0;
         }
 
-        internal unsafe static void car(std._Vector_val_FileName* a)
+        internal unsafe static void DestroyVectorValue(std._Vector_val_FileName* a)
         {
         }
 
-        internal static unsafe RelativePath* cas(
+        internal static unsafe RelativePath* GetOptionalBaseRelativePathObject(
           boost.optional_detail.optional_base_RelativePath* a)
         {
             return (((RelativePath*)((byte*)a + 4)));
         }
 
-        internal static unsafe RelativePath* cat(
+        internal static unsafe RelativePath* CastOptionalBaseRelativePathPointer(
           boost.optional_detail.optional_base_RelativePath* f
         ,
           RelativePath* p
@@ -1451,13 +1451,13 @@ using System.Runtime.InteropServices;
             return p;
         }
 
-        internal static unsafe EnvironmentInfo* cau(
+        internal static unsafe EnvironmentInfo* GetOptionalBaseEnvironmentInfoObject(
           boost.optional_detail.optional_base_EnvironmentInfo* a)
         {
             return (((EnvironmentInfo*)((byte*)a + 4)));
         }
 
-        internal static unsafe EnvironmentInfo* cav(
+        internal static unsafe EnvironmentInfo* CastOptionalBaseEnvironmentInfoPointer(
           boost.optional_detail.optional_base_EnvironmentInfo* f
         ,
           EnvironmentInfo* p
@@ -1468,13 +1468,13 @@ using System.Runtime.InteropServices;
             return p;
         }
 
-        internal static unsafe ProjectInfo* fkq(
+        internal static unsafe ProjectInfo* GetOptionalBaseProjectInfoObjectConst(
           boost.optional_detail.optional_base_ProjectInfo* a)
         {
             return (((ProjectInfo*)((byte*)a + 4)));
         }
 
-        internal static unsafe ProjectInfo* fkr(
+        internal static unsafe ProjectInfo* DereferenceOptionalBaseProjectInfoConst(
           boost.optional_detail.optional_base_ProjectInfo* f
         ,
           ProjectInfo* p
@@ -1485,13 +1485,13 @@ using System.Runtime.InteropServices;
             return p;
         }
 
-        internal static unsafe DocumentInfo* fkt(
+        internal static unsafe DocumentInfo* GetOptionalBaseDocumentInfoObjectConst(
           boost.optional_detail.optional_base_DocumentInfo* a)
         {
             return (((DocumentInfo*)((byte*)a + 4)));
         }
 
-        internal static unsafe DocumentInfo* fku(
+        internal static unsafe DocumentInfo* DereferenceOptionalBaseDocumentInfoConst(
           boost.optional_detail.optional_base_DocumentInfo* f
         ,
           DocumentInfo* p
@@ -1506,7 +1506,7 @@ using System.Runtime.InteropServices;
         /// Destroys only the elements in [_First, _Last) with the list's allocator at +12. The
         /// storage block and the list's pointers are left as they are.
         /// </summary>
-        internal unsafe static void caw(
+        internal unsafe static void DestroyVectorRange(
           std.vector_FileName* a
         ,
           FileName* _First
@@ -1521,7 +1521,7 @@ using System.Runtime.InteropServices;
         /// Frees a storage block. The element count is ignored because delete needs only the
         /// pointer.
         /// </summary>
-        internal unsafe static void cax(
+        internal unsafe static void DeallocateFileNames(
           std.allocator_FileName* a
         ,
           FileName* _Ptr
@@ -1532,21 +1532,21 @@ using System.Runtime.InteropServices;
             delete((void*)_Ptr);
         }
 
-        internal unsafe static void* cay(
+        internal unsafe static void* GetOptionalRelativePathStorageAddress(
           boost.optional_detail.aligned_storage_RelativePath* p
         )
         {
             return (((void*)((byte*)p)));
         }
 
-        internal unsafe static void* fkl(
+        internal unsafe static void* GetOptionalProjectInfoStorageAddressConst(
           boost.optional_detail.aligned_storage_ProjectInfo* p
         )
         {
             return (((void*)((byte*)p)));
         }
 
-        internal unsafe static void* fkn(
+        internal unsafe static void* GetOptionalDocumentInfoStorageAddressConst(
           boost.optional_detail.aligned_storage_DocumentInfo* p
         )
         {
@@ -1582,7 +1582,7 @@ using System.Runtime.InteropServices;
         /// <summary>
         /// Returns a fresh tag value and does not look at either pointer.
         /// </summary>
-        internal unsafe static std._Nonscalar_ptr_iterator_tag cbc(
+        internal unsafe static std._Nonscalar_ptr_iterator_tag GetPointerCategory(
                         FileName* a
         ,
           FileName* b
