@@ -342,8 +342,8 @@ internal static partial class Module1
 	}
 
 	/// <summary>
-	/// Narrow strings keep 15 characters inline, which is why the heap test at 837 uses 16 rather
-	/// than 8.
+	/// Narrow strings keep 15 characters inline, which is why the heap test in ReleaseString uses 16
+	/// rather than 8.
 	/// </summary>
 	internal static unsafe std.basic_string_char* ConstructNarrowString(std.basic_string_char* str, sbyte* _Ptr)
 	{

@@ -58,7 +58,7 @@ partial class Module1
     /// All three words (first, last, end) are zero, which is the empty state. Size and capacity
     /// both read as 0 and no memory is owned.
     /// </summary>
-    internal unsafe static std._Vector_val_void_weak_ptr_variant* ConstructEmptyVector(std._Vector_val_void_weak_ptr_variant* self, std.allocator_void_weak_ptr_variant* _Al)
+    internal unsafe static std._Vector_val_void_weak_ptr_variant* ConstructVectorValue(std._Vector_val_void_weak_ptr_variant* self, std.allocator_void_weak_ptr_variant* _Al)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -156,7 +156,7 @@ partial class Module1
         *(int*)((byte*)self + 8) = 0;
         return self;
     }
-    internal unsafe static boost.function_void* ConstructNullHandle(boost.function_void* self)
+    internal unsafe static boost.function_void* ConstructEmptyFunction(boost.function_void* self)
     {
         *(int*)self = 0;
         return self;
@@ -784,7 +784,7 @@ partial class Module1
     {
         return self;
     }
-    internal unsafe static std.allocator_void_shared_ptr_variant* CopyEmptyValue(std.allocator_void_shared_ptr_variant* self, std.allocator_void_shared_ptr_variant* other)
+    internal unsafe static std.allocator_void_shared_ptr_variant* CopyAllocator(std.allocator_void_shared_ptr_variant* self, std.allocator_void_shared_ptr_variant* other)
     {
         return self;
     }
@@ -823,12 +823,12 @@ partial class Module1
     {
         delete(x);
     }
-    internal unsafe static boost.detail.variant.go* CopyVariantVisitor(boost.detail.variant.go* self, boost.detail.variant.go* other)
+    internal unsafe static boost.detail.variant.go* CopyBackupHolder(boost.detail.variant.go* self, boost.detail.variant.go* other)
     {
         *(int*)self = 0;
         return self;
     }
-    internal unsafe static boost.detail.variant.gp* CopyVariantVisitor(boost.detail.variant.gp* self, boost.detail.variant.gp* other)
+    internal unsafe static boost.detail.variant.gp* CopyBackupHolder(boost.detail.variant.gp* self, boost.detail.variant.gp* other)
     {
         *(int*)self = 0;
         return self;
