@@ -215,7 +215,7 @@ using System.Runtime.InteropServices;
         /// </summary>
         internal unsafe static gcroot_IServiceProvider* ConstructGcRoot(gcroot_IServiceProvider* a, IServiceProvider t)
         {
-            IntPtr handle = (IntPtr)GCHandle.Alloc((object)t);
+            IntPtr handle = (IntPtr)GCHandle.Alloc(t);
             *(int*)a = (int)handle;
             return a;
         }
@@ -257,7 +257,7 @@ using System.Runtime.InteropServices;
         [System.Security.SecuritySafeCritical]
         internal unsafe static gcroot_DTE2* ConstructEmptyGcRoot(gcroot_DTE2* a)
         {
-            IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
+            IntPtr handle = (IntPtr)GCHandle.Alloc(null);
             *(int*)a = (int)handle;
             return a;
         }
@@ -287,7 +287,7 @@ using System.Runtime.InteropServices;
         {
             IntPtr address = (new IntPtr(*(int*)a));
             GCHandle handle = ((GCHandle)address);
-            handle.Target = ((object)t);
+            handle.Target = t;
             return a;
         }
 
@@ -1529,7 +1529,7 @@ using System.Runtime.InteropServices;
           uint __unnamed001
         )
         {
-            delete((void*)_Ptr);
+            delete(_Ptr);
         }
 
         internal unsafe static void* GetOptionalRelativePathStorageAddress(

@@ -42,7 +42,7 @@ internal static partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsEmpty(std.wstring* str)
 	{
-		return *(int*)((byte*)(void*)str + 16) == 0;
+		return *(int*)((byte*)str + 16) == 0;
 	}
 
 	internal static unsafe uint FindFirstOf(std.wstring* str, std.wstring* _Right, uint _Off)
@@ -293,7 +293,7 @@ internal static partial class Module1
 	internal static unsafe bool IsUnset(AbsolutePath* path)
 	{
 		// A zero byte at offset 28 marks the path as unset.
-		return *(sbyte*)((byte*)(void*)path + 28) == 0;
+		return *(sbyte*)((byte*)path + 28) == 0;
 	}
 
 	/// <summary>
@@ -302,13 +302,13 @@ internal static partial class Module1
 	/// </summary>
 	internal static unsafe void DestroyServerName(ServerName* name)
 	{
-		byte* ptr = (byte*)((byte*)(void*)name + 20);
+		byte* ptr = (byte*)((byte*)name + 20);
 		if (7u < (uint)(*(int*)ptr))
 		{
 			delete((void*)(*(int*)name));
 		}
 		*(int*)ptr = 7;
-		*(int*)((byte*)(void*)name + 16) = 0;
+		*(int*)((byte*)name + 16) = 0;
 		*(ushort*)name = 0;
 	}
 
@@ -328,8 +328,8 @@ internal static partial class Module1
 	[SpecialName]
 	internal static unsafe FileName* CopyFileName(FileName* name, FileName* other)
 	{
-		*(int*)((byte*)(void*)name + 20) = 7;
-		*(int*)((byte*)(void*)name + 16) = 0;
+		*(int*)((byte*)name + 20) = 7;
+		*(int*)((byte*)name + 16) = 0;
 		*(ushort*)name = 0;
 		AssignWideString((std.wstring*)name, (std.wstring*)other, 0u, uint.MaxValue);
 		return name;
@@ -347,8 +347,8 @@ internal static partial class Module1
 	/// </summary>
 	internal static unsafe std.basic_string_char* ConstructNarrowString(std.basic_string_char* str, sbyte* _Ptr)
 	{
-		*(int*)((byte*)(void*)str + 20) = 15;
-		*(int*)((byte*)(void*)str + 16) = 0;
+		*(int*)((byte*)str + 20) = 15;
+		*(int*)((byte*)str + 16) = 0;
 		*(sbyte*)str = 0;
 		sbyte* ptr = _Ptr;
 		if (*_Ptr != 0)
@@ -360,8 +360,8 @@ internal static partial class Module1
 			while (*ptr != 0);
 		}
 		int num = (int)((uint)ptr - (uint)_Ptr);
-		AssignNarrowChars((std.basic_string_char*)str, _Ptr, (uint)num);
-		return (std.basic_string_char*)str;
+		AssignNarrowChars(str, _Ptr, (uint)num);
+		return str;
 	}
 
 	internal static unsafe char* CharAt(std.wstring* str, uint _Off)
@@ -373,7 +373,7 @@ internal static partial class Module1
 	internal static unsafe std._Vector_iterator_FileName* Begin(std.vector_FileName* vec, std._Vector_iterator_FileName* result)
 	{
 		*(int*)result = *(int*)vec;
-		return (std._Vector_iterator_FileName*)result;
+		return result;
 	}
 
 	internal static unsafe uint VectorSize(std.vector_FileName* vec)
@@ -402,7 +402,7 @@ internal static partial class Module1
 	internal static unsafe boost.optional_RelativePath* ConstructOptional(boost.optional_RelativePath* opt)
 	{
 		*(sbyte*)opt = 0;
-		return (boost.optional_RelativePath*)opt;
+		return opt;
 	}
 
 	/// <summary>
@@ -412,7 +412,7 @@ internal static partial class Module1
 	internal static unsafe boost.optional_RelativePath* ConstructOptional(boost.optional_RelativePath* opt, RelativePath* val)
 	{
 		*(sbyte*)opt = 0;
-		void* ptr = (byte*)(void*)opt + 4;
+		void* ptr = (byte*)opt + 4;
 		bool flag = false;
 		try
 		{
@@ -430,7 +430,7 @@ internal static partial class Module1
 			}
 		}
 		*(sbyte*)opt = 1;
-		return (boost.optional_RelativePath*)opt;
+		return opt;
 	}
 
 	[SpecialName]
@@ -439,13 +439,13 @@ internal static partial class Module1
 		*(sbyte*)opt = 0;
 		if (*(sbyte*)rhs != 0)
 		{
-			void* ptr = (byte*)(void*)opt + 4;
+			void* ptr = (byte*)opt + 4;
 			bool flag = false;
 			try
 			{
 				if (ptr != null)
 				{
-					CopyFileNameVector((std.vector_FileName*)ptr, (std.vector_FileName*)((byte*)(void*)rhs + 4));
+					CopyFileNameVector((std.vector_FileName*)ptr, (std.vector_FileName*)((byte*)rhs + 4));
 				}
 				flag = true;
 			}
@@ -458,25 +458,25 @@ internal static partial class Module1
 			}
 			*(sbyte*)opt = 1;
 		}
-		return (boost.optional_RelativePath*)opt;
+		return opt;
 	}
 
 	internal static unsafe boost.optional_RelativePath* AssignOptional(boost.optional_RelativePath* opt, RelativePath* val)
 	{
 		AssignOptionalBase((boost.optional_detail.optional_base_RelativePath*)opt, val);
-		return (boost.optional_RelativePath*)opt;
+		return opt;
 	}
 
 	internal static unsafe RelativePath* OptionalGet(boost.optional_RelativePath* opt)
 	{
 		// The value always lives at offset 4, whether or not the flag is set. Callers must check
 		// the flag before reading it.
-		return (RelativePath*)((byte*)(void*)opt + 4);
+		return (RelativePath*)((byte*)opt + 4);
 	}
 
 	internal static unsafe RelativePath* OptionalGetConst(boost.optional_RelativePath* opt)
 	{
-		return (RelativePath*)((byte*)(void*)opt + 4);
+		return (RelativePath*)((byte*)opt + 4);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -487,7 +487,7 @@ internal static partial class Module1
 
 	internal static unsafe int CollateCompare(std.collate_wchar_t* collate, char* _First1, char* _Last1, char* _First2, char* _Last2)
 	{
-		return _Wcscoll(_First1, _Last1, _First2, _Last2, (_Collvec*)((byte*)(void*)collate + 8));
+		return _Wcscoll(_First1, _Last1, _First2, _Last2, (_Collvec*)((byte*)collate + 8));
 	}
 
 	internal static unsafe int CollateHash(std.collate_wchar_t* collate, char* _First, char* _Last)
@@ -510,10 +510,10 @@ internal static partial class Module1
 	internal static unsafe std.tr1._Regex_traits_wchar_t* ConstructRegexTraitsBase(std.tr1._Regex_traits_wchar_t* traits)
 	{
 		*(int*)traits = 0;
-		*(int*)((byte*)(void*)traits + 4) = 0;
-		*(int*)((byte*)(void*)traits + 8) = GetGlobalLocale();
+		*(int*)((byte*)traits + 4) = 0;
+		*(int*)((byte*)traits + 8) = GetGlobalLocale();
 		IncrementFacetReference((std.locale.facet*)GetClassicLocaleFacet());
-		return (std.tr1._Regex_traits_wchar_t*)traits;
+		return traits;
 	}
 
 	internal static unsafe std.basic_string_char* AssignNarrowString(std.basic_string_char* str, sbyte* _Ptr)
@@ -528,27 +528,27 @@ internal static partial class Module1
 			while (*ptr != 0);
 		}
 		int num = (int)((uint)ptr - (uint)_Ptr);
-		return AssignNarrowChars((std.basic_string_char*)str, _Ptr, (uint)num);
+		return AssignNarrowChars(str, _Ptr, (uint)num);
 	}
 
 	internal static unsafe std.allocator_char* ConstructAllocator(std.allocator_char* allocator)
 	{
-		return (std.allocator_char*)allocator;
+		return allocator;
 	}
 
 	internal static unsafe std.wstring* ConstructFilled(std.wstring* str, uint _Count, [MarshalAs(UnmanagedType.U2)] char _Ch)
 	{
-		*(int*)((byte*)(void*)str + 20) = 7;
-		*(int*)((byte*)(void*)str + 16) = 0;
+		*(int*)((byte*)str + 20) = 7;
+		*(int*)((byte*)str + 16) = 0;
 		*(ushort*)str = 0;
-		AssignWideString((std.wstring*)str, _Count, _Ch);
-		return (std.wstring*)str;
+		AssignWideString(str, _Count, _Ch);
+		return str;
 	}
 
 	internal static unsafe std._String_iterator_wchar_t* StringBegin(std.wstring* str, std._String_iterator_wchar_t* result)
 	{
 		*(char**)result = ((8u <= (uint)(*(int*)((byte*)str + 20))) ? (*(char**)str) : ((char*)str));
-		return (std._String_iterator_wchar_t*)result;
+		return result;
 	}
 
 	internal static unsafe char* CharAtConst(std.wstring* str, uint _Off)
@@ -565,45 +565,45 @@ internal static partial class Module1
 	internal static unsafe std._Vector_const_iterator_FileName* Begin(std.vector_FileName* vec, std._Vector_const_iterator_FileName* result)
 	{
 		*(int*)result = *(int*)vec;
-		return (std._Vector_const_iterator_FileName*)result;
+		return result;
 	}
 
 	internal static unsafe std._Vector_iterator_FileName* End(std.vector_FileName* vec, std._Vector_iterator_FileName* result)
 	{
-		*(int*)result = *(int*)((byte*)(void*)vec + 4);
-		return (std._Vector_iterator_FileName*)result;
+		*(int*)result = *(int*)((byte*)vec + 4);
+		return result;
 	}
 
 	internal static unsafe std._Vector_const_iterator_FileName* End(std.vector_FileName* vec, std._Vector_const_iterator_FileName* result)
 	{
-		*(int*)result = *(int*)((byte*)(void*)vec + 4);
-		return (std._Vector_const_iterator_FileName*)result;
+		*(int*)result = *(int*)((byte*)vec + 4);
+		return result;
 	}
 
 	internal static unsafe std._Vector_val_FileName* ConstructVectorValue(std._Vector_val_FileName* vec, std.allocator_FileName* _Al)
 	{
 		*(int*)vec = 0;
-		*(int*)((byte*)(void*)vec + 4) = 0;
-		*(int*)((byte*)(void*)vec + 8) = 0;
-		return (std._Vector_val_FileName*)vec;
+		*(int*)((byte*)vec + 4) = 0;
+		*(int*)((byte*)vec + 8) = 0;
+		return vec;
 	}
 
 	[SpecialName]
 	internal static unsafe std.allocator_FileName* CopyAllocator(std.allocator_FileName* allocator, std.allocator_FileName* other)
 	{
-		return (std.allocator_FileName*)allocator;
+		return allocator;
 	}
 
 	internal static unsafe boost.optional_detail.optional_base_RelativePath* ConstructOptionalBase(boost.optional_detail.optional_base_RelativePath* opt)
 	{
 		*(sbyte*)opt = 0;
-		return (boost.optional_detail.optional_base_RelativePath*)opt;
+		return opt;
 	}
 
 	internal static unsafe boost.optional_detail.optional_base_RelativePath* ConstructOptionalBase(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* val)
 	{
 		*(sbyte*)opt = 0;
-		void* ptr = (byte*)(void*)opt + 4;
+		void* ptr = (byte*)opt + 4;
 		bool flag = false;
 		try
 		{
@@ -621,7 +621,7 @@ internal static partial class Module1
 			}
 		}
 		*(sbyte*)opt = 1;
-		return (boost.optional_detail.optional_base_RelativePath*)opt;
+		return opt;
 	}
 
 	[SpecialName]
@@ -630,13 +630,13 @@ internal static partial class Module1
 		*(sbyte*)opt = 0;
 		if (*(sbyte*)rhs != 0)
 		{
-			void* ptr = (byte*)(void*)opt + 4;
+			void* ptr = (byte*)opt + 4;
 			bool flag = false;
 			try
 			{
 				if (ptr != null)
 				{
-					CopyFileNameVector((std.vector_FileName*)ptr, (std.vector_FileName*)((byte*)(void*)rhs + 4));
+					CopyFileNameVector((std.vector_FileName*)ptr, (std.vector_FileName*)((byte*)rhs + 4));
 				}
 				flag = true;
 			}
@@ -649,7 +649,7 @@ internal static partial class Module1
 			}
 			*(sbyte*)opt = 1;
 		}
-		return (boost.optional_detail.optional_base_RelativePath*)opt;
+		return opt;
 	}
 
 	internal static unsafe void AssignOptionalBase(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* val)
@@ -658,10 +658,10 @@ internal static partial class Module1
 		// storage first and the flag is set only afterwards, as in the constructors.
 		if (*(sbyte*)opt != 0)
 		{
-			AssignFileNameVector((std.vector_FileName*)((byte*)(void*)opt + 4), (std.vector_FileName*)val);
+			AssignFileNameVector((std.vector_FileName*)((byte*)opt + 4), (std.vector_FileName*)val);
 			return;
 		}
-		void* ptr = (byte*)(void*)opt + 4;
+		void* ptr = (byte*)opt + 4;
 		bool flag = false;
 		try
 		{
@@ -689,12 +689,12 @@ internal static partial class Module1
 
 	internal static unsafe RelativePath* OptionalBaseGet(boost.optional_detail.optional_base_RelativePath* opt)
 	{
-		return (RelativePath*)((byte*)(void*)opt + 4);
+		return (RelativePath*)((byte*)opt + 4);
 	}
 
 	internal static unsafe RelativePath* OptionalBaseGetConst(boost.optional_detail.optional_base_RelativePath* opt)
 	{
-		return (RelativePath*)((byte*)(void*)opt + 4);
+		return (RelativePath*)((byte*)opt + 4);
 	}
 
 	internal static unsafe uint RegexTraitsLength(char* _Str)
@@ -721,16 +721,16 @@ internal static partial class Module1
 	internal static unsafe std.tr1.regex_traits_wchar_t* ConstructRegexTraits(std.tr1.regex_traits_wchar_t* traits)
 	{
 		*(int*)traits = 0;
-		*(int*)((byte*)(void*)traits + 4) = 0;
-		*(int*)((byte*)(void*)traits + 8) = GetGlobalLocale();
+		*(int*)((byte*)traits + 4) = 0;
+		*(int*)((byte*)traits + 8) = GetGlobalLocale();
 		IncrementFacetReference((std.locale.facet*)GetClassicLocaleFacet());
-		return (std.tr1.regex_traits_wchar_t*)traits;
+		return traits;
 	}
 
 	internal static unsafe std._Vector_iterator_FileName* ConstructIterator(std._Vector_iterator_FileName* it, FileName* _Parg, std._Container_base0* _Pvector)
 	{
 		*(FileName**)it = _Parg;
-		return (std._Vector_iterator_FileName*)it;
+		return it;
 	}
 
 	internal static unsafe FileName* DereferenceIterator(std._Vector_iterator_FileName* it)
@@ -741,7 +741,7 @@ internal static partial class Module1
 	internal static unsafe std._Vector_iterator_FileName* AdvanceIterator(std._Vector_iterator_FileName* it, int _Off)
 	{
 		*(int*)it = (*(int*)it) + _Off * 28;
-		return (std._Vector_iterator_FileName*)it;
+		return it;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -763,7 +763,7 @@ internal static partial class Module1
 	internal static unsafe std._String_iterator_wchar_t* StringEnd(std.wstring* str, std._String_iterator_wchar_t* result)
 	{
 		*(int*)result = (int)((uint)(*(int*)((byte*)str + 16) * 2) + (uint)((8u <= (uint)(*(int*)((byte*)str + 20))) ? (*(char**)str) : ((char*)str)));
-		return (std._String_iterator_wchar_t*)result;
+		return result;
 	}
 
 	/// <summary>
@@ -797,7 +797,7 @@ internal static partial class Module1
 
 	internal static unsafe void OptionalBaseConstruct(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* val)
 	{
-		void* ptr = (byte*)(void*)opt + 4;
+		void* ptr = (byte*)opt + 4;
 		bool flag = false;
 		try
 		{
@@ -819,12 +819,12 @@ internal static partial class Module1
 
 	internal static unsafe void OptionalBaseAssignValue(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* val, boost.mpl.false_ __unnamed001)
 	{
-		AssignFileNameVector((std.vector_FileName*)((byte*)(void*)opt + 4), (std.vector_FileName*)val);
+		AssignFileNameVector((std.vector_FileName*)((byte*)opt + 4), (std.vector_FileName*)val);
 	}
 
 	internal static unsafe RelativePath* OptionalBaseGetImpl(boost.optional_detail.optional_base_RelativePath* opt)
 	{
-		return (RelativePath*)((byte*)(void*)opt + 4);
+		return (RelativePath*)((byte*)opt + 4);
 	}
 
 	internal static unsafe RelativePath* OptionalBaseCastPointer(boost.optional_detail.optional_base_RelativePath* opt, RelativePath* p, boost.mpl.false_ __unnamed001)
@@ -840,25 +840,25 @@ internal static partial class Module1
 	internal static unsafe std._String_const_iterator_wchar_t* ConstructCharIterator(std._String_const_iterator_wchar_t* it)
 	{
 		*(int*)it = 0;
-		return (std._String_const_iterator_wchar_t*)it;
+		return it;
 	}
 
 	internal static unsafe std._String_const_iterator_wchar_t* IncrementCharIterator(std._String_const_iterator_wchar_t* it)
 	{
 		*(int*)it = (*(int*)it) + 2;
-		return (std._String_const_iterator_wchar_t*)it;
+		return it;
 	}
 
 	internal static unsafe std._Vector_iterator_FileName* RetreatIterator(std._Vector_iterator_FileName* it, int _Off)
 	{
 		*(int*)it = (*(int*)it) + _Off * -28;
-		return (std._Vector_iterator_FileName*)it;
+		return it;
 	}
 
 	internal static unsafe std._Vector_const_iterator_FileName* ConstructConstIterator(std._Vector_const_iterator_FileName* it, FileName* _Parg, std._Container_base0* _Pvector)
 	{
 		*(FileName**)it = _Parg;
-		return (std._Vector_const_iterator_FileName*)it;
+		return it;
 	}
 
 	internal static unsafe FileName* DereferenceConstIterator(std._Vector_const_iterator_FileName* it)
@@ -869,7 +869,7 @@ internal static partial class Module1
 	internal static unsafe std._Vector_const_iterator_FileName* AdvanceConstIterator(std._Vector_const_iterator_FileName* it, int _Off)
 	{
 		*(int*)it = (*(int*)it) + _Off * 28;
-		return (std._Vector_const_iterator_FileName*)it;
+		return it;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -881,7 +881,7 @@ internal static partial class Module1
 	internal static unsafe std._String_iterator_wchar_t* ConstructStringIterator(std._String_iterator_wchar_t* it, char* _Parg, std._Container_base0* _Pstring)
 	{
 		*(char**)it = _Parg;
-		return (std._String_iterator_wchar_t*)it;
+		return it;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -912,7 +912,7 @@ internal static partial class Module1
 
 	internal static unsafe RelativePath* OptionalBaseGetImplConst(boost.optional_detail.optional_base_RelativePath* opt)
 	{
-		return (RelativePath*)((byte*)(void*)opt + 4);
+		return (RelativePath*)((byte*)opt + 4);
 	}
 
 	internal static unsafe void* OptionalStorageAddress(boost.optional_detail.aligned_storage_RelativePath* storage)
@@ -963,7 +963,7 @@ internal static partial class Module1
 		std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 		std._Vector_const_iterator_FileName first = _First;
 		std._Vector_const_iterator_FileName last = _Last;
-		return UninitializedCopyFileNamesFromIterators(first, last, _Ptr, (std.allocator_FileName*)((byte*)(void*)vec + 12), nonscalar_ptr_iterator_tag);
+		return UninitializedCopyFileNamesFromIterators(first, last, _Ptr, (std.allocator_FileName*)((byte*)vec + 12), nonscalar_ptr_iterator_tag);
 	}
 
 	/// <summary>
@@ -990,7 +990,7 @@ internal static partial class Module1
 
 	internal static unsafe FileName* UninitializedCopyPointers(std.vector_FileName* vec, FileName* _First, FileName* _Last, FileName* _Ptr)
 	{
-		return UninitializedCopyFileNames(_First, _Last, _Ptr, (std.allocator_FileName*)((byte*)(void*)vec + 12), default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopyFileNames(_First, _Last, _Ptr, (std.allocator_FileName*)((byte*)vec + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static unsafe FileName* CopyFileNameRange(FileName* _First, FileName* _Last, FileName* _Dest)
@@ -1033,7 +1033,7 @@ internal static partial class Module1
 
 	internal static unsafe uint StringReserved(std.wstring* str)
 	{
-		return (uint)(*(int*)((byte*)(void*)str + 20));
+		return (uint)(*(int*)((byte*)str + 20));
 	}
 
 	internal static unsafe std.wstring* ForwardString(std.wstring* _Arg)
@@ -1058,8 +1058,8 @@ internal static partial class Module1
 		{
 			return true;
 		}
-		RelativePath* lhs = (RelativePath*)((byte*)(void*)x + 4);
-		RelativePath* rhs = (RelativePath*)((byte*)(void*)y + 4);
+		RelativePath* lhs = (RelativePath*)((byte*)x + 4);
+		RelativePath* rhs = (RelativePath*)((byte*)y + 4);
 		return RelativePathEquals(lhs, rhs);
 	}
 
@@ -1076,8 +1076,8 @@ internal static partial class Module1
 		{
 			return true;
 		}
-		RelativePath* lhs = (RelativePath*)((byte*)(void*)x + 4);
-		RelativePath* rhs = (RelativePath*)((byte*)(void*)y + 4);
+		RelativePath* lhs = (RelativePath*)((byte*)x + 4);
+		RelativePath* rhs = (RelativePath*)((byte*)y + 4);
 		return RelativePathLess(lhs, rhs);
 	}
 

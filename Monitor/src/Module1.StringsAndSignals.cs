@@ -26,10 +26,10 @@ internal partial class Module1
             // chars plus terminator); 8 or more means offset 0 holds an owned heap pointer.
             FileName* ptr = (FileName*)((byte*)_First + 20);
             if (8U <= *(uint*)ptr)
-               Module1.delete(*(void**)_First);
+               delete(*(void**)_First);
             *(int*)ptr = 7;
             *(int*)((byte*)_First + 16) = 0;
-            *(short*)_First = (short)0;
+            *(short*)_First = 0;
             // Advance one 28-byte element.
             _First = (FileName*)((byte*)_First + 28);
          }
@@ -42,10 +42,10 @@ internal partial class Module1
    {
       FileName* ptr = (FileName*)((byte*)_Pdest + 20);
       if (8U <= *(uint*)ptr)
-         Module1.delete(*(void**)_Pdest);
+         delete(*(void**)_Pdest);
       *(int*)ptr = 7;
       *(int*)((byte*)_Pdest + 16) = 0;
-      *(short*)_Pdest = (short)0;
+      *(short*)_Pdest = 0;
    }
 
    
@@ -55,7 +55,7 @@ internal partial class Module1
    internal static unsafe std._String_const_iterator_wchar_t* DecrementCharIterator(std._String_const_iterator_wchar_t* self)
    {
       *(int*)self = *(int*)self - 2;
-      return (std._String_const_iterator_wchar_t*)self;
+      return self;
    }
 
    
@@ -63,10 +63,10 @@ internal partial class Module1
    {
       FileName* ptr = (FileName*)((byte*)_Ptr + 20);
       if (8U <= *(uint*)ptr)
-         Module1.delete(*(void**)_Ptr);
+         delete(*(void**)_Ptr);
       *(int*)ptr = 7;
       *(int*)((byte*)_Ptr + 16) = 0;
-      *(short*)_Ptr = (short)0;
+      *(short*)_Ptr = 0;
    }
 
    
@@ -74,10 +74,10 @@ internal partial class Module1
    {
       std.wstring* ptr = (std.wstring*)((byte*)self + 20);
       if (8U <= *(uint*)ptr)
-         Module1.delete(*(void**)self);
+         delete(*(void**)self);
       *(int*)ptr = 7;
       *(int*)((byte*)self + 16) = 0;
-      *(short*)self = (short)0;
+      *(short*)self = 0;
       return 0;
    }
 
@@ -86,7 +86,7 @@ internal partial class Module1
    internal static unsafe bool InvokeIsEqual(boost.algorithm.is_equal* self, char* Arg1, char* Arg2)
    {
       // Compares one UTF-16 code unit each, exactly, with no case folding.
-      return (int) *(ushort*)Arg1 == (int) *(ushort*)Arg2;
+      return *(ushort*)Arg1 == *(ushort*)Arg2;
    }
 
    
@@ -94,10 +94,10 @@ internal partial class Module1
    {
       FileName* ptr = (FileName*)((byte*)_Ptr + 20);
       if (8U <= *(uint*)ptr)
-         Module1.delete(*(void**)_Ptr);
+         delete(*(void**)_Ptr);
       *(int*)ptr = 7;
       *(int*)((byte*)_Ptr + 16) = 0;
-      *(short*)_Ptr = (short)0;
+      *(short*)_Ptr = 0;
    }
 
    
@@ -105,14 +105,14 @@ internal partial class Module1
    {
       FileName* ptr = (FileName*)((byte*)self + 20);
       if (8U <= *(uint*)ptr)
-         Module1.delete(*(void**)self);
+         delete(*(void**)self);
       *(int*)ptr = 7;
       *(int*)((byte*)self + 16) = 0;
-      *(short*)self = (short)0;
+      *(short*)self = 0;
       // Bit 0 of flags also releases the object's own storage after its contents are cleared. The
       // returned address then no longer refers to live storage.
       if ((flags & 1U) != 0U)
-         Module1.delete((void*)self);
+         delete(self);
       return (void*)self;
    }
 
@@ -126,7 +126,7 @@ internal partial class Module1
       else
          data = (char*)r;
       *(char**)self = data;
-      return (std._String_const_iterator_wchar_t*)self;
+      return self;
    }
 
    
@@ -139,7 +139,7 @@ internal partial class Module1
       else
          data = (char*)r;
       *(char**)self = data + *(uint*)((byte*)r + 16);
-      return (std._String_const_iterator_wchar_t*)self;
+      return self;
    }
 
    
@@ -151,7 +151,7 @@ internal partial class Module1
       else
          data = (char*)c;
       *(char**)self = data;
-      return (std._String_const_iterator_wchar_t*)self;
+      return self;
    }
 
    
@@ -163,7 +163,7 @@ internal partial class Module1
       else
          data = (char*)c;
       *(char**)self = data + *(uint*)((byte*)c + 16);
-      return (std._String_const_iterator_wchar_t*)self;
+      return self;
    }
 
    
@@ -175,7 +175,7 @@ internal partial class Module1
       else
          data = (char*)self;
       *(char**)result = data;
-      return (std._String_const_iterator_wchar_t*)result;
+      return result;
    }
 
    
@@ -187,7 +187,7 @@ internal partial class Module1
       else
          data = (char*)self;
       *(char**)result = data + *(uint*)((byte*)self + 16);
-      return (std._String_const_iterator_wchar_t*)result;
+      return result;
    }
 
    
@@ -199,7 +199,7 @@ internal partial class Module1
    internal static unsafe std._String_const_iterator_wchar_t* ConstructCharIteratorAt(std._String_const_iterator_wchar_t* self, char* _Parg, std._Container_base0* _Pstring)
    {
       *(void**)self = (void*)_Parg;
-      return (std._String_const_iterator_wchar_t*)self;
+      return self;
    }
 
    
@@ -238,9 +238,9 @@ internal partial class Module1
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
-      *(short*)self = (short)0;
+      *(short*)self = 0;
       AssignWideString(self, _Right, 0U, uint.MaxValue);
-      return (std.wstring*)self;
+      return self;
    }
 
    
@@ -262,8 +262,8 @@ internal partial class Module1
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
-      *(short*)self = (short)0;
-      return (std.wstring*)self;
+      *(short*)self = 0;
+      return self;
    }
 
    
@@ -320,7 +320,7 @@ internal partial class Module1
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
-      *(short*)self = (short)0;
+      *(short*)self = 0;
       char* ptr = _Ptr;
       if (*(short*)_Ptr != (short)0)
       {
@@ -332,7 +332,7 @@ internal partial class Module1
       }
       uint count = (uint) unchecked ((int) ((nint) ptr - (nint) _Ptr) >> 1);
       AssignWideString(self, _Ptr, count);
-      return (std.wstring*)self;
+      return self;
    }
 
    
@@ -377,15 +377,15 @@ internal partial class Module1
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
-      *(short*)self = (short)0;
+      *(short*)self = 0;
       AssignWideString(self, _Ptr, _Count);
-      return (std.wstring*)self;
+      return self;
    }
 
    
    internal static unsafe std._String_val_wchar_t* ConstructStringValue(std._String_val_wchar_t* self, std.allocator_wchar_t* _Al)
    {
-      return (std._String_val_wchar_t*)self;
+      return self;
    }
 
    
@@ -492,10 +492,10 @@ internal partial class Module1
       {
          uint num = *(uint*)((byte*)self + 20);
          if (8U <= num)
-            Module1.delete(*(void**)self);
+            delete(*(void**)self);
          *(int*)((byte*)self + 20) = 7;
          *(int*)((byte*)self + 16) = 0;
-         *(short*)self = (short)0;
+         *(short*)self = 0;
          // After the handover the source is reset to capacity 7 and size 0, so its destructor
          // never frees the buffer now owned by self.
          if (*(uint*)((byte*)_Right + 20) < 8U)
@@ -509,9 +509,9 @@ internal partial class Module1
          *(uint*)((byte*)self + 20) = *(uint*)((byte*)_Right + 20);
          *(int*)((byte*)_Right + 20) = 7;
          *(int*)((byte*)_Right + 16) = 0;
-         *(short*)_Right = (short)0;
+         *(short*)_Right = 0;
       }
-      return (std.wstring*)self;
+      return self;
    }
    
    internal static unsafe std.wstring* MoveString(std.wstring* _Arg)
@@ -529,9 +529,9 @@ internal partial class Module1
    {
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
-      *(short*)self = (short)0;
+      *(short*)self = 0;
       MoveAssignWideString(self, _Right);
-      return (std.wstring*)self;
+      return self;
    }
 
    
@@ -545,7 +545,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe void DeallocateChars(std.allocator_wchar_t* self, char* _Ptr, uint count)
    {
-      Module1.delete((void*)_Ptr);
+      delete(_Ptr);
    }
 
    
@@ -567,7 +567,7 @@ internal partial class Module1
          data = *(char**)self;
       else
          data = (char*)self;
-      *(short*)(data + _Newsize) = (short)0;
+      *(short*)(data + _Newsize) = 0;
    }
 
    
@@ -579,10 +579,10 @@ internal partial class Module1
    {
       uint num = *(uint*)((byte*)self + 20);
       if (8U <= num)
-         Module1.delete(*(void**)self);
+         delete(*(void**)self);
       *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
-      *(short*)self = (short)0;
+      *(short*)self = 0;
    }
 
    
@@ -596,7 +596,7 @@ internal partial class Module1
       // end of summer time) does not hold the notices back.
       if (*((byte*)self + 28) == (byte)0 && *((byte*)self + 29) == (byte)0)
       {
-         *(sbyte*)((byte*)self + 28) = (sbyte)1;
+         *(sbyte*)((byte*)self + 28) = 1;
          try
          {
             DateTime now = DateTime.UtcNow;
@@ -611,12 +611,12 @@ internal partial class Module1
          }
          catch (Exception ex)
          {
-            *(sbyte*)((byte*)self + 29) = (sbyte)1;
+            *(sbyte*)((byte*)self + 29) = 1;
             // The exception is not rethrown; byte 28 is still cleared after this block, but byte
             // 29 stays set and stops later notices.
             Module1.handle_unhandled_exception(ex);
          }
-         *(sbyte*)((byte*)self + 28) = (sbyte)0;
+         *(sbyte*)((byte*)self + 28) = 0;
       }
    }
 
@@ -635,7 +635,7 @@ internal partial class Module1
    [DebuggerStepThrough]
    internal static unsafe gcroot_ValueType* ConstructEmptyGcRoot(gcroot_ValueType* self)
    {
-      *(int*)self = (int)(IntPtr) GCHandle.Alloc((object) null);
+      *(int*)self = (int)(IntPtr) GCHandle.Alloc(null);
       return self;
    }
 
@@ -656,7 +656,7 @@ internal partial class Module1
       GCHandle handle = (GCHandle) new IntPtr(*(int*)self);
       // Setting the target boxes the DateTime. The handle keeps that box reachable until DestroyGcRoot frees
       // it.
-      handle.Target = (object) t;
+      handle.Target = t;
       return self;
    }
 
@@ -673,7 +673,7 @@ internal partial class Module1
    /// </summary>
    internal static unsafe gcroot_EventProcDelegate* ConstructGcRoot(gcroot_EventProcDelegate* self, ActivityHook.EventProcDelegate t)
    {
-      *(int*)self = (int)(IntPtr) GCHandle.Alloc((object) t);
+      *(int*)self = (int)(IntPtr) GCHandle.Alloc(t);
       return self;
    }
 
@@ -708,14 +708,14 @@ internal partial class Module1
    internal static unsafe std._List_iterator_shared_ptr_connection_body* GroupedListEnd(boost.signals2.detail.grouped_list_connection_body* self, std._List_iterator_shared_ptr_connection_body* result)
    {
       *(boost.signals2.detail.grouped_list_connection_body**)result = *(boost.signals2.detail.grouped_list_connection_body**)self;
-      return (std._List_iterator_shared_ptr_connection_body*)result;
+      return result;
    }
    
    internal static unsafe boost.shared_ptr_invocation_state* ConstructInvocationStatePointer(boost.shared_ptr_invocation_state* self)
    {
       *(boost.signals2.detail.signal_impl_void.invocation_state**)self = (boost.signals2.detail.signal_impl_void.invocation_state*)0;
       *(boost.detail.sp_counted_base**)((byte*)self + 4) = (boost.detail.sp_counted_base*)0;
-      return (boost.shared_ptr_invocation_state*)self;
+      return self;
    }
    
    internal static unsafe boost.signals2.detail.signal_impl_void.invocation_state* AccessInvocationState(boost.shared_ptr_invocation_state* self)
@@ -726,7 +726,7 @@ internal partial class Module1
    internal static unsafe std._List_iterator_shared_ptr_connection_body* ConstructConnectionListIterator(std._List_iterator_shared_ptr_connection_body* self)
    {
       *(void**)self = (void*)0;
-      return (std._List_iterator_shared_ptr_connection_body*)self;
+      return self;
    }
 
    
@@ -738,7 +738,7 @@ internal partial class Module1
    {
       *(int*)self = (int)m;
       Module1.EnterCriticalSection((boost.signals2.critical_section*)m);
-      return (boost.signals2.detail.unique_lock_mutex*)self;
+      return self;
    }
    
    internal static unsafe void DestroyUniqueLock(boost.signals2.detail.unique_lock_mutex* self)
@@ -748,7 +748,7 @@ internal partial class Module1
    
    internal static unsafe boost.signals2.detail.signal_impl_void.slot_invoker* ConstructSlotInvoker(boost.signals2.detail.signal_impl_void.slot_invoker* self)
    {
-      return (boost.signals2.detail.signal_impl_void.slot_invoker*)self;
+      return self;
    }
 
    
@@ -758,7 +758,7 @@ internal partial class Module1
    internal static unsafe void DestroyOptionalVoid(boost.optional_void_type* self)
    {
       if ((uint) *(byte*)self != 0U)
-        *(sbyte*)self = (sbyte)0;
+        *(sbyte*)self = 0;
    }
    
    internal static unsafe boost.signals2.detail.grouped_list_connection_body* GetConnectionBodies(boost.signals2.detail.signal_impl_void.invocation_state* self)
@@ -777,7 +777,7 @@ internal partial class Module1
       *(void**)self = (void*)cache;
       *(int*)((byte*)self + 4) = (int)sig;
       *(int*)((byte*)self + 8) = (int)connection_bodies;
-      return (boost.signals2.detail.signal_impl_void.invocation_janitor*)self;
+      return self;
    }
 
    
@@ -804,7 +804,7 @@ internal partial class Module1
         DestroyAutoBufferElements(self, size, x);
       if (*(uint*)((byte*)self + 120) <= 10U)
         return;
-      Module1.delete(*(void**)((byte*)self + 124));
+      delete(*(void**)((byte*)self + 124));
    }
 
    
@@ -817,7 +817,7 @@ internal partial class Module1
       *(uint*)((byte*)self + 120) = 10U;
       *(int*)((byte*)self + 124) = (int)self;
       *(int*)((byte*)self + 128) = 0;
-      return (boost.signals2.detail.auto_buffer_void_shared_ptr_variant*)self;
+      return self;
    }
 
    
@@ -829,13 +829,13 @@ internal partial class Module1
    internal static unsafe std._List_iterator_shared_ptr_connection_body* ConnectionListEnd(std.list_shared_ptr_connection_body* self, std._List_iterator_shared_ptr_connection_body* result)
    {
       *(boost.signals2.detail.grouped_list_connection_body**)result = *(boost.signals2.detail.grouped_list_connection_body**)self;
-      return (std._List_iterator_shared_ptr_connection_body*)result;
+      return result;
    }
 
    
    internal static unsafe boost.signals2.detail.group_key_less_int* ConstructGroupKeyLess(boost.signals2.detail.group_key_less_int* self, std.less_int* group_compare)
    {
-      return (boost.signals2.detail.group_key_less_int*)self;
+      return self;
    }
 
    
@@ -861,7 +861,7 @@ internal partial class Module1
    internal static unsafe std._List_const_iterator_shared_ptr_connection_body* ConstructConnectionListConstIterator(std._List_const_iterator_shared_ptr_connection_body* self)
    {
       *(void**)self = (void*)0;
-      return (std._List_const_iterator_shared_ptr_connection_body*)self;
+      return self;
    }
 
    
@@ -880,15 +880,15 @@ internal partial class Module1
    
    internal static unsafe boost.optional_void_type* ConstructOptionalVoid(boost.optional_void_type* self)
    {
-      *(sbyte*)self = (sbyte)0;
-      return (boost.optional_void_type*)self;
+      *(sbyte*)self = 0;
+      return self;
    }
 
    
    internal static unsafe void DestroyOptionalBaseVoid(boost.optional_detail.optional_base_void_type* self)
    {
       if ((uint) *(byte*)self != 0U)
-        *(sbyte*)self = (sbyte)0;
+        *(sbyte*)self = 0;
    }
    
    internal static unsafe boost.signals2.detail.grouped_list_connection_body* DereferenceConnectionBodies(boost.shared_ptr_grouped_list* self)
@@ -911,7 +911,7 @@ internal partial class Module1
    {
       boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
       if ((uint) *(byte*)fc != 0U)
-        *(sbyte*)fc = (sbyte)0;
+        *(sbyte*)fc = 0;
    }
 
    
@@ -919,7 +919,7 @@ internal partial class Module1
    {
       boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
       if ((uint) *(byte*)fc != 0U)
-        *(sbyte*)fc = (sbyte)0;
+        *(sbyte*)fc = 0;
    }
 
    
@@ -931,13 +931,13 @@ internal partial class Module1
    {
       if (capacity_arg <= 10U)
         return;
-      Module1.delete((void*)@where);
+      delete(@where);
    }
    
    internal static unsafe boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* ConstructAutoBufferMembers(boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* self, uint capacity)
    {
       *(uint*)((byte*)self + 120) = capacity;
-      return (boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type*)self;
+      return self;
    }
    
    internal static unsafe void* GetAutoBufferMembersAddress(boost.signals2.detail.auto_buffer_void_shared_ptr_variant.members_type* self)
@@ -953,7 +953,7 @@ internal partial class Module1
    
    internal static unsafe void DestroyConnectionListBase(std._List_val_shared_ptr_connection_body* self)
    {
-      Module1.delete(*(void**)self);
+      delete(*(void**)self);
    }
    
    internal static unsafe std._List_nod_shared_ptr_connection_body._Node** ListNodeNext(std._List_nod_shared_ptr_connection_body._Node* _Pnode)
@@ -964,7 +964,7 @@ internal partial class Module1
    
    internal static unsafe void DestroyGroupMapBase(std._Tree_val_group_map* self)
    {
-      Module1.delete(*(void**)((byte*)self + 4));
+      delete(*(void**)((byte*)self + 4));
    }
    
    internal static unsafe boost.signals2.detail.signal_impl_void.invocation_state* DereferenceInvocationState(boost.shared_ptr_invocation_state* self)
@@ -976,7 +976,7 @@ internal partial class Module1
    internal static unsafe std._List_iterator_shared_ptr_connection_body* ConstructConnectionListIterator(std._List_iterator_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Pnode, std._List_val_shared_ptr_connection_body* _Plist)
    {
       *(void**)self = (void*)_Pnode;
-      return (std._List_iterator_shared_ptr_connection_body*)self;
+      return self;
    }
    
    internal static unsafe boost.shared_ptr_connection_body* DereferenceConnectionListConstIterator(std._List_const_iterator_shared_ptr_connection_body* self)
@@ -988,21 +988,21 @@ internal partial class Module1
    internal static unsafe std._List_unchecked_const_iterator_shared_ptr_connection_body* ConstructUncheckedConnectionListIterator(std._List_unchecked_const_iterator_shared_ptr_connection_body* self)
    {
       *(void**)self = (void*)0;
-      return (std._List_unchecked_const_iterator_shared_ptr_connection_body*)self;
+      return self;
    }
 
    
    internal static unsafe boost.optional_detail.optional_base_void_type* ConstructOptionalBaseVoid(boost.optional_detail.optional_base_void_type* self)
    {
-      *(sbyte*)self = (sbyte)0;
-      return (boost.optional_detail.optional_base_void_type*)self;
+      *(sbyte*)self = 0;
+      return self;
    }
 
    
    internal static unsafe void ResetOptionalBaseVoid(boost.optional_detail.optional_base_void_type* self)
    {
       if ((uint) *(byte*)self != 0U)
-        *(sbyte*)self = (sbyte)0;
+        *(sbyte*)self = 0;
    }
    
    internal static unsafe boost.signals2.detail.connection_body_void* DereferenceConnectionBody(boost.shared_ptr_connection_body* self)
@@ -1026,7 +1026,7 @@ internal partial class Module1
       bool flag1 = true;
       bool flag2 = IsSlotExpired((boost.signals2.slot_base*)((byte*)self + 16));
       if (flag2 == flag1)
-        *(sbyte*)((byte*)self + 4) = (sbyte)0;
+        *(sbyte*)((byte*)self + 4) = 0;
       return flag2;
    }
 
@@ -1034,7 +1034,7 @@ internal partial class Module1
    internal static unsafe void DestroyOptionalInt(boost.optional_int* self)
    {
       if ((uint) *(byte*)self != 0U)
-        *(sbyte*)self = (sbyte)0;
+        *(sbyte*)self = 0;
    }
    
    internal static unsafe std.allocator_void_shared_ptr_variant* GetAutoBufferAllocator(boost.signals2.detail.auto_buffer_void_shared_ptr_variant* self)
@@ -1044,7 +1044,7 @@ internal partial class Module1
    
    internal static unsafe boost.aligned_storage_120_4* ConstructAlignedStorage(boost.aligned_storage_120_4* self)
    {
-      return (boost.aligned_storage_120_4*)self;
+      return self;
    }
    
    internal static unsafe void* GetAlignedStorageAddress(boost.aligned_storage_120_4* self)
@@ -1059,20 +1059,20 @@ internal partial class Module1
    
    internal static unsafe std.allocator_shared_ptr_connection_body* ConstructConnectionListAllocator(std.allocator_shared_ptr_connection_body* self)
    {
-      return (std.allocator_shared_ptr_connection_body*)self;
+      return self;
    }
 
    
    [SpecialName]
    internal static unsafe std.allocator_shared_ptr_connection_body* ConstructConnectionListAllocator(std.allocator_shared_ptr_connection_body* self, std.allocator_shared_ptr_connection_body* other)
    {
-      return (std.allocator_shared_ptr_connection_body*)self;
+      return self;
    }
 
    
    internal static unsafe void DeallocateConnectionListNodes(std.allocator_list_node_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Ptr, uint count)
    {
-      Module1.delete((void*)_Ptr);
+      delete(_Ptr);
    }
 
    
@@ -1087,70 +1087,70 @@ internal partial class Module1
    internal static unsafe std._Tree_iterator_group_map* GroupMapEnd(std._Tree_group_map* self, std._Tree_iterator_group_map* result)
    {
       *(uint*)result = *(uint*)((byte*)self + 4);
-      return (std._Tree_iterator_group_map*)result;
+      return result;
    }
    
    internal static unsafe std._Tree_const_iterator_group_map* GroupMapEnd(std._Tree_group_map* self, std._Tree_const_iterator_group_map* result)
    {
       *(int*)result = *(int*)((byte*)self + 4);
-      return (std._Tree_const_iterator_group_map*)result;
+      return result;
    }
 
    
    internal static unsafe std._Tree_iterator_group_map* GroupMapLowerBound(std._Tree_group_map* self, std._Tree_iterator_group_map* result, std.pair_slot_meta_group_optional_int* _Keyval)
    {
       *(void**)result = TreeLowerBound(self, _Keyval);
-      return (std._Tree_iterator_group_map*)result;
+      return result;
    }
    
    internal static unsafe std.allocator_pair_const_group_key_list_iterator* ConstructGroupMapAllocator(std.allocator_pair_const_group_key_list_iterator* self)
    {
-      return (std.allocator_pair_const_group_key_list_iterator*)self;
+      return self;
    }
    
    internal static unsafe boost.signals2.detail.group_key_less_int* ConstructGroupKeyLess(boost.signals2.detail.group_key_less_int* self)
    {
-      return (boost.signals2.detail.group_key_less_int*)self;
+      return self;
    }
 
    
    internal static unsafe void DeallocateGroupMapNodes(std.allocator_tree_node_group_map* self, std._Tree_nod_group_map._Node* _Ptr, uint count)
    {
-      Module1.delete((void*)_Ptr);
+      delete(_Ptr);
    }
 
    
    internal static unsafe std._List_const_iterator_shared_ptr_connection_body* ConstructConnectionListConstIterator(std._List_const_iterator_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Pnode, std._List_val_shared_ptr_connection_body* _Plist)
    {
       *(void**)self = (void*)_Pnode;
-      return (std._List_const_iterator_shared_ptr_connection_body*)self;
+      return self;
    }
 
    
    internal static unsafe void DestroyOptionalBaseVoidImpl(boost.optional_detail.optional_base_void_type* self, boost.mpl.false_ tag)
    {
-      *(sbyte*)self = (sbyte)0;
+      *(sbyte*)self = 0;
    }
 
    
    internal static unsafe void DestroyOptionalBaseInt(boost.optional_detail.optional_base_int* self)
    {
       if ((uint) *(byte*)self != 0U)
-        *(sbyte*)self = (sbyte)0;
+        *(sbyte*)self = 0;
    }
 
    
    internal static unsafe std._Tree_const_iterator_group_map* ConstructGroupMapConstIterator(std._Tree_const_iterator_group_map* self)
    {
       *(void**)self = (void*)0;
-      return (std._Tree_const_iterator_group_map*)self;
+      return self;
    }
 
    
    internal static unsafe std._Tree_const_iterator_group_map* IncrementGroupMapConstIterator(std._Tree_const_iterator_group_map* self)
    {
       IncrementTreeIterator((std._Tree_unchecked_const_iterator_group_map*)self);
-      return (std._Tree_const_iterator_group_map*)self;
+      return self;
    }
 
    
@@ -1168,7 +1168,7 @@ internal partial class Module1
    internal static unsafe std._Tree_iterator_group_map* IncrementGroupMapIterator(std._Tree_iterator_group_map* self)
    {
       IncrementTreeIterator((std._Tree_unchecked_const_iterator_group_map*)self);
-      return (std._Tree_iterator_group_map*)self;
+      return self;
    }
 
    
@@ -1176,7 +1176,7 @@ internal partial class Module1
    {
       boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
       if ((uint) *(byte*)fc != 0U)
-        *(sbyte*)fc = (sbyte)0;
+        *(sbyte*)fc = 0;
    }
 
    
@@ -1184,7 +1184,7 @@ internal partial class Module1
    {
       boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
       if ((uint) *(byte*)fc != 0U)
-        *(sbyte*)fc = (sbyte)0;
+        *(sbyte*)fc = 0;
    }
    
    internal static unsafe void* GetAlignedStorageImplAddress(boost.detail.aligned_storage.aligned_storage_imp_120_4* self)
@@ -1203,7 +1203,7 @@ internal partial class Module1
    internal static unsafe std._List_const_iterator_shared_ptr_connection_body* ConnectionListEnd(std.list_shared_ptr_connection_body* self, std._List_const_iterator_shared_ptr_connection_body* result)
    {
       *(boost.signals2.detail.grouped_list_connection_body**)result = *(boost.signals2.detail.grouped_list_connection_body**)self;
-      return (std._List_const_iterator_shared_ptr_connection_body*)result;
+      return result;
    }
    
    /// <summary>
@@ -1216,7 +1216,7 @@ internal partial class Module1
    
    internal static unsafe std._List_nod_shared_ptr_connection_body* ConstructConnectionListNodeBase(std._List_nod_shared_ptr_connection_body* self, std.allocator_shared_ptr_connection_body* _Al)
    {
-      return (std._List_nod_shared_ptr_connection_body*)self;
+      return self;
    }
    
    internal static unsafe std._List_nod_shared_ptr_connection_body._Node* AllocateConnectionListNodes(std.allocator_list_node_shared_ptr_connection_body* self, uint _Count)
@@ -1227,7 +1227,7 @@ internal partial class Module1
    internal static unsafe std._Tree_iterator_group_map* GroupMapUpperBound(std._Tree_group_map* self, std._Tree_iterator_group_map* result, std.pair_slot_meta_group_optional_int* _Keyval)
    {
       *(void**)result = TreeUpperBound(self, _Keyval);
-      return (std._Tree_iterator_group_map*)result;
+      return result;
    }
    
    /// <summary>
@@ -1288,7 +1288,7 @@ internal partial class Module1
    [SpecialName]
    internal static unsafe std.allocator_pair_const_group_key_list_iterator* ConstructGroupMapAllocator(std.allocator_pair_const_group_key_list_iterator* self, std.allocator_pair_const_group_key_list_iterator* other)
    {
-      return (std.allocator_pair_const_group_key_list_iterator*)self;
+      return self;
    }
 
    
@@ -1312,7 +1312,7 @@ internal partial class Module1
    internal static unsafe std._List_unchecked_const_iterator_shared_ptr_connection_body* ConstructUncheckedConnectionListIterator(std._List_unchecked_const_iterator_shared_ptr_connection_body* self, std._List_nod_shared_ptr_connection_body._Node* _Pnode, std._List_val_shared_ptr_connection_body* _Plist)
    {
       *(void**)self = (void*)_Pnode;
-      return (std._List_unchecked_const_iterator_shared_ptr_connection_body*)self;
+      return self;
    }
    
    internal static unsafe std._List_nod_shared_ptr_connection_body._Node* GetConnectionListIteratorNode(std._List_unchecked_const_iterator_shared_ptr_connection_body* self)
@@ -1332,12 +1332,12 @@ internal partial class Module1
    internal static unsafe void ResetOptionalBaseInt(boost.optional_detail.optional_base_int* self)
    {
       if ((uint) *(byte*)self != 0U)
-        *(sbyte*)self = (sbyte)0;
+        *(sbyte*)self = 0;
    }
    
    internal static unsafe std._Tree_const_iterator_group_map* ConstructGroupMapConstIterator(std._Tree_const_iterator_group_map* self, std._Tree_nod_group_map._Node* _Pnode, std._Tree_val_group_map* _Plist)
    {
       *(void**)self = (void*)_Pnode;
-      return (std._Tree_const_iterator_group_map*)self;
+      return self;
    }
 }
