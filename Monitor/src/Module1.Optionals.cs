@@ -33,12 +33,11 @@ using System.Runtime.InteropServices;
         /// </summary>
         internal static unsafe void DestroyFileName(FileName* a)
         {
-            FileName* s = ((FileName*)((byte*)a + 20));
             // Same rule as the element loop. Capacity 7 or less means inline storage, and deleting
             // it would free memory that was never allocated.
-            if ((7 < (uint)(*(int*)s)))
+            if ((7 < (uint)(*(int*)((byte*)a + 20))))
                 delete(*(void**)a);
-            *(int*)s = 7;
+            *(int*)((byte*)a + 20) = 7;
             *(int*)((byte*)a + 16) = 0;
             *(ushort*)a = 0;
         }
@@ -215,8 +214,7 @@ using System.Runtime.InteropServices;
         /// </summary>
         internal unsafe static gcroot_IServiceProvider* ConstructGcRoot(gcroot_IServiceProvider* a, IServiceProvider t)
         {
-            IntPtr handle = (IntPtr)GCHandle.Alloc(t);
-            *(int*)a = (int)handle;
+            *(int*)a = (int)(IntPtr)GCHandle.Alloc(t);
             return a;
         }
 
@@ -230,8 +228,7 @@ using System.Runtime.InteropServices;
           gcroot_IServiceProvider* a
         )
         {
-            IntPtr address = (new IntPtr(*(int*)a));
-            GCHandle handle = ((GCHandle)address);
+            GCHandle handle = (GCHandle)new IntPtr(*(int*)a);
             handle.Free();
             *(int*)a = 0;
         }
@@ -244,8 +241,7 @@ using System.Runtime.InteropServices;
         internal unsafe static IServiceProvider GetGcRootTarget(
           gcroot_IServiceProvider* a)
         {
-            IntPtr address = (new IntPtr(*(int*)a));
-            GCHandle handle = ((GCHandle)address);
+            GCHandle handle = (GCHandle)new IntPtr(*(int*)a);
             return (IServiceProvider)handle.Target;
         }
 
@@ -257,8 +253,7 @@ using System.Runtime.InteropServices;
         [System.Security.SecuritySafeCritical]
         internal unsafe static gcroot_DTE2* ConstructEmptyGcRoot(gcroot_DTE2* a)
         {
-            IntPtr handle = (IntPtr)GCHandle.Alloc(null);
-            *(int*)a = (int)handle;
+            *(int*)a = (int)(IntPtr)GCHandle.Alloc(null);
             return a;
         }
 
@@ -268,8 +263,7 @@ using System.Runtime.InteropServices;
           gcroot_DTE2* a
         )
         {
-            IntPtr address = (new IntPtr(*(int*)a));
-            GCHandle handle = ((GCHandle)address);
+            GCHandle handle = (GCHandle)new IntPtr(*(int*)a);
             handle.Free();
             *(int*)a = 0;
         }
@@ -285,8 +279,7 @@ using System.Runtime.InteropServices;
           DTE2 t
         )
         {
-            IntPtr address = (new IntPtr(*(int*)a));
-            GCHandle handle = ((GCHandle)address);
+            GCHandle handle = (GCHandle)new IntPtr(*(int*)a);
             handle.Target = t;
             return a;
         }
@@ -298,8 +291,7 @@ using System.Runtime.InteropServices;
         internal unsafe static DTE2 GetGcRootTarget(
           gcroot_DTE2* a)
         {
-            IntPtr address = (new IntPtr(*(int*)a));
-            GCHandle handle = ((GCHandle)address);
+            GCHandle handle = (GCHandle)new IntPtr(*(int*)a);
             return ((DTE2)handle.Target);
         }
 
@@ -307,8 +299,7 @@ using System.Runtime.InteropServices;
         internal unsafe static DTE2 DereferenceGcRoot(
           gcroot_DTE2* a)
         {
-            IntPtr address = (new IntPtr(*(int*)a));
-            GCHandle handle = ((GCHandle)address);
+            GCHandle handle = (GCHandle)new IntPtr(*(int*)a);
             return ((DTE2)handle.Target);
         }
 
@@ -1568,12 +1559,11 @@ using System.Runtime.InteropServices;
                 // The int at offset 20 is the capacity and the int at 16 is the length. A capacity
                 // above 7 means the characters live in a separate heap buffer whose pointer sits
                 // at offset 0. At 7 or below, the characters sit inline and nothing is freed.
-                FileName* s = ((FileName*)((byte*)_Ptr + 20));
                 // The comparison is unsigned, so a corrupted negative capacity counts as large and
                 // frees the pointer.
-                if ((7 < (uint)(*(int*)s)))
+                if ((7 < (uint)(*(int*)((byte*)_Ptr + 20))))
                     delete(*(void**)_Ptr);
-                *(int*)s = 7;
+                *(int*)((byte*)_Ptr + 20) = 7;
                 *(int*)((byte*)_Ptr + 16) = 0;
                 *(ushort*)_Ptr = 0;
             }

@@ -302,12 +302,11 @@ internal static partial class Module1
 	/// </summary>
 	internal static unsafe void DestroyServerName(ServerName* name)
 	{
-		byte* ptr = (byte*)((byte*)name + 20);
-		if (7u < (uint)(*(int*)ptr))
+		if (7u < (uint)(*(int*)((byte*)name + 20)))
 		{
 			delete((void*)(*(int*)name));
 		}
-		*(int*)ptr = 7;
+		*(int*)((byte*)name + 20) = 7;
 		*(int*)((byte*)name + 16) = 0;
 		*(ushort*)name = 0;
 	}

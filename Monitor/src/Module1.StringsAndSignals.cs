@@ -24,10 +24,9 @@ internal partial class Module1
             // Wide string layout, 28 bytes: characters or a heap pointer at 0, length in chars at
             // 16, capacity at 20. Capacity 7 means the text sits inline in the first 16 bytes (7
             // chars plus terminator); 8 or more means offset 0 holds an owned heap pointer.
-            FileName* ptr = (FileName*)((byte*)_First + 20);
-            if (8U <= *(uint*)ptr)
+            if (8U <= *(uint*)((byte*)_First + 20))
                delete(*(void**)_First);
-            *(int*)ptr = 7;
+            *(int*)((byte*)_First + 20) = 7;
             *(int*)((byte*)_First + 16) = 0;
             *(short*)_First = 0;
             // Advance one 28-byte element.
@@ -40,10 +39,9 @@ internal partial class Module1
    
    internal static unsafe void DestroyFileNameValue(std.allocator_FileName* _Alval, FileName* _Pdest)
    {
-      FileName* ptr = (FileName*)((byte*)_Pdest + 20);
-      if (8U <= *(uint*)ptr)
+      if (8U <= *(uint*)((byte*)_Pdest + 20))
          delete(*(void**)_Pdest);
-      *(int*)ptr = 7;
+      *(int*)((byte*)_Pdest + 20) = 7;
       *(int*)((byte*)_Pdest + 16) = 0;
       *(short*)_Pdest = 0;
    }
@@ -61,10 +59,9 @@ internal partial class Module1
    
    internal static unsafe void AllocatorDestroyFileName(std.allocator_FileName* self, FileName* _Ptr)
    {
-      FileName* ptr = (FileName*)((byte*)_Ptr + 20);
-      if (8U <= *(uint*)ptr)
+      if (8U <= *(uint*)((byte*)_Ptr + 20))
          delete(*(void**)_Ptr);
-      *(int*)ptr = 7;
+      *(int*)((byte*)_Ptr + 20) = 7;
       *(int*)((byte*)_Ptr + 16) = 0;
       *(short*)_Ptr = 0;
    }
@@ -72,10 +69,9 @@ internal partial class Module1
    
    internal static unsafe int DestroyWideStringReturningZero(std.wstring* self)
    {
-      std.wstring* ptr = (std.wstring*)((byte*)self + 20);
-      if (8U <= *(uint*)ptr)
+      if (8U <= *(uint*)((byte*)self + 20))
          delete(*(void**)self);
-      *(int*)ptr = 7;
+      *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
       *(short*)self = 0;
       return 0;
@@ -92,10 +88,9 @@ internal partial class Module1
    
    internal static unsafe void DestroyFileNameInPlace(FileName* _Ptr)
    {
-      FileName* ptr = (FileName*)((byte*)_Ptr + 20);
-      if (8U <= *(uint*)ptr)
+      if (8U <= *(uint*)((byte*)_Ptr + 20))
          delete(*(void**)_Ptr);
-      *(int*)ptr = 7;
+      *(int*)((byte*)_Ptr + 20) = 7;
       *(int*)((byte*)_Ptr + 16) = 0;
       *(short*)_Ptr = 0;
    }
@@ -103,10 +98,9 @@ internal partial class Module1
    
    internal static unsafe void* DeleteFileName(FileName* self, uint flags)
    {
-      FileName* ptr = (FileName*)((byte*)self + 20);
-      if (8U <= *(uint*)ptr)
+      if (8U <= *(uint*)((byte*)self + 20))
          delete(*(void**)self);
-      *(int*)ptr = 7;
+      *(int*)((byte*)self + 20) = 7;
       *(int*)((byte*)self + 16) = 0;
       *(short*)self = 0;
       // Bit 0 of flags also releases the object's own storage after its contents are cleared. The
@@ -909,17 +903,17 @@ internal partial class Module1
    
    internal static unsafe void DestroyGroupKey(std.pair_slot_meta_group_optional_int* self)
    {
-      boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
-      if ((uint) *(byte*)fc != 0U)
-        *(sbyte*)fc = 0;
+      boost.optional_int* groupNumber = (boost.optional_int*)((byte*)self + 4);
+      if ((uint) *(byte*)groupNumber != 0U)
+        *(sbyte*)groupNumber = 0;
    }
 
    
    internal static unsafe void DestroyGroupKeyBase(std.ev* self)
    {
-      boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
-      if ((uint) *(byte*)fc != 0U)
-        *(sbyte*)fc = 0;
+      boost.optional_int* groupNumber = (boost.optional_int*)((byte*)self + 4);
+      if ((uint) *(byte*)groupNumber != 0U)
+        *(sbyte*)groupNumber = 0;
    }
 
    
@@ -1174,17 +1168,17 @@ internal partial class Module1
    
    internal static unsafe void DestroyGroupMapValue(std.pair_const_group_key_list_iterator* self)
    {
-      boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
-      if ((uint) *(byte*)fc != 0U)
-        *(sbyte*)fc = 0;
+      boost.optional_int* groupNumber = (boost.optional_int*)((byte*)self + 4);
+      if ((uint) *(byte*)groupNumber != 0U)
+        *(sbyte*)groupNumber = 0;
    }
 
    
    internal static unsafe void DestroyGroupMapValueBase(std.fs* self)
    {
-      boost.optional_int* fc = (boost.optional_int*)((byte*)self + 4);
-      if ((uint) *(byte*)fc != 0U)
-        *(sbyte*)fc = 0;
+      boost.optional_int* groupNumber = (boost.optional_int*)((byte*)self + 4);
+      if ((uint) *(byte*)groupNumber != 0U)
+        *(sbyte*)groupNumber = 0;
    }
    
    internal static unsafe void* GetAlignedStorageImplAddress(boost.detail.aligned_storage.aligned_storage_imp_120_4* self)
