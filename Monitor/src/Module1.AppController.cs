@@ -360,7 +360,8 @@ internal unsafe class AppControllerOwner : IDisposable
 }
 
 /// <summary>
-/// The activity hook: each WinEvent reaches the activity monitor's throttled notice (RaiseActivityNotice).
+/// The activity hook: each WinEvent reaches the activity monitor's throttled notice
+/// (RaiseActivityNotice).
 /// </summary>
 internal unsafe class ActivityHook
 {

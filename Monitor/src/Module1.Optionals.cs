@@ -72,8 +72,8 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Delegates to the ProjectInfo assignment rule in AssignOptionalBaseProjectInfo, so an already engaged optional
-        /// reuses its storage.
+        /// Delegates to the ProjectInfo assignment rule in AssignOptionalBaseProjectInfo, so an
+        /// already engaged optional reuses its storage.
         /// </summary>
         internal static unsafe boost.optional_ProjectInfo* AssignOptionalProjectInfo(
                      boost.optional_ProjectInfo* a, ProjectInfo* val)
@@ -104,8 +104,8 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Delegates to AssignOptionalBaseDocumentInfo, which assigns the string and nested project in place when the optional
-        /// is already engaged.
+        /// Delegates to AssignOptionalBaseDocumentInfo, which assigns the string and nested project
+        /// in place when the optional is already engaged.
         /// </summary>
         internal static unsafe boost.optional_DocumentInfo* AssignOptionalDocumentInfo(
                      boost.optional_DocumentInfo* a, DocumentInfo* val)
@@ -124,8 +124,8 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Construction from a value. The flag is cleared first and set to 1 only after CopySolutionInfo
-        /// returns. An exception therefore leaves the optional reading as empty.
+        /// Construction from a value. The flag is cleared first and set to 1 only after
+        /// CopySolutionInfo returns. An exception therefore leaves the optional reading as empty.
         /// </summary>
         internal static unsafe boost.optional_SolutionInfo* ConstructOptionalSolutionInfo(
           boost.optional_SolutionInfo* a, SolutionInfo* val
@@ -209,8 +209,8 @@ using System.Runtime.InteropServices;
 
         /// <summary>
         /// Boxes the service provider in a GCHandle and stores the handle's raw value in native
-        /// memory. This keeps the managed object reachable from unmanaged layout. DestroyGcRoot must free it
-        /// exactly once, or the object is never collected.
+        /// memory. This keeps the managed object reachable from unmanaged layout. DestroyGcRoot
+        /// must free it exactly once, or the object is never collected.
         /// </summary>
         internal unsafe static gcroot_IServiceProvider* ConstructGcRoot(gcroot_IServiceProvider* a, IServiceProvider t)
         {
@@ -234,8 +234,8 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Reads back the provider through the handle stored by ConstructGcRoot. The slot must still hold a
-        /// live handle.
+        /// Reads back the provider through the handle stored by ConstructGcRoot. The slot must
+        /// still hold a live handle.
         /// </summary>
         [System.Security.SecuritySafeCritical]
         internal unsafe static IServiceProvider GetGcRootTarget(
@@ -246,8 +246,9 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Allocates a handle whose target starts as null. AssignGcRoot can then fill it in later without
-        /// allocating again, and EnsureActiveWindowDte relies on the null to decide when to query the IDE.
+        /// Allocates a handle whose target starts as null. AssignGcRoot can then fill it in later
+        /// without allocating again, and EnsureActiveWindowDte relies on the null to decide when to
+        /// query the IDE.
         /// </summary>
         [DebuggerStepThrough]
         [System.Security.SecuritySafeCritical]
@@ -304,7 +305,8 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// The path-list optional is torn down through DestroyOptionalBaseRelativePathImpl, which also clears the flag.
+        /// The path-list optional is torn down through DestroyOptionalBaseRelativePathImpl, which
+        /// also clears the flag.
         /// </summary>
         internal static unsafe void DestroyOptionalRelativePath(
           boost.optional_RelativePath* a
@@ -458,8 +460,9 @@ using System.Runtime.InteropServices;
 
         /// <summary>
         /// Same pattern for DocumentInfo. An engaged optional copies the string at offset 0, then
-        /// assigns the nested optional ProjectInfo at offset 28 through AssignOptionalBaseProjectInfo. That handles every
-        /// combination of engaged and empty in the nested project.
+        /// assigns the nested optional ProjectInfo at offset 28 through
+        /// AssignOptionalBaseProjectInfo. That handles every combination of engaged and empty in
+        /// the nested project.
         /// </summary>
         internal static unsafe void AssignOptionalBaseDocumentInfo(
           boost.optional_detail.optional_base_DocumentInfo* a
@@ -701,7 +704,8 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Like ConstructOptionalBaseProjectInfoValue. The optional must be empty before this is called.
+        /// Like ConstructOptionalBaseProjectInfoValue. The optional must be empty before this is
+        /// called.
         /// </summary>
         internal static unsafe void ConstructOptionalBaseDocumentInfoValue(
           boost.optional_detail.optional_base_DocumentInfo* a
@@ -1301,9 +1305,9 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Destroys a std.vector_FileName list of FileName values. The steps are the same as for RelativePath:
-        /// destroy the elements, free the block, then zero begin, end and capacity. A list whose
-        /// begin is already zero is only re-zeroed.
+        /// Destroys a std.vector_FileName list of FileName values. The steps are the same as for
+        /// RelativePath: destroy the elements, free the block, then zero begin, end and capacity. A
+        /// list whose begin is already zero is only re-zeroed.
         /// </summary>
         internal static unsafe void DestroyFileNameVector(
           std.vector_FileName* a)
@@ -1404,8 +1408,8 @@ using System.Runtime.InteropServices;
         }
 
         /// <summary>
-        /// Identical teardown to DestroyFileNameVector: element destruction, freeing the block, and zeroing the three
-        /// pointers.
+        /// Identical teardown to DestroyFileNameVector: element destruction, freeing the block, and
+        /// zeroing the three pointers.
         /// </summary>
         internal static unsafe void ReleaseFileNameVector(
           std.vector_FileName* a)

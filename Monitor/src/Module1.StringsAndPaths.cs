@@ -271,8 +271,8 @@ internal static partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsRecognizedPath(std.wstring* path)
 	{
-		// IsRootedLocalPath is consulted only when IsServerPath returns false. Either one being true makes the path
-		// recognized.
+		// IsRootedLocalPath is consulted only when IsServerPath returns false. Either one being
+		// true makes the path recognized.
 		if (!IsServerPath(path))
 		{
 			int result;
@@ -698,8 +698,8 @@ internal static partial class Module1
 
 	internal static unsafe uint RegexTraitsLength(char* _Str)
 	{
-		// A null pointer is sent to ThrowRegexError with error_parse instead of being measured. Zero is
-		// returned only if that call comes back.
+		// A null pointer is sent to ThrowRegexError with error_parse instead of being measured.
+		// Zero is returned only if that call comes back.
 		if (_Str != null)
 		{
 			char* ptr = _Str;

@@ -365,7 +365,8 @@ internal partial class Module1
 
    
    /// <summary>
-   /// Starts empty before AssignWideString assigns, so the assignment never frees uninitialised memory.
+   /// Starts empty before AssignWideString assigns, so the assignment never frees uninitialised
+   /// memory.
    /// </summary>
    internal static unsafe std.wstring* ConstructWideString(std.wstring* self, char* _Ptr, uint _Count)
    {
@@ -515,9 +516,9 @@ internal partial class Module1
 
    
    /// <summary>
-   /// Move constructor. The target is set to the empty inline state first because MoveAssignWideString reads the
-   /// capacity at offset 20 to decide whether to free. Uninitialised memory there could make it
-   /// delete a stray pointer.
+   /// Move constructor. The target is set to the empty inline state first because
+   /// MoveAssignWideString reads the capacity at offset 20 to decide whether to free. Uninitialised
+   /// memory there could make it delete a stray pointer.
    /// </summary>
    internal static unsafe std.wstring* MoveConstructWideString(std.wstring* self, std.wstring* _Right)
    {
@@ -597,8 +598,8 @@ internal partial class Module1
             gcroot_ValueType* lastRaised = (gcroot_ValueType*)((byte*)self + 24);
             if (GetGcRootTarget(lastRaised) == null || (now - (DateTime) GetGcRootTarget(lastRaised)).TotalSeconds >= 1.0)
             {
-               // The timestamp is stored before InvokeSignalImpl runs, so a notice that throws still counts
-               // toward the one-second window.
+               // The timestamp is stored before InvokeSignalImpl runs, so a notice that throws
+               // still counts toward the one-second window.
                AssignGcRoot(lastRaised, (ValueType) now);
                InvokeSignalImpl(*(int*)((byte*)self + 8));
             }
@@ -621,9 +622,9 @@ internal partial class Module1
    }
 
    /// <summary>
-   /// Allocates a handle whose target starts as null. GetGcRootTarget returns null until AssignGcRoot stores a value,
-   /// which RaiseActivityNotice treats as "never raised". The handle is read back as 4 bytes, matching the 4-byte
-   /// pointer slots used throughout this layout.
+   /// Allocates a handle whose target starts as null. GetGcRootTarget returns null until
+   /// AssignGcRoot stores a value, which RaiseActivityNotice treats as "never raised". The handle
+   /// is read back as 4 bytes, matching the 4-byte pointer slots used throughout this layout.
    /// </summary>
    [SecuritySafeCritical]
    [DebuggerStepThrough]
@@ -648,8 +649,8 @@ internal partial class Module1
    internal static unsafe gcroot_ValueType* AssignGcRoot(gcroot_ValueType* self, ValueType t)
    {
       GCHandle handle = (GCHandle) new IntPtr(*(int*)self);
-      // Setting the target boxes the DateTime. The handle keeps that box reachable until DestroyGcRoot frees
-      // it.
+      // Setting the target boxes the DateTime. The handle keeps that box reachable until
+      // DestroyGcRoot frees it.
       handle.Target = t;
       return self;
    }
@@ -725,8 +726,8 @@ internal partial class Module1
 
    
    /// <summary>
-   /// The lock is taken here and released by DestroyUniqueLock. The mutex pointer is kept so the same critical
-   /// section is left.
+   /// The lock is taken here and released by DestroyUniqueLock. The mutex pointer is kept so the
+   /// same critical section is left.
    /// </summary>
    internal static unsafe boost.signals2.detail.unique_lock_mutex* ConstructUniqueLock(boost.signals2.detail.unique_lock_mutex* self, boost.signals2.mutex* m)
    {
@@ -1011,8 +1012,8 @@ internal partial class Module1
 
    
    /// <summary>
-   /// When IsSlotExpired reports true for the slot at offset 16, the flag byte at offset 4 is cleared. The
-   /// IsSlotExpired result is returned either way.
+   /// When IsSlotExpired reports true for the slot at offset 16, the flag byte at offset 4 is
+   /// cleared. The IsSlotExpired result is returned either way.
    /// </summary>
    [return: MarshalAs(UnmanagedType.U1)]
    internal static unsafe bool CheckConnectionSlotExpired(boost.signals2.detail.connection_body_void* self)

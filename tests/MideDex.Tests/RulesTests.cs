@@ -4,9 +4,10 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using Xunit;
 
-// The rules the recording rests on: the activity monitor's notice (RaiseActivityNotice) and the optional
-// ProjectInfo assignment (AssignOptionalBaseProjectInfo) that every DocumentInfo copy goes through. In the database collection:
-// one test turns the local clock back, which the recording tests must not see.
+// The rules the recording rests on: the activity monitor's notice (RaiseActivityNotice) and the
+// optional ProjectInfo assignment (AssignOptionalBaseProjectInfo) that every DocumentInfo copy goes
+// through. In the database collection: one test turns the local clock back, which the recording
+// tests must not see.
 [Collection("database")]
 public unsafe class RulesTests
 {

@@ -1,6 +1,7 @@
 using Xunit;
 
-// The wstring assignment (AssignWideString) that every info copy rests on, through the ConstructWideString constructors.
+// The wstring assignment (AssignWideString) that every info copy rests on, through the
+// ConstructWideString constructors.
 public unsafe class WideStringTests
 {
     private static string Text(std.wstring* s)
